@@ -1,0 +1,8 @@
+using CCWin;
+
+namespace Lorvarix.LinkExchange.Forms
+{
+    public partial class frmApplyForExchange : CCSkinMain
+    {
+    }
+}

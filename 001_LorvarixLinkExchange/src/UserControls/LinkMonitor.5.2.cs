@@ -1,0 +1,118 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.Remoting.Messaging;
+using System.Windows.Forms;
+using Lorvarix.LinkExchange.Common;
+using Lorvarix.Data.DAL.LinkExchange;
+using Lorvarix.Data.Model.LinkExchange;
+using Lorvarix.Utility.LinkExchange;
+using WinCommon;
+using WinCommon.CommonControl.DataGridView;
+using WinControlEx;
+
+namespace Lorvarix.LinkExchange.UserControls
+{
+    public partial class LinkMonitor : System.Windows.Forms.UserControl, IMainFunction
+    {
+        /// <summary>
+        /// 站点列表的列名
+        /// </summary>
+        public class SiteListColumnName
+        {
+            public const string colID = "colID";
+            public const string colBR = "colBR";
+            public const string colMySite = "colMySite";
+            public const string colOtherSite = "colOtherSite";
+            public const string colMyKeyword = "colMyKeyword";
+            public const string colOtherKeyword = "colOtherKeyword";
+            public const string colExportLink = "colExportLink";
+            public const string colStatus = "colStatus";
+            public const string colGroupName = "colGroupName";
+            public const string colOperation = "colOperation";
+            public const string colUpdateTime = "colUpdateTime";
+        }
+        /// <summary>
+        /// 更新屏幕上一行数据
+        /// </summary>
+        /// <param name="siteInfo"></param>
+        private delegate void UpdateRowSiteList(LinkMonitorSiteInfo siteInfo);
+        /// <summary>
+        /// 更新采集信息
+        /// </summary>
+        /// <param name="statusInfo"></param>
+        private delegate void BeginRequestPageHandle(string statusInfo);
+        /// <summary>
+        /// 填充监控网站分组
+        /// </summary>
+        private void FillMonitorGroupList()
+        {
+            string errMsg = string.Empty;
+            try
+            {
+                LinkMonitorGroupDAL dal = new LinkMonitorGroupDAL();
+                RgstI8AgGN = dal.GetAllList();
+            }
+            catch (Exception ex)
+            {
+                errMsg = ex.Message;
+            }
+            // The error is shown, but the method goes on. A list loaded before the failure stays
+            // bound when the call fails.
+            if (!string.IsNullOrEmpty(errMsg))
+            {
+                MessageExUtil.ShowError(errMsg);
+            }
+            if (RgstI8AgGN == null)
+            {
+                return;
+            }
+            // Clear the old binding before rebinding, so a repeated fill does not stack items or
+            // fight the old DataSource.
+            if (T7xtzidVVO.Items.Count > 0)
+            {
+                T7xtzidVVO.DataSource = null;
+                T7xtzidVVO.Items.Clear();
+            }
+            // The blank GroupCode entry goes in at index 0, so the "全部" (all) choice is always
+            // listed first, ahead of the loaded groups.
+            RgstI8AgGN.Insert(0, new LinkMonitorGroupInfo { GroupCode = "", GroupName = "全部", GroupDescription = "" });
+            BindControlHelper.BindComboxBox<LinkMonitorGroupInfo>(this.T7xtzidVVO, RgstI8AgGN, "GroupCode", "GroupName");
+            TPltlEm7jN = true;
+        }
+        /// <summary>
+        /// 填充监控网站列表
+        /// </summary>
+        /// <param name="requestInfo"></param>
+        private void BindMonitorSiteList(LinkMonitorRequestInfo requestInfo)
+        {
+            int totalNum = 0;
+            int curPageNum = 0;
+            // totalNum is an out value from the call, the total count across all pages. The
+            // returned list holds only the current page.
+            this.euBtoWNGUk = LinkMonitorSite.GetMonitorSiteList(requestInfo, ref totalNum);
+
+            // With no list, the total is forced to 0, so the grid and pager reset to empty and do
+            // not show a stale count.
+            if (this.euBtoWNGUk == null)
+            {
+                totalNum = 0;
+            }
+            else
+            {
+                curPageNum = this.euBtoWNGUk.Count;
+            }
+            if (totalNum >= 0)
+            {
+                // Setting RowCount alone fills rows on demand from the page list. For example, a
+                // page of 20 out of 135 gives 20 rows and NMax 135.
+                this.n7K65S7PF3.RowCount = curPageNum;
+                this.pUdtW5K4XU.NMax = totalNum;
+                this.pUdtW5K4XU.Bind(false);
+                this.pUdtW5K4XU.Invalidate();
+            }
+            this.n7K65S7PF3.ClearSelection();
+            // Loading is cleared on every path that returns normally.
+            this.n7K65S7PF3.Loading = false;
+        }
+    }
+}

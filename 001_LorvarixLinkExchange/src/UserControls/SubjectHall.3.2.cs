@@ -1,0 +1,152 @@
+namespace Lorvarix.LinkExchange.UserControls
+{
+    using Lorvarix.Data.Model.LinkExchange.ApiRequest;
+    using Lorvarix.Data.Model.LinkExchange.ApiResponse;
+    using Lorvarix.LinkExchange.Common;
+    using Lorvarix.LinkExchange.Forms;
+    using Lorvarix.Utility;
+    using Lorvarix.Utility.Forms;
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.Windows.Forms;
+    using WinCommon.CommonControl.DataGridView;
+
+    public partial class SubjectHall : UserControl, IMainFunction
+    {
+        private const string SiteLinkColumnName = "colSiteLink";
+        private const string SiteFilterColumnName = "colSiteFilter";
+        private const string ApplyColumnName = "colApply";
+        private const string AddSiteQuestion = "No site of your own has been added yet. Add one now?";
+        private const string SitePageListTabTitle = "Site List";
+
+        /// <summary>
+        /// Routes a click on the partner-site list by column: open the site, filter by it, or apply
+        /// for an exchange.
+        /// </summary>
+        private void OnSiteListCellMouseClick(object e, DataGridViewCellMouseEventArgs g)
+        {
+            DataGridViewEx ex = e as DataGridViewEx;
+            // Header rows, out-of-range cells and rows outside the site list are rejected before
+            // indexing.
+            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(this.jEg6o9M0WA.SiteList, ex, g, false))
+            {
+                return;
+            }
+            LinkExchangeCenterItem item = this.jEg6o9M0WA.SiteList[g.RowIndex];
+            // Only left clicks act; other buttons are ignored after the row lookup.
+            if (g.Button != MouseButtons.Left)
+            {
+                return;
+            }
+            string str = ex.Columns[g.ColumnIndex].Name;
+            if (str == SiteLinkColumnName)
+            {
+                OpenSiteUrl(item.SiteDomainUrl);
+                return;
+            }
+            if (str == SiteFilterColumnName)
+            {
+                // FindIndex returns -1 when no filter entry matches the row's domain; the checked
+                // item is set from that index as is.
+                int index = this.Hy66axxH3B.FindIndex(info => info.ItemValue == item.SiteDomainUrl);
+                this.ctU6X0UiVv.UnCheckAll();
+                this.ctU6X0UiVv.SetItemChecked(index, true);
+                this.MgK6gjc2iF();
+                return;
+            }
+            if (str != ApplyColumnName)
+            {
+                return;
+            }
+            // A single entry with an empty value means no own site is registered. Declining the
+            // prompt falls through and still opens the request form.
+            if ((this.owh6GAVNda.Count == 1) && string.IsNullOrEmpty(this.owh6GAVNda[0].ItemValue))
+            {
+                if (FormUtil.ShowQuestion(AddSiteQuestion) == DialogResult.Yes)
+                {
+                    ChangeMainFormTabEventArgs args = new ChangeMainFormTabEventArgs();
+                    args.Title = SitePageListTabTitle;
+                    args.Function = FunctionEnum.SitePageList;
+                    this.u5T6721LXj(args);
+                    return;
+                }
+            }
+            // The dialog is modal and disposed on close; the request carries the current member's
+            // name and id with the clicked site.
+            using (frmApplyForExchange form = new frmApplyForExchange())
+            {
+                LinkApplySiteRequestInfo info = new LinkApplySiteRequestInfo();
+                info.UserName = GeneralData.LinkMemberUserInfo.UserName;
+                info.SiteDomainUrl = item.SiteDomainUrl;
+                info.SiteId = item.SiteId;
+                info.UserId = ((int)GeneralData.LinkMemberUserInfo.UserId).ToString();
+                form.RequestInfo = info;
+                // The selected index is checked against the list bounds, so a cleared or
+                // out-of-sync selector yields an empty selected URL instead of an exception.
+                if ((this.owh6GAVNda != null) && (this.owh6GAVNda.Count > 0) && (this.kMvANMw3YR.SelectedIndex >= 0) && (this.kMvANMw3YR.SelectedIndex < this.owh6GAVNda.Count))
+                {
+                    form.SelectedUrl = this.owh6GAVNda[this.kMvANMw3YR.SelectedIndex].ItemValue;
+                }
+                else
+                {
+                    form.SelectedUrl = string.Empty;
+                }
+                form.ShowDialog(this);
+            }
+        }
+
+        private static void OpenSiteUrl(string url)
+        {
+            if (string.IsNullOrWhiteSpace(url))
+            {
+                return;
+            }
+            string value = url.Trim();
+            Uri uri;
+            if (!Uri.TryCreate(value, UriKind.Absolute, out uri) || !IsWebUri(uri))
+            {
+                if (!Uri.TryCreate("http://" + value, UriKind.Absolute, out uri) || !IsWebUri(uri))
+                {
+                    return;
+                }
+            }
+            // Only http and https URIs reach here, so the shell opens them in the default browser.
+            Process.Start(uri.AbsoluteUri);
+        }
+
+        private static bool IsWebUri(Uri uri)
+        {
+            return (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps) && !string.IsNullOrEmpty(uri.Host);
+        }
+
+        private void OnSiteUrlValidating(object e, CancelEventArgs g)
+        {
+        }
+
+        private void OnSearchKeyDown(object e, KeyEventArgs g)
+        {
+            if (g.KeyCode == Keys.Return)
+            {
+                // Marking the key handled keeps Enter from reaching the default form handling.
+                g.Handled = true;
+                this.MgK6gjc2iF();
+            }
+        }
+
+        private void OnDetailThemeSelectedIndexChanged(object e, EventArgs g)
+        {
+            this.ERW6vVeJK5(this.WEa6ufIR0T[this.eRDA9Aji2j.SelectedIndex].Value);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.hU868Iedea != null))
+            {
+                this.hU868Iedea.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using WinCommon.Config;
+
+namespace Lorvarix.Data.Model.Global
+{
+    /// <summary>
+    /// DIRECT is 0 and therefore the default strategy.
+    /// </summary>
+    public enum IPStrategyEnum
+    {
+        DIRECT,
+        ADSL,
+        ROUTE,
+        HTTPPROXY
+    }
+}

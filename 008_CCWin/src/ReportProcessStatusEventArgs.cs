@@ -1,0 +1,12 @@
+using System;
+
+/// <summary>
+/// Report the status.
+/// </summary>
+public class ReportProcessStatusEventArgs : EventArgs
+{
+    /// <summary>
+    /// Get or set the percent of completion, integral number.
+    /// </summary>
+    public int Percent { get; set; }
+}
