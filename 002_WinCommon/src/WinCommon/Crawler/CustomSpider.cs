@@ -74,10 +74,9 @@ namespace WinCommon.Crawler
                 {
                     spiderResponse.RequestUrl = spiderRequest.Url;
                     spiderResponse.HtmlCode = TlsSpider.GetHtmlCode(spiderRequest.Url, ref htmlCode, ref encoding);
-                    // The pattern captures a single digit after "http/1.1 ", so a three-digit
-                    // status never matches as a whole; the result depends on what
-                    // RegexHelper.GetValue returns when nothing matches.
-                    spiderResponse.HttpStatusCode = Convert.ToInt16(RegexHelper.GetValue(htmlCode, "http/1.1 (\\d);"));
+                    // The pattern captures the status digits after "http/1.1 " in the response
+                    // head that TlsSpider writes.
+                    spiderResponse.HttpStatusCode = Convert.ToInt16(RegexHelper.GetValue(htmlCode, "http/1.1 (\\d+);"));
 
                     return spiderResponse;
                 }
@@ -260,7 +259,7 @@ namespace WinCommon.Crawler
                         //抓取不支持SSL的站点
                         spiderResponse.RequestUrl = spiderRequest.Url;
                         spiderResponse.HtmlCode = TlsSpider.GetHtmlCode(spiderRequest.Url, ref htmlCode, ref encoding);
-                        spiderResponse.HttpStatusCode = Convert.ToInt16(RegexHelper.GetValue(htmlCode, "http/1.1 (\\d);"));
+                        spiderResponse.HttpStatusCode = Convert.ToInt16(RegexHelper.GetValue(htmlCode, "http/1.1 (\\d+);"));
 
                         return spiderResponse;
                     }

@@ -49,7 +49,7 @@ namespace WinCommon.Crawler
                 {
                     return true;
                 }
-                bool googleCan = IsAllowUrl(Baidu_GoogleSpiderName.BaiduSpider, article, path);
+                bool googleCan = IsAllowUrl(Baidu_GoogleSpiderName.GoogleSpider, article, path);
                 if (!baiduCan && !googleCan)
                 {
                     return false;

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
-using System.Data.SQLite;
 
 using WinCommon.SQLiteDataAccess;
-using Lorvarix.Config;
 using WinCommon.Util;
 using Lorvarix.Data.Model;
 using Lorvarix.Data.DataUtil;
@@ -76,7 +74,7 @@ PRIMARY KEY (UserID)
             // Placeholder {1} is never used, so UserID gets userID, LastUpdateTime gets today's
             // date as text (for example "2024-03-05"), and UpdateTimes always starts at 0.
             string cmdText = string.Format("insert into {0}(UserID,LastUpdateTime,SiteUrl,UpdateTimes) values('{2}','{3}','{4}',0)",
-                 "LinkSiteUpdateLimit", LoginInfo.CurrentUser.UID, SqlValueHelper.GetLegalValue(userID), DateTime.Now.ToString("yyyy-MM-dd"), SqlValueHelper.GetLegalValue(siteUrl));
+                 "LinkSiteUpdateLimit", LoginInfo.CurrentUser.UserID, SqlValueHelper.GetLegalValue(userID), DateTime.Now.ToString("yyyy-MM-dd"), SqlValueHelper.GetLegalValue(siteUrl));
 
             return DBHelper.ExecuteNonQuery("LinkExchange", cmdText);
         }
@@ -94,7 +92,7 @@ PRIMARY KEY (UserID)
                 // Only today's entry for the user is matched, by comparing against the same
                 // "yyyy-MM-dd" text that Insert stores. Placeholder {2} is never used.
                 cmdText = string.Format("delete from {0} where UserID='{1}' and LastUpdateTime='{3}'",
-                                        "LinkSiteUpdateLimit", SqlValueHelper.GetLegalValue(userID), LoginInfo.CurrentUser.UID, DateTime.Now.ToString("yyyy-MM-dd"));
+                                        "LinkSiteUpdateLimit", SqlValueHelper.GetLegalValue(userID), LoginInfo.CurrentUser.UserID, DateTime.Now.ToString("yyyy-MM-dd"));
                 return DBHelper.ExecuteNonQuery("LinkExchange", cmdText);
             }
             catch (Exception)
@@ -108,7 +106,7 @@ PRIMARY KEY (UserID)
             // UserID is the primary key, so this count is only ever 0 or 1. It only counts an
             // entry whose stored date text equals today's.
             string cmdText = string.Format("select COUNT(*) FROM {0} WHERE UserID='{1}' and LastUpdateTime='{3}'",
-                                        "LinkSiteUpdateLimit", SqlValueHelper.GetLegalValue(userID), LoginInfo.CurrentUser.UID, DateTime.Now.ToString("yyyy-MM-dd"));
+                                        "LinkSiteUpdateLimit", SqlValueHelper.GetLegalValue(userID), LoginInfo.CurrentUser.UserID, DateTime.Now.ToString("yyyy-MM-dd"));
 
             object count = DBHelper.ExecuteScalar("LinkExchange", cmdText);
             // COUNT(*) always returns a row, so the value converts to a number.
@@ -118,7 +116,7 @@ PRIMARY KEY (UserID)
         public string GetUpdateInterval(string userID, string siteUrl)
         {
             string cmdText = string.Format("select UpdateInterval from {0} where UserID='{1}' and SiteUrl='{3}'",
-                                        "LinkSiteUpdateLimit", SqlValueHelper.GetLegalValue(userID), LoginInfo.CurrentUser.UID, SqlValueHelper.GetLegalValue(siteUrl));
+                                        "LinkSiteUpdateLimit", SqlValueHelper.GetLegalValue(userID), LoginInfo.CurrentUser.UserID, SqlValueHelper.GetLegalValue(siteUrl));
 
             object interval = DBHelper.ExecuteScalar("LinkExchange", cmdText);
             if (interval != null)

@@ -1,4 +1,3 @@
-using Lorvarix.Config;
 
 namespace Lorvarix.Data.Model.Api
 {

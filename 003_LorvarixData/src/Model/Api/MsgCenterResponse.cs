@@ -1,5 +1,4 @@
 using System;
-using Lorvarix.Config;
 
 namespace Lorvarix.Data.Model.Api
 {

@@ -1,4 +1,3 @@
-using WinCommon.Config;
 using WinCommon.SQLiteDataAccess;
 
 namespace Lorvarix.Data.Model.BaiduOutLink

@@ -1,10 +1,11 @@
 namespace Lorvarix.Data.Model.DemandMap
 {
     /// <summary>
-    /// Single member, so every value of this type is BaiduSE unless cast from another number.
+    /// BaiduSE is 0, the default; list is the word-list item that DemandMapSearchItemName names.
     /// </summary>
     public enum DemandMapSearchItem
     {
-        BaiduSE
+        BaiduSE,
+        list
     }
 }

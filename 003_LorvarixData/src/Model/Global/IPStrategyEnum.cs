@@ -1,4 +1,3 @@
-using WinCommon.Config;
 
 namespace Lorvarix.Data.Model.Global
 {
@@ -10,6 +9,7 @@ namespace Lorvarix.Data.Model.Global
         DIRECT,
         ADSL,
         ROUTE,
-        HTTPPROXY
+        HTTPPROXY,
+        RANGE
     }
 }

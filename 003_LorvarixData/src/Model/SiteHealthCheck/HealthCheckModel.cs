@@ -1,4 +1,3 @@
-using System.Data.SQLite;
 using WinCommon.SQLiteDataAccess;
 
 namespace Lorvarix.Data.Model.SiteHealthCheck

@@ -1,5 +1,4 @@
 using WinCommon;
-using WinCommon.EnCode.EnCodes;
 using WinCommon.SQLiteDataAccess;
 
 namespace Lorvarix.Data.Model.ToolBox

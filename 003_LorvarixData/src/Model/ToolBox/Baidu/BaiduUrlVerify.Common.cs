@@ -1,4 +1,3 @@
-using WinCommon.DataAccess.Web;
 
 namespace Lorvarix.Data.Model.ToolBox.Baidu
 {

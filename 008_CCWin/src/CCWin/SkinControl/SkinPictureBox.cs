@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace CCWin.SkinControl
+{
+    /// <summary>
+    /// 皮肤图片框
+    /// </summary>
+    public class SkinPictureBox : PictureBox
+    {
+    }
+}
