@@ -8,8 +8,6 @@
  * least one list is visible.
  */
 using Lorvarix.LinkExchange.Common;
-using Lorvarix.LinkExchange.Data.Model;
-using Lorvarix.LinkExchange.Data.Services;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

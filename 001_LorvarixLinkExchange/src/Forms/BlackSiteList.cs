@@ -119,10 +119,9 @@ namespace Lorvarix.LinkExchange.Forms
                 {
                     if (this.blackSiteListResponseInfo != null && this.blackSiteListResponseInfo.SiteList != null)
                     {
-                        // In virtual mode, RowCount sets how many rows the grid asks values for.
-                        // It is set to TotalNum, the count the service reports, not to
-                        // SiteList.Count.
-                        this.blackSiteBsGridView.RowCount = this.blackSiteListResponseInfo.TotalNum;
+                        // In virtual mode, RowCount sets how many rows the grid asks values for:
+                        // the rows of the loaded page, while the pager gets the total.
+                        this.blackSiteBsGridView.RowCount = this.blackSiteListResponseInfo.SiteList.Count;
                         this.pageControl.NMax = this.blackSiteListResponseInfo.TotalNum; //分页控件根据受权记录总数设置
                         this.pageControl.Bind(false);
                         this.pageControl.Invalidate();

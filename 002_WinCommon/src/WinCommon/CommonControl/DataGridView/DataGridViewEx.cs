@@ -1,0 +1,50 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WinCommon.CommonControl.DataGridView
+{
+    /// <summary>
+    /// 扩展表格: while Loading is set it shows "正在加载..." over the rows. Loading may be set from
+    /// any thread.
+    /// </summary>
+    public class DataGridViewEx : System.Windows.Forms.DataGridView
+    {
+        private volatile bool loading;
+
+        public DataGridViewEx()
+        {
+            DoubleBuffered = true;
+        }
+
+        public bool Loading
+        {
+            get { return loading; }
+            set
+            {
+                loading = value;
+                if (!IsHandleCreated)
+                {
+                    return;
+                }
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new MethodInvoker(Invalidate));
+                }
+                else
+                {
+                    Invalidate();
+                }
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (loading)
+            {
+                TextRenderer.DrawText(e.Graphics, "正在加载...", Font, ClientRectangle, Color.Gray,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            }
+        }
+    }
+}
