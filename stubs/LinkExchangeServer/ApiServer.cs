@@ -87,11 +87,11 @@ namespace LinkExchangeServer
                     {
                         body = reader.ReadToEnd();
                     }
-                    JObject request = string.IsNullOrWhiteSpace(body) ? new JObject() : JObject.Parse(body);
+                    JToken request = string.IsNullOrWhiteSpace(body) ? new JObject() : JToken.Parse(body);
                     object data;
                     try
                     {
-                        data = store.Handle(path.Substring(4), request);
+                        data = store.Handle(path.Substring(4), request, context.Request.RemoteEndPoint.Address.ToString());
                         text = JsonConvert.SerializeObject(new { Success = true, ErrMsg = "", Data = data });
                     }
                     catch (ApiException ex)

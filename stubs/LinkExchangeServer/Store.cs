@@ -20,6 +20,18 @@ namespace LinkExchangeServer
         public string Email { get; set; }
     }
 
+    public class MessageRecord
+    {
+        public int ID { get; set; }
+        public string ToUserID { get; set; }
+        public string MsgTitle { get; set; }
+        public string MsgContent { get; set; }
+        public string MsgLink { get; set; }
+        public DateTime MsgTime { get; set; }
+        public short Readed { get; set; }
+        public short MsgType { get; set; }
+    }
+
     public class BlackSiteRecord
     {
         public string UserID { get; set; }
@@ -37,13 +49,18 @@ namespace LinkExchangeServer
 
         public List<UserRecord> Users { get; set; } = new List<UserRecord>();
         public List<BlackSiteRecord> BlackSites { get; set; } = new List<BlackSiteRecord>();
+        public List<MessageRecord> Messages { get; set; } = new List<MessageRecord>();
+        public List<JObject> Logs { get; set; } = new List<JObject>();
+
+        /// <summary>The version the update page offers.</summary>
+        public string LatestVersion { get; set; } = "1.0.0.0";
 
         public static Store Load(string seedFile)
         {
             return JsonConvert.DeserializeObject<Store>(File.ReadAllText(seedFile)) ?? new Store();
         }
 
-        public object Handle(string action, JObject body)
+        public object Handle(string action, JToken body, string remoteIp = "")
         {
             lock (sync)
             {
@@ -53,15 +70,38 @@ namespace LinkExchangeServer
                         return GetMyBlackSiteList(body.ToObject<LinkSiteRequestInfo>());
                     case "LinkSiteApi/Add_DelBlackSite":
                         return AddDelBlackSite(body.ToObject<LinkBlackSiteAddRequestInfo>());
+                    case "LinkMsgApi/GetAllMsg":
+                        return GetAllMsg((string)body["UserID"]);
+                    case "LinkMsgApi/EraseMessage":
+                        return EraseMessage(body.ToObject<List<int>>());
+                    case "UserAdvice/PostLog":
+                        return PostLog((JObject)body);
+                    case "IPApi/GetPublicIP":
+                        return remoteIp;
+                    case "LinkUserApi/PostUserQQ":
+                        return PostUserQQ((string)body["UserID"], (string)body["UserQQ"]);
                     default:
                         throw new ApiException("unknown call " + action);
                 }
             }
         }
 
-        /// <summary>Pages that are not API calls; none yet.</summary>
+        /// <summary>
+        /// Pages that are not API calls: the update page (lt.html) and the posted logs (logs).
+        /// </summary>
         public string Page(string path, NameValueCollection query, out int status)
         {
+            status = 200;
+            lock (sync)
+            {
+                switch (path)
+                {
+                    case "lt.html":
+                        return "<html><body>最新版本：" + LatestVersion + " <a href=\"http://127.0.0.1/download\">下载</a></body></html>";
+                    case "logs":
+                        return JsonConvert.SerializeObject(Logs);
+                }
+            }
             status = 404;
             return "<html><body>not found</body></html>";
         }
@@ -78,6 +118,77 @@ namespace LinkExchangeServer
             if (scheme >= 0) url = url.Substring(scheme + 3);
             return url.TrimEnd('/');
         }
+
+        #region 用户
+
+        private UserRecord User(string userId)
+        {
+            UserRecord user = Users.FirstOrDefault(u => u.UserID == userId);
+            if (user == null)
+            {
+                user = new UserRecord { UserID = userId, UserName = userId };
+                Users.Add(user);
+            }
+            return user;
+        }
+
+        private bool PostUserQQ(string userId, string qq)
+        {
+            if (string.IsNullOrEmpty(userId) || string.IsNullOrEmpty(qq) || qq.Length > 20)
+            {
+                throw new ApiException("QQ号码不正确");
+            }
+            User(userId).UserQQ = qq;
+            return true;
+        }
+
+        private bool PostLog(JObject log)
+        {
+            log["Time"] = DateTime.Now;
+            Logs.Add(log);
+            return true;
+        }
+
+        #endregion
+
+        #region 消息
+
+        /// <summary>Sends a message to a user.</summary>
+        private void Notify(string toUserId, short type, string title, string content, string link = "")
+        {
+            Messages.Add(new MessageRecord
+            {
+                ID = Messages.Count == 0 ? 1 : Messages.Max(m => m.ID) + 1,
+                ToUserID = toUserId,
+                MsgType = type,
+                MsgTitle = title,
+                MsgContent = content,
+                MsgLink = link,
+                MsgTime = DateTime.Now
+            });
+        }
+
+        private List<LinkMsgResponseInfo> GetAllMsg(string userId)
+        {
+            return Messages.Where(m => m.ToUserID == userId).OrderByDescending(m => m.ID).Select(m => new LinkMsgResponseInfo
+            {
+                ID = m.ID,
+                ToUserID = m.ToUserID,
+                MsgTitle = m.MsgTitle,
+                MsgContent = m.MsgContent,
+                MsgLink = m.MsgLink,
+                MsgTime = m.MsgTime,
+                Readed = m.Readed,
+                MsgType = m.MsgType
+            }).ToList();
+        }
+
+        private bool EraseMessage(List<int> ids)
+        {
+            return Messages.RemoveAll(m => ids.Contains(m.ID)) > 0;
+        }
+
+        #endregion
 
         #region 黑名单
 

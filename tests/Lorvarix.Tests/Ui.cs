@@ -43,7 +43,10 @@ namespace Lorvarix.Tests
                 }
                 timer.Stop();
                 timer.Dispose();
-                LastDialogText = dialog.Text + "|" + string.Join("|", dialog.Controls.Cast<Control>().Select(c => c.Text));
+                // Mono's message box draws its text itself, so its string fields are read too.
+                var fields = dialog.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(dialog));
+                LastDialogText = dialog.Text + "|" + string.Join("|", fields.Concat(dialog.Controls.Cast<Control>().Select(c => c.Text)));
                 act?.Invoke(dialog);
                 dialog.DialogResult = result;
             };
@@ -51,5 +54,38 @@ namespace Lorvarix.Tests
         }
 
         public static string LastDialogText { get; private set; }
+    }
+}
+
+namespace Lorvarix.Tests
+{
+    using System.IO;
+    using System.Reflection;
+
+    /// <summary>
+    /// Test helpers: a private field of a form, a fresh data folder for the local stores.
+    /// </summary>
+    public static class TestEnv
+    {
+        private static bool initialised;
+
+        /// <summary>Points the local SQLite stores at a new temporary folder, once per run.</summary>
+        public static void Init()
+        {
+            if (initialised)
+            {
+                return;
+            }
+            initialised = true;
+            string dir = Path.Combine(Path.GetTempPath(), "lorvarix-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            WinCommon.SQLiteDataAccess.DBHelper.DataDirectory = dir;
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            FieldInfo field = owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return (T)field.GetValue(owner);
+        }
     }
 }

@@ -43,14 +43,3 @@ namespace Lorvarix.LinkExchange.Controls.DataGridView
     /// <summary>The header checkbox was clicked; the new state.</summary>
     public delegate void CheckBoxClickedHandler(bool state);
 }
-
-namespace Lorvarix.LinkExchange.DataGridView
-{
-    /// <summary>
-    /// The state of a column header's select-all checkbox after a click.
-    /// </summary>
-    public class DataGridViewCheckBoxHeaderEventArgs : EventArgs
-    {
-        public bool CheckedState { get; set; }
-    }
-}

@@ -60,8 +60,11 @@ namespace Lorvarix.LinkExchange.Forms
 				// PostUserQQ can fill errMsg by ref; an exception skips the local update, leaves
 				// suc false and replaces errMsg.
 				suc = LinkUserApi.PostUserQQ(LoginInfo.CurrentUser.UserID, userQQ, ref errMsg);
-				//直接更新字段用户QQ
-				LoginInfo.CurrentUser.UserQQ = userQQ;
+				//更新成功后才更新字段用户QQ
+				if(suc)
+				{
+					LoginInfo.CurrentUser.UserQQ = userQQ;
+				}
 			}
 			catch(Exception ex)
 			{

@@ -16,7 +16,6 @@ using WinCommon.FormHelper;
 using Lorvarix.LinkExchange.Common;
 using Lorvarix.Data.DAL.Common;
 using Lorvarix.SEO.ControlHelper;
-using Lorvarix.Utility.Base;
 using WinCommon;
 using Lorvarix.Data.Model;
 
@@ -155,7 +154,7 @@ namespace Lorvarix.LinkExchange.Forms
             lblVipType.Text = lblVipType.Text.format(LoginInfo.CurrentUser.VipTypeName + expireTip);
 
             string tips = string.Empty;
-            int limit = User.VIPLimit.MaxExchangeTimesPerSitePerDay;
+            int limit = Lorvarix.Data.Model.User.VIPLimit.MaxExchangeTimesPerSitePerDay;
             // Zero or below displays as unlimited. For example, 30 gives "每天提交30个友链申请".
             string strlimit = limit <= 0 ? "无限制" : limit.ToString();
             tips = "当前账户每天提交{0}个友链申请".format(strlimit);

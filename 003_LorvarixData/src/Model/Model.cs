@@ -24,7 +24,11 @@ namespace Lorvarix.Data.Model
         None = -1,
         HttpProxy = 0,
         Sock5Proxy = 1,
-        IEProxy = 2
+        IEProxy = 2,
+        // The names the proxy dialog uses for the same types.
+        Http = HttpProxy,
+        Socks = Sock5Proxy,
+        Default = IEProxy
     }
 
     /// <summary>

@@ -181,7 +181,10 @@ namespace WinCommon.Util
         {
             // Maps the major.minor file version of ntdll.dll to a name, e.g. 6.1 gives "Win7". The
             // name is part of the machine ID, so renaming one changes raw codes.
-            FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "ntdll.dll"));
+            string ntdll = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "ntdll.dll");
+            // Off Windows there is no ntdll.dll to read the version from.
+            if (!File.Exists(ntdll)) return "unknown";
+            FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(ntdll);
             string ver = "";
             // An unlisted minor version under 5, 6 or 10 yields an empty string, not "unknown".
             switch (myFileVersionInfo.ProductMajorPart)
@@ -233,7 +236,9 @@ namespace WinCommon.Util
 
         public static SystemVersion GetSystemVersion()
         {
-            FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "ntdll.dll"));
+            string ntdll = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "ntdll.dll");
+            if (!File.Exists(ntdll)) return SystemVersion.Unknown;
+            FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(ntdll);
             // Same mapping as GetOSVersion, but an unlisted minor version falls through to
             // Unknown.
             switch (myFileVersionInfo.ProductMajorPart)

@@ -1,5 +1,5 @@
 using System.Drawing;
-namespace Lorvarix.LinkExchange.DataGridView
+namespace WinCommon.CommonControl.DataGridView
 {
     /// <summary>
     /// Shared grid colours; fields are mutable, so reassigning changes later reads everywhere.

@@ -1,4 +1,4 @@
-namespace Lorvarix.LinkExchange.DataGridView
+namespace WinCommon.CommonControl.DataGridView
 {
     /// <summary>
     /// Handler signature for header checkbox toggles; e carries the event data.
