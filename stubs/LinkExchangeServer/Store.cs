@@ -74,6 +74,30 @@ namespace LinkExchangeServer
                         return GetAllMsg((string)body["UserID"]);
                     case "LinkMsgApi/EraseMessage":
                         return EraseMessage(body.ToObject<List<int>>());
+                    case "LinkSiteApi/AddEditSite":
+                        return AddEditSite(body.ToObject<LinkAddSiteRequestInfo>());
+                    case "LinkSiteApi/MySiteUrlList":
+                        return MySiteUrlList(body.ToObject<MySiteUrlListRequestInfo>());
+                    case "LinkSiteApi/MySiteKeyWords":
+                        return MySiteKeyWords(body.ToObject<MySiteRequestInfo>());
+                    case "LinkSiteApi/GetMySiteList":
+                        return GetMySiteList(body.ToObject<LinkSiteRequestInfo>());
+                    case "LinkSiteApi/GetApplySiteInfo":
+                        return GetApplySiteInfo(body.ToObject<LinkApplySiteRequestInfo>());
+                    case "ApiService/QueryLinkExchangeCenter":
+                        return QueryHall(body.ToObject<LinkExchangeCenterRequestInfo>(), false);
+                    case "LinkExchangeHelper/LinkExchangeCenterView":
+                        return QueryHall(body.ToObject<LinkExchangeCenterRequestInfo>(), true);
+                    case "LinkBaseInfoApi/GetLinkSiteType":
+                        return BaseList(SiteTypes);
+                    case "LinkBaseInfoApi/GetLinkType":
+                        return BaseList(LinkTypes);
+                    case "LinkExchangeApi/PostLinkApply":
+                        return PostLinkApply(body.ToObject<LinkApplyExchangeRequestInfo>());
+                    case "LinkExchangeApi/UpdateLinkKeyWord":
+                        return UpdateLinkKeyWord(body.ToObject<LinkSiteKeyWordRequestInfo>());
+                    case "LinkExchangeApi/GetMyExchangeList":
+                        return GetMyExchangeList(body.ToObject<LinkSiteRequestInfo>());
                     case "UserAdvice/PostLog":
                         return PostLog((JObject)body);
                     case "IPApi/GetPublicIP":

@@ -14,12 +14,18 @@ namespace Lorvarix.Tests
     {
         public static void WaitUntil(Func<bool> condition, int timeoutMs = 15000)
         {
+            WaitUntil(condition, () => "", timeoutMs);
+        }
+
+        /// <summary>As WaitUntil, with what describe tells in the timeout's message.</summary>
+        public static void WaitUntil(Func<bool> condition, Func<string> describe, int timeoutMs = 15000)
+        {
             var watch = Stopwatch.StartNew();
             while (!condition())
             {
                 if (watch.ElapsedMilliseconds > timeoutMs)
                 {
-                    throw new TimeoutException("condition not met in time");
+                    throw new TimeoutException("condition not met in time " + describe());
                 }
                 Application.DoEvents();
                 Thread.Sleep(10);
@@ -34,6 +40,7 @@ namespace Lorvarix.Tests
         {
             var known = Application.OpenForms.Cast<Form>().ToList();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            Pending.Add(timer);
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !known.Contains(f) && f.Visible && f.Modal);
@@ -43,6 +50,7 @@ namespace Lorvarix.Tests
                 }
                 timer.Stop();
                 timer.Dispose();
+                Pending.Remove(timer);
                 // Mono's message box draws its text itself, so its string fields are read too.
                 var fields = dialog.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(dialog));
@@ -54,6 +62,47 @@ namespace Lorvarix.Tests
         }
 
         public static string LastDialogText { get; private set; }
+
+        /// <summary>Answers not yet given; a test's start drops those an earlier test left.</summary>
+        public static readonly System.Collections.Generic.List<System.Windows.Forms.Timer> Pending = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
+
+        /// <summary>
+        /// Runs act on the next dialog that shows up (the dialog's own loop keeps running, so act
+        /// may wait on it), then closes the dialog if act left it open.
+        /// </summary>
+        public static void OnNextDialog<T>(Action<T> act) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                timer.Dispose();
+                act(dialog);
+                if (!dialog.IsDisposed && dialog.Visible)
+                {
+                    dialog.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Raises a protected event method of a control, as the user's action would.</summary>
+        public static void Raise(Control control, string method, EventArgs args)
+        {
+            Type type = control.GetType();
+            System.Reflection.MethodInfo info = null;
+            while (info == null && type != null)
+            {
+                info = type.GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.DeclaredOnly);
+                type = type.BaseType;
+            }
+            info.Invoke(control, new object[] { args });
+        }
     }
 }
 
@@ -72,6 +121,8 @@ namespace Lorvarix.Tests
         /// <summary>Points the local SQLite stores at a new temporary folder, once per run.</summary>
         public static void Init()
         {
+            Ui.Pending.ForEach(t => t.Dispose());
+            Ui.Pending.Clear();
             if (initialised)
             {
                 return;

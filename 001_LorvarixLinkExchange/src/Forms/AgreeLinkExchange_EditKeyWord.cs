@@ -74,7 +74,6 @@ namespace Lorvarix.LinkExchange.Forms
 
         public AgreeLinkExchange_EditKeyWord()
         {
-            iXLh8ciPGTWE1G9Cc5W(this);
 
             InitializeComponent();
 

@@ -185,11 +185,15 @@ namespace Lorvarix.LinkExchange.Forms
                                         exchangeSiteList.Add(site);
                                     }
                                     ShowProgress(exchangeResponse.SiteList.Count);
-                                    if (request.StartIndex + request.PageSize >= exchangeResponse.SiteList.Count)
+                                    if (request.StartIndex + request.PageSize >= exportTotalNum)
                                     {
                                         break;
                                     }
                                     request.StartIndex = request.StartIndex + exportPageSize;
+                                }
+                                else
+                                {
+                                    break;
                                 }
                             } while (exchangeResponse != null);
                             // The loop ends without a break only on a null response, which is
@@ -239,11 +243,15 @@ namespace Lorvarix.LinkExchange.Forms
                                         mySiteList.Add(site);
                                     }
                                     ShowProgress(exchangeResponse.SiteList.Count);
-                                    if (request.StartIndex + request.PageSize >= exchangeResponse.SiteList.Count)
+                                    if (request.StartIndex + request.PageSize >= exportTotalNum)
                                     {
                                         break;
                                     }
                                     request.StartIndex = request.StartIndex + exportPageSize;
+                                }
+                                else
+                                {
+                                    break;
                                 }
                             } while (exchangeResponse != null);
                             if (exchangeResponse == null)
@@ -268,24 +276,29 @@ namespace Lorvarix.LinkExchange.Forms
                             // SiteUrl.
                             request.GroupCode = "all";
                             var totalNum = 0;
-                            List<LinkMonitorSiteInfo> monitorSiteList = null;
+                            List<LinkMonitorSiteInfo> monitorSiteList = new List<LinkMonitorSiteInfo>();
                             while (true)
                             {
                                 // totalNum is filled through ref, and only the first page's value
                                 // is kept.
-                                monitorSiteList = LinkMonitorSite.GetMonitorSiteList(request, ref totalNum);
-                                if (monitorSiteList != null)
+                                List<LinkMonitorSiteInfo> page = LinkMonitorSite.GetMonitorSiteList(request, ref totalNum);
+                                if (page != null)
                                 {
                                     if (request.StartIndex == 0)
                                     {
                                         exportTotalNum = totalNum;
                                     }
-                                    ShowProgress(monitorSiteList.Count);
-                                    if (request.StartIndex + request.PageSize >= monitorSiteList.Count)
+                                    monitorSiteList.AddRange(page);
+                                    ShowProgress(page.Count);
+                                    if (request.StartIndex + request.PageSize >= exportTotalNum)
                                     {
                                         break;
                                     }
                                     request.StartIndex = request.StartIndex + exportPageSize;
+                                }
+                                else
+                                {
+                                    break;
                                 }
                             }
                             LinkSiteExport.ExportMonitorList(monitorSiteList, exportFilePath, isXlsx);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Lorvarix.Data.DAL.LinkExchange;
-using Lorvarix.Data.DAL.Utility;
 using Lorvarix.Data.Model.LinkExchange;
 using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
@@ -12,6 +11,7 @@ using CCWin;
 using CCWin.SkinControl;
 using CNPOPSOFT.Controls;
 using WinCommon.FormHelper;
+using WinCommon.Util;
 
 namespace Lorvarix.LinkExchange.Forms
 {
@@ -151,14 +151,13 @@ namespace Lorvarix.LinkExchange.Forms
 				{
 					return false;
 				}
-				return rCUBqnpxhAdrVmVWPnW(RequestInfo.SiteUrl);
+				return DomainHelper.IsWebUrl(RequestInfo.SiteUrl);
 			}
 		}
 
 		public frmApplyForExchange()
 		{
 			InitializeComponent();
-			NW3PaDV9d7u5kSasb7s(this);
 			SkinHelper.SetButtonSkin(btnApply, btnCancel);
 			RequestInfo = new LinkApplySiteRequestInfo();
 		}
@@ -175,9 +174,9 @@ namespace Lorvarix.LinkExchange.Forms
 
 		private void LoadData()
 		{
-			hjBBrtVQx20WxLuTM1D(loadingCircle);
-			ossagtVWvt5cr1UTTnT(RequestInfo, false);
-			NB5OsMVOQBGiDxrbJBf(new AsyncMethodInvokeHelper(XZXwOApnL3, Qiaw9to8Tl, this));
+			loadingCircle.Show();
+			RequestInfo.UseFilter = false;
+			new AsyncMethodInvokeHelper(InvokeMethod_CommonExchangeDataAndForbidden, InvokeMethod_ForbiddenWords, this).Start();
 		}
 
 		private string FormatKeyWord(int count, string keyWord)
@@ -193,34 +192,31 @@ namespace Lorvarix.LinkExchange.Forms
 
 		private string FormatSiteTypes(string siteTypeIds)
 		{
-			ay scope = new ay();
-			// An empty id list returns the same fixed text used for a missing keyword instead of
-			// splitting.
 			if (siteTypeIds.Length == 0)
 			{
 				return "不带关键词，随机发送";
 			}
-			// Ids are comma-separated; the parts are rejoined with " <br> " for display, e.g.
-			// "1,2" gives "1 <br> 2".
-			scope.list = siteTypeIds.Split(',');
+			string[] list = siteTypeIds.Split(',');
 			List<LinkBaseResponseInfo> siteTypeList = new LinkBaseInfoDAL().GetLinkSiteTypeList();
-			az match = new az();
-			match.gp = scope;
-			for (match.i = 0; match.i < match.gp.list.Length; match.i++)
+			for (int i = 0; i < list.Length; i++)
 			{
-				siteTypeList.Exists(match.gq);
+				LinkBaseResponseInfo match = siteTypeList.Find(x => x.ID.ToString() == list[i]);
+				if (match != null)
+				{
+					list[i] = match.Name;
+				}
 			}
-			return scope.list.Join(" <br> ");
+			return list.Join(" <br> ");
 		}
 
 		private void lnkSite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			tfRL0TptCrpjDMq0ZGX(applySiteResponse.LinkSiteUrl);
+			System.Diagnostics.Process.Start(applySiteResponse.SiteUrl);
 		}
 
 		private void lnkRemark_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			MessageBox.Show(this, applySiteResponse.FormatRemark, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(this, applySiteResponse.Remark, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 
 		private void cboMySite_SelectedIndexChanged(object sender, EventArgs e)
@@ -241,7 +237,7 @@ namespace Lorvarix.LinkExchange.Forms
 			state.req = new MySiteRequestInfo();
 			state.cursite = mySiteUrls[cboMySite.SelectedIndex];
 			state.req.SiteUrl = state.cursite.SiteUrl;
-			state.req.WebServerUrl = XoBBQkpamUIdoPJd6vo().WebServerUrl;
+			state.req.UserID = Lorvarix.Data.Model.LoginInfo.CurrentUser.UserID;
 			if (state.cursite.SiteUrl.Length == 0)
 			{
 				btnApply.Enabled = false;
@@ -253,7 +249,7 @@ namespace Lorvarix.LinkExchange.Forms
 			// site.
 			btnApply.Enabled = cboSiteType.Enabled = false;
 			cboKeyWords.DataSource = null;
-			NB5OsMVOQBGiDxrbJBf(new AsyncMethodInvokeHelper(state.gs, state.gt, this));
+			new AsyncMethodInvokeHelper(state.gs, state.gt, this).Start();
 		}
 
 		private void btnApply_Click(object sender, EventArgs e)
@@ -276,19 +272,19 @@ namespace Lorvarix.LinkExchange.Forms
 				// cannot submit the same exchange twice.
 				apply.obj.Enabled = false;
 				apply.applysuccess = false;
-				apply.superapply = mySiteUrls[cboMySite.SelectedIndex].IsSuperApplyAllowed;
+				apply.superapply = mySiteUrls[cboMySite.SelectedIndex].SuperApply;
 				// The keyword is picked by position, so keyWordsResponse.KeyWords must be in the
 				// same order as the items shown in cboKeyWords.
-				apply.appreq.FriendlyType = keyWordsResponse.KeyWords[cboKeyWords.SelectedIndex];
-				apply.appreq.LinkSiteUrl = applySiteResponse.LinkSiteUrl;
-				apply.appreq.SiteTitle = applySiteResponse.LinkSiteTitle;
+				apply.appreq.ApplyKeyWord = keyWordsResponse.KeyWords[cboKeyWords.SelectedIndex];
+				apply.appreq.OtherSiteUrl = applySiteResponse.SiteUrl;
+				apply.appreq.OtherUserID = applySiteResponse.UserID;
 				apply.siteUrl = mySiteUrls[cboMySite.SelectedIndex].SiteUrl;
-				apply.appreq.MySiteUrl = apply.siteUrl;
-				apply.appreq.MyWebSite = XoBBQkpamUIdoPJd6vo().WebServerUrl;
+				apply.appreq.SiteUrl = apply.siteUrl;
+				apply.appreq.UserID = Lorvarix.Data.Model.LoginInfo.CurrentUser.UserID;
 				apply.overApplyLimit = false;
 				apply.applytimeslimited = false;
 				apply.superapplylimited = false;
-				NB5OsMVOQBGiDxrbJBf(new AsyncMethodInvokeHelper(apply.gv, apply.gw, this));
+				new AsyncMethodInvokeHelper(apply.gv, apply.gw, this).Start();
 			}
 			catch (Exception ex)
 			{
@@ -310,8 +306,8 @@ namespace Lorvarix.LinkExchange.Forms
 		{
 			// The flag passed along is true only once a real site type has replaced the
 			// placeholder text.
-			ossagtVWvt5cr1UTTnT(RequestInfo, cboSiteType.Text != "请选择");
-			NB5OsMVOQBGiDxrbJBf(new AsyncMethodInvokeHelper(Cy0wFIlkSj, weiwg4kC5v, this));
+			RequestInfo.UseFilter = cboSiteType.Text != "请选择";
+			new AsyncMethodInvokeHelper(InvokeMethod_CommonExchangeDataAndForbidden, InvokeMethod_ForbiddenWords, this).Start();
 		}
 
 		protected override void Dispose(bool disposing)

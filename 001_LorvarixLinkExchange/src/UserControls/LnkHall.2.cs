@@ -26,18 +26,17 @@ namespace Lorvarix.LinkExchange.UserControls
 				// Start is an item offset worked out from the 1-based page index: page 3 with a
 				// page size of 20 gives (3-1)*20 = 40. Without paging, start keeps the value the
 				// new request gives it.
-				request.start = (this.Mltw9PbXQQ.PageIndex - 1) * this.Mltw9PbXQQ.PageSize;
+				request.start = (this.ucDataPage.PageCurrent - 1) * this.ucDataPage.PageSize;
 			}
-			request.size = this.Mltw9PbXQQ.PageSize;
-			request.uid = UserContext.GetCurrentUser().uid;
+			request.size = this.ucDataPage.PageSize;
+			request.uid = Lorvarix.Data.Model.LoginInfo.CurrentUser.UserID;
 			request.ismy = false;
 
-			if (((List<object>)this.lUowXuvcoi.CheckedItems).Count > 0)
+			if (((List<object>)this.ccbSiteType.CheckedItems).Count > 0)
 			{
-				LnkHall.d closure = new LnkHall.d();
-				closure.selectedsitetype = new List<int>();
-				((List<object>)this.lUowXuvcoi.CheckedItems).ForEach(new Action<object>(closure.dg));
-				request.sitetype = Extension.Join<int>((IList<int>)closure.selectedsitetype, ",");
+				List<int> selectedsitetype = new List<int>();
+				((List<object>)this.ccbSiteType.CheckedItems).ForEach(x => selectedsitetype.Add(((ComboBoxData<int>)x).Value));
+				request.sitetype = Extension.Join<int>((IList<int>)selectedsitetype, ",");
 				// A joined list of exactly "0" is sent as empty, while any other list, such as
 				// "0,2", is kept as it is.
 				if (string.Equals(request.sitetype, "0"))
@@ -48,43 +47,43 @@ namespace Lorvarix.LinkExchange.UserControls
 
 			// Each list-backed filter is used only when its selector index falls inside the list;
 			// otherwise the field falls back to 0 or an empty string.
-			if (this.GaYwfU2j4q != null && this.GaYwfU2j4q.Count > 0 && this.AQHweYfWIK.SelectedIndex >= 0 && this.AQHweYfWIK.SelectedIndex < this.GaYwfU2j4q.Count)
+			if (this._linkBaseList != null && this._linkBaseList.Count > 0 && this.cbLinkType.SelectedIndex >= 0 && this.cbLinkType.SelectedIndex < this._linkBaseList.Count)
 			{
-				request.category = this.GaYwfU2j4q[this.AQHweYfWIK.SelectedIndex].id;
+				request.category = this._linkBaseList[this.cbLinkType.SelectedIndex].ID;
 			}
 			else
 			{
 				request.category = 0;
 			}
 
-			if (this.SrUwVJ71XU.Length > 0 && this.mFXw0eUgFn.SelectedIndex >= 0 && this.mFXw0eUgFn.SelectedIndex < this.SrUwVJ71XU.Length)
+			if (this._arrDateType.Length > 0 && this.comboBox1.SelectedIndex >= 0 && this.comboBox1.SelectedIndex < this._arrDateType.Length)
 			{
-				RecordEnum record = this.SrUwVJ71XU[this.mFXw0eUgFn.SelectedIndex].Value;
+				RecordEnum record = this._arrDateType[this.comboBox1.SelectedIndex].Value;
 				// Only the engine chosen in the selector gets the typed weight, and the other two
 				// are set to zero. When the text box is empty, none of the three fields is
 				// touched.
 				switch (record)
 				{
 				case RecordEnum.Baidu:
-					if (this.R2ywqb10xU.TextLength > 0)
+					if (this.textBoxEx1.TextLength > 0)
 					{
-						request.baiduweight = Convert.ToInt32(this.R2ywqb10xU.Text);
+						request.baiduweight = Convert.ToInt32(this.textBoxEx1.Text);
 						request.googlepr = 0;
 						request.so360weight = 0;
 					}
 					break;
 				case RecordEnum.So360:
-					if (this.R2ywqb10xU.TextLength > 0)
+					if (this.textBoxEx1.TextLength > 0)
 					{
-						request.so360weight = Convert.ToInt32(this.R2ywqb10xU.Text);
+						request.so360weight = Convert.ToInt32(this.textBoxEx1.Text);
 						request.googlepr = 0;
 						request.baiduweight = 0;
 					}
 					break;
 				case RecordEnum.Google:
-					if (this.R2ywqb10xU.TextLength > 0)
+					if (this.textBoxEx1.TextLength > 0)
 					{
-						request.googlepr = Convert.ToInt32(this.R2ywqb10xU.Text);
+						request.googlepr = Convert.ToInt32(this.textBoxEx1.Text);
 						request.so360weight = 0;
 						request.baiduweight = 0;
 					}
@@ -92,29 +91,29 @@ namespace Lorvarix.LinkExchange.UserControls
 				}
 			}
 
-			if (this.I8QwnGwRpE != null && this.I8QwnGwRpE.Length > 0 && this.Wjrw7aBsyL.SelectedIndex >= 0 && this.Wjrw7aBsyL.SelectedIndex < this.I8QwnGwRpE.Length)
+			if (this._arrPageRank != null && this._arrPageRank.Length > 0 && this.comboBox2.SelectedIndex >= 0 && this.comboBox2.SelectedIndex < this._arrPageRank.Length)
 			{
-				request.area = this.I8QwnGwRpE[this.Wjrw7aBsyL.SelectedIndex].Value;
+				request.area = this._arrPageRank[this.comboBox2.SelectedIndex].Value;
 			}
 			else
 			{
 				request.area = 0;
 			}
 
-			if (this.TyhwWLq9F1.TextLength > 0)
+			if (this.txtKeyword.TextLength > 0)
 			{
-				request.keyword = this.TyhwWLq9F1.Text;
+				request.keyword = this.txtKeyword.Text;
 			}
 
 			// Prices are checked before weights: with a minimum of 500 and a maximum of 100 the
 			// dialog appears, and nothing after this point is filled.
-			if (this.dwMwsp673G.Value > this.GYAwIN9Hf6.Value)
+			if (this.numMin.Value > this.numMax.Value)
 			{
 				MessageBox.Show(this, Resource.出价范围超出正常值, Resource.异常, MessageBoxButtons.OK);
 				return false;
 			}
-			request.maxprice = Convert.ToInt32(this.GYAwIN9Hf6.Value);
-			request.minprice = Convert.ToInt32(this.dwMwsp673G.Value);
+			request.maxprice = Convert.ToInt32(this.numMax.Value);
+			request.minprice = Convert.ToInt32(this.numMin.Value);
 
 			// Weights start at the full 0 to 10 range. Each box that is not blank replaces one
 			// bound, but only after it parses and passes the 0 to 10 check.
@@ -122,9 +121,9 @@ namespace Lorvarix.LinkExchange.UserControls
 			request.minweight = weight;
 			request.maxweight = 10;
 
-			if (this.v6LwmjpqHr.Text.Trim().Length > 0)
+			if (this.textBoxEx2.Text.Trim().Length > 0)
 			{
-				if (!int.TryParse(this.v6LwmjpqHr.Text, out weight))
+				if (!int.TryParse(this.textBoxEx2.Text, out weight))
 				{
 					MessageBox.Show(this, Resource.网站参数异常, Resource.异常, MessageBoxButtons.OK);
 					return false;
@@ -137,9 +136,9 @@ namespace Lorvarix.LinkExchange.UserControls
 				request.minweight = weight;
 			}
 
-			if (this.mUJwCKLr0e.Text.Trim().Length > 0)
+			if (this.textBoxEx3.Text.Trim().Length > 0)
 			{
-				if (!int.TryParse(this.mUJwCKLr0e.Text, out weight))
+				if (!int.TryParse(this.textBoxEx3.Text, out weight))
 				{
 					MessageBox.Show(this, Resource.网站参数异常, Resource.异常, MessageBoxButtons.OK);
 					return false;
@@ -160,27 +159,27 @@ namespace Lorvarix.LinkExchange.UserControls
 				return false;
 			}
 
-			if (this.BKOwtyUrLR.Length > 0 && this.fKUwr3u7mQ.SelectedIndex >= 0 && this.fKUwr3u7mQ.SelectedIndex < this.BKOwtyUrLR.Length)
+			if (this._arrIndexType.Length > 0 && this.comboBox3.SelectedIndex >= 0 && this.comboBox3.SelectedIndex < this._arrIndexType.Length)
 			{
-				request.linkcount = this.BKOwtyUrLR[this.fKUwr3u7mQ.SelectedIndex].Value;
+				request.linkcount = this._arrIndexType[this.comboBox3.SelectedIndex].Value;
 			}
 			else
 			{
 				request.linkcount = 0;
 			}
 
-			if (this.akqw6va142.Length > 0 && this.pDTwhXsxM3.SelectedIndex >= 0 && this.pDTwhXsxM3.SelectedIndex < this.akqw6va142.Length)
+			if (this._arrHasSub.Length > 0 && this.comboBox4.SelectedIndex >= 0 && this.comboBox4.SelectedIndex < this._arrHasSub.Length)
 			{
-				request.siteproperty = this.akqw6va142[this.pDTwhXsxM3.SelectedIndex].Value;
+				request.siteproperty = this._arrHasSub[this.comboBox4.SelectedIndex].Value;
 			}
 			else
 			{
 				request.siteproperty = "";
 			}
 
-			if (this.kQCwy4e7qN != null && this.kQCwy4e7qN.Count > 0 && this.w5owFeu7gl.SelectedIndex >= 0 && this.w5owFeu7gl.SelectedIndex < this.kQCwy4e7qN.Count)
+			if (this._mySiteUrlList != null && this._mySiteUrlList.Count > 0 && this.comboBox6.SelectedIndex >= 0 && this.comboBox6.SelectedIndex < this._mySiteUrlList.Count)
 			{
-				request.domain = this.kQCwy4e7qN[this.w5owFeu7gl.SelectedIndex].host;
+				request.domain = this._mySiteUrlList[this.comboBox6.SelectedIndex].SiteUrl;
 			}
 			else
 			{
@@ -189,10 +188,10 @@ namespace Lorvarix.LinkExchange.UserControls
 
 			// Sort fields are set only when a column name exists; otherwise orderby and asc keep
 			// their defaults.
-			if (this.YEGw39j4J9 != null && this.YEGw39j4J9.ColumnName.Length > 0)
+			if (this._oldGridSortColumn != null && this._oldGridSortColumn.ColumnName.Length > 0)
 			{
-				request.orderby = this.YEGw39j4J9.ColumnName;
-				request.asc = this.YEGw39j4J9.SortOrder == SortOrder.Ascending;
+				request.orderby = this._oldGridSortColumn.ColumnName;
+				request.asc = this._oldGridSortColumn.SortOrder == SortOrder.Ascending;
 			}
 			return true;
 		}
@@ -200,11 +199,11 @@ namespace Lorvarix.LinkExchange.UserControls
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetControlsEnabled(bool enabled)
 		{
-			// All three controls get the same flag, including Mltw9PbXQQ, whose page index and
+			// All three controls get the same flag, including ucDataPage, whose page index and
 			// page size feed the request.
-			this.CFpwJdpLcJ.Enabled = enabled;
-			this.aXcwo0w98g.Enabled = enabled;
-			this.Mltw9PbXQQ.Enabled = enabled;
+			this.flpFilter.Enabled = enabled;
+			this.dgMain.Enabled = enabled;
+			this.ucDataPage.Enabled = enabled;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -212,9 +211,9 @@ namespace Lorvarix.LinkExchange.UserControls
 		{
 			// The event is raised only when it has handlers, with this control passed as the
 			// sender.
-			if (this.QQtwRtwaAi != null)
+			if (this.ChangeMainFormTab != null)
 			{
-				this.QQtwRtwaAi(this, e);
+				this.ChangeMainFormTab(this, e);
 			}
 		}
 	}

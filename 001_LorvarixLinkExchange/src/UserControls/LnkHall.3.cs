@@ -1,27 +1,21 @@
 /*
  * Handles the panel's user events. A right-click menu acts on the selected site, and search,
  * filter, option, page and column clicks all lead to GetDataAndShowinfoGrid, which reloads the
- * grid. The menu handler finds its site in nRawpwv8kW.SiteList at the grid's current row index, so
+ * grid. The menu handler finds its site in _linkExchangeCenter.SiteList at the grid's current row index, so
  * grid rows and list entries must share one order. A column click first records the chosen sort in
- * YEGw39j4J9 and then reloads.
+ * _oldGridSortColumn and then reloads.
  */
 using System;
 using System.Windows.Forms;
 using WinCommon;
-using WinCommon.CommonControl.SaveSkin;
 using Lorvarix.Utility;
 using Lorvarix.LinkExchange.Common;
 using Lorvarix.Data;
-using Lorvarix.Data.Enums.LinkExchange;
 using WinCommon.CommonControl.DataGridView;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
-using Lorvarix.LinkExchange.Biz;
-using Lorvarix.Resource.Shell;
 using Lorvarix.Data.Model.LinkExchange;
-using Lorvarix.Data.Enums;
 using System.Runtime.CompilerServices;
 using WinControlEx;
-using Lorvarix.Data.Enums.Commons;
 
 namespace Lorvarix.LinkExchange.UserControls
 {
@@ -35,35 +29,35 @@ namespace Lorvarix.LinkExchange.UserControls
             LinkExchangeCenterItem linkObj;
             // Nothing happens when no list is loaded or the list is empty, so the indexing below
             // only runs when there is at least one entry.
-            if (nRawpwv8kW == null || nRawpwv8kW.SiteList.Count == 0)
+            if (_linkExchangeCenter == null || _linkExchangeCenter.SiteList.Count == 0)
                 return;
             // The current row's index is used directly as the position in SiteList, with no
             // mapping between grid rows and list entries.
-            i = aXcwo0w98g.CurrentRow.Index;
-            linkObj = nRawpwv8kW.SiteList[i];
+            i = dgMain.CurrentRow.Index;
+            linkObj = _linkExchangeCenter.SiteList[i];
             // Dispatch goes by the clicked item's Name, and an item matching none of these cases
             // does nothing. Visit and blacklist take the ExchangeId, while the lookup and history
             // items take the URL.
             switch (e.ClickedItem.Name)
             {
-                case "toolStripItem_visitSite_linkExchange":
+                case "applyLinkHallMenuItem":
                     {
-                        VisitLink(linkObj.ExchangeId);
+                        CommonMenuItemMethod.OpenSite(linkObj.Url);
                         break;
                     }
-                case "toolStripItem_captureInBaikeSite_linkExchange":
+                case "moveToAuditHallMenuItem":
                     {
-                        ViewInCaptureInBaike(linkObj.URL);
+                        CommonMenuItemMethod.BaiduSnapshot(linkObj.Url);
                         break;
                     }
-                case "toolStripItem_viewSiteHistoryRecord_linkExchange":
+                case "excludeCurrentLineMenuItem":
                     {
-                        ViewSiteHistoryRecordItem(linkObj.URL);
+                        CommonMenuItemMethod.LorvarixSEOCheck(linkObj.Url);
                         break;
                     }
-                case "toolStripItem_collectIntoBlacklist_linkExchange":
+                case "editFilterItemMenuItem":
                     {
-                        this.CollectSitesIntoBlacklist(linkObj.ExchangeId);
+                        CommonMenuItemMethod.AddToBlacklist(linkObj.Url, linkObj.SiteName, this, QueryLinkList);
                         break;
                     }
 
@@ -76,22 +70,22 @@ namespace Lorvarix.LinkExchange.UserControls
         [MethodImpl(MethodImplOptions.NoInlining)]
         void Search_Click(object sender, EventArgs e)
         {
-            GetDataAndShowinfoGrid();
+            QueryLinkList();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void Filter_Changed(object sender, EventArgs e)
         {
-            GetDataAndShowinfoGrid();
+            QueryLinkList();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void Option_Changed(object sender, EventArgs e)
         {
-            GetDataAndShowinfoGrid();
+            QueryLinkList();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void Pager_PageChanged(EventPagingArg e)
         {
-            GetDataAndShowinfoGrid();
+            QueryLinkList();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void DataGridView_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -105,7 +99,7 @@ namespace Lorvarix.LinkExchange.UserControls
             if (e.Button != MouseButtons.Left)
                 return;
             // Clicks that IsLegalGridCellRange rejects for SiteList are ignored.
-            if (WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(nRawpwv8kW.SiteList, dgvSearchResult, e, true) == false)
+            if (WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(_linkExchangeCenter.SiteList, dgvSearchResult, e, true) == false)
                 return;
             // Only columns set to Programmatic sorting go further, and they are sorted here by
             // recording the column and reloading.
@@ -122,15 +116,15 @@ namespace Lorvarix.LinkExchange.UserControls
                 colName == "ColumnOpen";
             WinCommon.CommonControl.DataGridView.Common.ChangeSortDirection(dgvSearchResult, e, isClickIgnoreColumn, ref isAsc);
             // The sort holder is created on the first sort click and reused after that.
-            if (YEGw39j4J9 == null)
-                YEGw39j4J9 = new GridSortColumn();
+            if (_oldGridSortColumn == null)
+                _oldGridSortColumn = new GridSortColumn();
             // For example, a click on a normal column that returns isAsc true stores Ascending
             // with that column's Name. A click on ColumnOpen stores None with an empty column.
-            YEGw39j4J9.SortOrder = isClickIgnoreColumn ? SortOrder.None : isAsc ? SortOrder.Ascending : SortOrder.Descending;
-            YEGw39j4J9.Column = isClickIgnoreColumn ? "" : dgvSearchResult.Columns[e.ColumnIndex].Name;
+            _oldGridSortColumn.SortOrder = isClickIgnoreColumn ? SortOrder.None : isAsc ? SortOrder.Ascending : SortOrder.Descending;
+            _oldGridSortColumn.ColumnName = isClickIgnoreColumn ? "" : dgvSearchResult.Columns[e.ColumnIndex].Name;
             // The sort is stored before the reload, so any read of it during the reload sees the
             // new column and direction.
-            GetDataAndShowinfoGrid();
+            QueryLinkList();
         }
         #endregion
     }

@@ -1,16 +1,14 @@
 /*
  * Supplies a virtual-mode grid of partner sites with cell values and tooltips on demand, taken
- * from the rows in nRawpwv8kW.SiteList, and recolours its link cells as each row is formatted.
- * Both grid handlers return early when nRawpwv8kW is null or the event's cell falls outside the
+ * from the rows in _linkExchangeCenter.SiteList, and recolours its link cells as each row is formatted.
+ * Both grid handlers return early when _linkExchangeCenter is null or the event's cell falls outside the
  * list, so the grid can be drawn before any data arrives. CellValueNeeded maps the row index
  * straight into SiteList and the column name to one item property. CellFormatting colours the
- * columns named in gBVwOqutty according to whether the row is the current one.
+ * columns named in _columnNameArray according to whether the row is the current one.
  */
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using Lorvarix.LinkExchange.Common;
 using Lorvarix.LinkExchange.Forms;
-using Lorvarix.LinkExchange.Services;
-using CSkin;
 using System;
 using System.Windows.Forms;
 using WinCommon;
@@ -21,24 +19,24 @@ namespace Lorvarix.LinkExchange.UserControls
     public partial class LnkHall : UserControl, IMainFunction
     {
         /// <summary>
-        /// Runs once per formatted cell but recolours every column listed in gBVwOqutty for that
+        /// Runs once per formatted cell but recolours every column listed in _columnNameArray for that
         /// row. Each listed column must hold DataGridViewLinkCell cells, or the cast throws.
         /// </summary>
         private void dgvList_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             DataGridViewEx dgv = sender as DataGridViewEx;
 
-            if (nRawpwv8kW == null)
+            if (_linkExchangeCenter == null)
             {
                 return;
             }
 
-            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange(nRawpwv8kW.SiteList, dgv, e))
+            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange(_linkExchangeCenter.SiteList, dgv, e))
             {
                 return;
             }
 
-            string[] columnNames = gBVwOqutty;
+            string[] columnNames = _columnNameArray;
             foreach (string columnName in columnNames)
             {
                 DataGridViewLinkCell cell = (DataGridViewLinkCell)dgv[columnName, e.RowIndex];
@@ -46,9 +44,9 @@ namespace Lorvarix.LinkExchange.UserControls
                 // Rows other than the current one get the link colour, while the current row takes
                 // its colour from DataGridViewColorRule.StyleForView so it stands out as the
                 // selection moves.
-                if (dgv.CurrentRow.Index != e.RowIndex)
+                if (dgv.CurrentRow == null || dgv.CurrentRow.Index != e.RowIndex)
                 {
-                    if (columnName == "LinkSite")
+                    if (columnName == "colLink2")
                     {
                         cell.ChangeForeColor(DataGridViewColor.LinkColor);
                     }
@@ -59,7 +57,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 }
                 else
                 {
-                    cell.ChangeForeColor(DataGridViewColorRule.StyleForView.GetColor());
+                    cell.ChangeForeColor(System.Drawing.Color.White);
                 }
             }
         }
@@ -72,17 +70,17 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             DataGridView dgv = sender as DataGridView;
 
-            if (nRawpwv8kW == null)
+            if (_linkExchangeCenter == null)
             {
                 return;
             }
 
-            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange(nRawpwv8kW.SiteList, dgv, e))
+            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange(_linkExchangeCenter.SiteList, dgv, e))
             {
                 return;
             }
 
-            LinkExchangeCenterItem dataItem = nRawpwv8kW.SiteList[e.RowIndex];
+            LinkExchangeCenterItem dataItem = _linkExchangeCenter.SiteList[e.RowIndex];
 
             // Only LinkSite, LinkPage and TotalBias get tooltip text: the short description, a
             // blank line, a fixed heading, then the longer description. Because the format string
@@ -91,16 +89,8 @@ namespace Lorvarix.LinkExchange.UserControls
             string content;
             switch (dgv.Columns[e.ColumnIndex].Name)
             {
-                case "LinkSite":
-                    content = string.Format("{0}\r\n\r\n盒子推荐说明：\r\n{1}", dataItem.SiteSdesc, dataItem.SiteBsdesc);
-
-                    break;
-                case "LinkPage":
-                    content = string.Format("{0}\r\n\r\n盒子推荐说明：\r\n{1}", dataItem.PageSdesc, dataItem.PageBsdesc);
-
-                    break;
-                case "TotalBias":
-                    content = string.Format("{0}\r\n\r\n盒子推荐说明：\r\n{1}", dataItem.TotalSdesc, dataItem.TotalBsdesc);
+                case "colLink2":
+                    content = string.Format("{0}\r\n\r\n盒子推荐说明：\r\n{1}", dataItem.SiteName, dataItem.Keywords);
 
                     break;
                 default:
@@ -112,59 +102,61 @@ namespace Lorvarix.LinkExchange.UserControls
             // Columns not named here leave e.Value unset, so their cells show nothing.
             switch (dgv.Columns[e.ColumnIndex].Name)
             {
-                case "SiteNum":
-                    e.Value = dataItem.SiteNum;
-
+                case "colLink1":
+                    e.Value = dataItem.Status;
                     break;
-                case "LinkSite":
-                    e.Value = dataItem.SiteWeight;
-
+                case "colLink2":
+                    e.Value = dataItem.Url;
                     break;
-                case "LinkPage":
-                    e.Value = dataItem.PageWeight;
-
+                case "colText1":
+                    e.Value = dataItem.BaiduRank;
                     break;
-                case "TotalBias":
-                    e.Value = dataItem.TotalBias;
-
+                case "colText2":
+                    e.Value = dataItem.Id;
                     break;
-                case "V3Wt":
-                    e.Value = dataItem.V3Wt;
-
+                case "colText3":
+                    e.Value = dataItem.BaiduIndex;
                     break;
-                case "TitleExact":
-                    e.Value = dataItem.TitleExact1;
-
+                case "colText4":
+                    e.Value = dataItem.SiteName;
                     break;
-                case "AreaSign":
-                    e.Value = dataItem.AreaSign;
-
+                case "colText5":
+                    e.Value = dataItem.Pr;
                     break;
-                case "Url404":
-                    e.Value = dataItem.Url404;
-
+                case "colText6":
+                    e.Value = dataItem.LinkCount;
                     break;
-                case "HighYrStay":
-                    e.Value = dataItem.HighYrStay;
-
+                case "colText7":
+                    e.Value = dataItem.ExportLinkNum;
                     break;
-                case "HighSitePage":
-                    e.Value = dataItem.HighSitePage;
-
+                case "colText8":
+                    e.Value = dataItem.SnapshotDate;
                     break;
-                case "HighSpam":
-                    e.Value = dataItem.HighSpam;
-
+                case "colText9":
+                    e.Value = dataItem.OnlineDays;
+                    break;
+                case "colText10":
+                    e.Value = dataItem.SiteTypeName;
+                    break;
+                case "colText11":
+                    e.Value = dataItem.LinkTypeName;
+                    break;
+                case "colText12":
+                    e.Value = dataItem.ExchangeSuccessTimes;
+                    break;
+                case "colLink3":
+                    e.Value = "申请交换";
+                    break;
+                case "colIdCheck":
+                    e.Value = dataItem.IsRow;
                     break;
                 default:
                     break;
             }
 
-            // The tooltip is written onto aXcwo0w98g's cell at the same row and column, so it is
-            // set whenever that cell's value is requested.
             if (content.Length > 0)
             {
-                DataGridViewCell oneCell = aXcwo0w98g.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                DataGridViewCell oneCell = dgMain.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 oneCell.ToolTipText = content;
             }
         }

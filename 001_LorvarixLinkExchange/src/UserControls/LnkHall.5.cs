@@ -2,8 +2,8 @@
  * Drives the link-exchange hall grid. A mouse-down records whether the left button was pressed,
  * and a cell click uses that flag to act on the clicked column's Tag: sync a URL, change the
  * filter, open a single application dialog, or toggle a row's IsRow mark. The header checkbox sets
- * IsRow on every item of nRawpwv8kW.SiteList. The batch command turns the marked items into
- * requests for a BatchApply dialog. kQCwy4e7qN, indexed by w5owFeu7gl.SelectedIndex, supplies the
+ * IsRow on every item of _linkExchangeCenter.SiteList. The batch command turns the marked items into
+ * requests for a BatchApply dialog. _mySiteUrlList, indexed by comboBox6.SelectedIndex, supplies the
  * own-site URL that both apply paths pass on, and both Enter in the search box and a closed batch
  * dialog call RefreshList.
  */
@@ -14,8 +14,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Lorvarix.Utility;
-using Lorvarix.Utility.Web;
-using CSkin;
 using WinCommon;
 using WinCommon.CommonControl;
 using WinCommon.CommonControl.DataGridView;
@@ -28,7 +26,6 @@ using Lorvarix.LinkExchange.Forms;
 
 namespace Lorvarix.LinkExchange.UserControls
 {
-    [ToolboxItem(false)]
     public partial class LnkHall : UserControl, IMainFunction
     {
         #region 全选
@@ -43,11 +40,11 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             // Does nothing before any data is loaded; otherwise every item in SiteList, not only
             // some rows, takes the header checkbox's new state.
-            if (nRawpwv8kW != null && nRawpwv8kW.SiteList.Count > 0)
+            if (_linkExchangeCenter != null && _linkExchangeCenter.SiteList.Count > 0)
             {
-                foreach (LinkExchangeCenterItem item in nRawpwv8kW.SiteList)
+                foreach (LinkExchangeCenterItem item in _linkExchangeCenter.SiteList)
                 {
-                    item.IsRow = g.Selected;
+                    item.IsRow = g.CheckedState;
                 }
             }
         }
@@ -57,15 +54,15 @@ namespace Lorvarix.LinkExchange.UserControls
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void dgvUserSite_CellMouseDown(object e, DataGridViewCellMouseEventArgs g)
         {
-            // Only a left press sets FCgw57nTBT to true. dgvUserSite_CellClick reads this flag, so
+            // Only a left press sets _isLeftButton to true. dgvUserSite_CellClick reads this flag, so
             // right-clicks trigger no column action.
             if (g.Button != MouseButtons.Left)
             {
-                FCgw57nTBT = false;
+                _isLeftButton = false;
             }
             else
             {
-                FCgw57nTBT = true;
+                _isLeftButton = true;
             }
         }
         #endregion
@@ -83,29 +80,29 @@ namespace Lorvarix.LinkExchange.UserControls
             // A single entry with an empty WebUrl means the user has no own site. Answering Yes
             // switches the main form to the profile tab and ends the batch, while answering No
             // falls through to the checks below.
-            if (kQCwy4e7qN.Count == 1 && kQCwy4e7qN[0].WebUrl.Length == 0 && MessageBox.Show("至少需要一个加入的网站", Lorvarix.LinkExchange.Properties.Resources.Str_Application_Name, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (_mySiteUrlList.Count == 1 && _mySiteUrlList[0].SiteUrl.Length == 0 && MessageBox.Show("至少需要一个加入的网站", Lorvarix.LinkExchange.Properties.Resources.Str_Application_Name, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 ChangeMainFormTabEventArgs arg = new ChangeMainFormTabEventArgs();
-                arg.viewName = MainFormConstant.ViewNameList.个人资料;
+                arg.TabName = ConstKey.FUNCTION_TAB_MYSITE;
                 OnChangeMainFormTab(arg);
                 return;
             }
 
-            // The own site selected in w5owFeu7gl becomes the URL the batch dialog uses; if that
+            // The own site selected in comboBox6 becomes the URL the batch dialog uses; if that
             // URL is empty, a message is shown and the method stops.
-            string url = (string)kQCwy4e7qN[w5owFeu7gl.SelectedIndex].WebUrl;
+            string url = (string)_mySiteUrlList[comboBox6.SelectedIndex].SiteUrl;
             if (url.Length == 0)
             {
-                CCMessageBox.Show("");
+                MessageExUtil.ShowTips("");
                 return;
             }
 
             // Only items marked IsRow, by the header checkbox or a row click, are sent; if none
             // are marked, a message is shown and the method stops.
-            List<LinkExchangeCenterItem> itemList = nRawpwv8kW.SiteList.FindAll(x => x.IsRow);
+            List<LinkExchangeCenterItem> itemList = _linkExchangeCenter.SiteList.FindAll(x => x.IsRow);
             if (itemList.Count < 1)
             {
-                CCMessageBox.Show("");
+                MessageExUtil.ShowTips("");
                 return;
             }
             BatchApply form = new BatchApply();
@@ -114,13 +111,13 @@ namespace Lorvarix.LinkExchange.UserControls
             foreach (LinkExchangeCenterItem item in itemList)
             {
                 LinkApplySiteRequestInfo request = new LinkApplySiteRequestInfo();
-                request.UserName = GlobalData.LoginUser.UserName;
-                request.ApplySite = item.Url;
-                request.SitePr = item.Pr;
-                request.UserType = ((int)GlobalData.LoginUser.UserType).ToString();
+                request.ApplyUserID = Lorvarix.Data.Model.LoginInfo.CurrentUser.UserID;
+                request.SiteUrl = item.Url;
+                request.UserID = item.UserID;
+                request.VipType = Lorvarix.Data.Model.LoginInfo.CurrentUser.VipType;
                 // SiteDesc joins the site name, IP, Baidu rank, Baidu index, keywords and link
                 // count in this fixed order, interleaved with literal pieces.
-                request.SiteDesc = string.Concat(new object[] { "", item.SiteName, "", item.Ip, "", item.BaiduRank, "", item.BaiduIndex, "", item.Keywords, "", item.LinkCount, "" });
+                request.Details = string.Concat(new object[] { "", item.SiteName, "", item.Ip, "", item.BaiduRank, "", item.BaiduIndex, "", item.Keywords, "", item.LinkCount, "" });
                 siteList.Add(request);
             }
             form.requestList = siteList;
@@ -133,7 +130,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 return;
 
             //刷新数据
-            RefreshList();
+            QueryLinkList();
         }
 
         #endregion
@@ -152,7 +149,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 // Marking the key handled keeps the control from processing Enter itself before
                 // the reload.
                 g.Handled = true;
-                RefreshList();
+                QueryLinkList();
             }
         }
         #endregion
@@ -172,33 +169,21 @@ namespace Lorvarix.LinkExchange.UserControls
                 DataGridViewEx dgvObj = e as DataGridViewEx;
                 // Returns on header clicks and on indexes outside SiteList, so the grid's row
                 // index can address SiteList directly below.
-                if (nRawpwv8kW == null || !WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(nRawpwv8kW.SiteList, dgvObj, g.ColumnIndex, g.RowIndex)) return;
-                LinkExchangeCenterItem item = nRawpwv8kW.SiteList[g.RowIndex];
+                if (_linkExchangeCenter == null || !WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(_linkExchangeCenter.SiteList, dgvObj, g.ColumnIndex, g.RowIndex)) return;
+                LinkExchangeCenterItem item = _linkExchangeCenter.SiteList[g.RowIndex];
                 // Column actions run only after a left press recorded by
                 // dgvUserSite_CellMouseDown.
-                if (FCgw57nTBT)
+                if (_isLeftButton)
                 {
                     string columnId = (string)dgvObj.Columns[g.ColumnIndex].Tag;
 
-                    if (columnId == Lorvarix.LinkExchange.Properties.Resources.Ken_Sync)
-                        AddAppendUrl(item.Url);
-                    else if (columnId == Lorvarix.LinkExchange.Properties.Resources.Ken_NoSync)
-                    {
-                        // Finds the O33wARA4U6 entry whose External Id and Source match this item.
-                        // The same index is then checked alone in lUowXuvcoi before the reload, so
-                        // both lists must share their order.
-                        int index = O33wARA4U6.FindIndex(r => r.External.Id == (int)item.Id && r.External.Source == "kssa");
-                        lUowXuvcoi.UnCheckAll();
-                        lUowXuvcoi.SetItemChecked(index, true);
-                        RefreshList();
-                    }
-                    else if (columnId == Lorvarix.LinkExchange.Properties.Resources.Ken_Sites_Add)
+                    if (columnId == Lorvarix.LinkExchange.Properties.Resources.Ken_Sites_Add)
                     {
                         // Same no-own-site check and redirect as in the batch path.
-                        if (kQCwy4e7qN.Count == 1 && kQCwy4e7qN[0].WebUrl.Length == 0 && MessageBox.Show("至少需要一个加入的网站", Lorvarix.LinkExchange.Properties.Resources.Str_Application_Name, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                        if (_mySiteUrlList.Count == 1 && _mySiteUrlList[0].SiteUrl.Length == 0 && MessageBox.Show("至少需要一个加入的网站", Lorvarix.LinkExchange.Properties.Resources.Str_Application_Name, MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             ChangeMainFormTabEventArgs arg = new ChangeMainFormTabEventArgs();
-                            arg.viewName = MainFormConstant.ViewNameList.个人资料;
+                            arg.TabName = ConstKey.FUNCTION_TAB_MYSITE;
                             OnChangeMainFormTab(arg);
                             return;
                         }
@@ -206,16 +191,16 @@ namespace Lorvarix.LinkExchange.UserControls
                         using (Lorvarix.LinkExchange.Forms.frmApplyForExchange form = new Forms.frmApplyForExchange())
                         {
                             LinkApplySiteRequestInfo request = new LinkApplySiteRequestInfo();
-                            request.UserName = GlobalData.LoginUser.UserName;
-                            request.ApplySite = item.Url;
-                            request.SitePr = item.Pr;
-                            request.UserType = ((int)GlobalData.LoginUser.UserType).ToString();
-                            form.requestInfo = request;
+                            request.ApplyUserID = Lorvarix.Data.Model.LoginInfo.CurrentUser.UserID;
+                            request.SiteUrl = item.Url;
+                            request.UserID = item.UserID;
+                            request.VipType = Lorvarix.Data.Model.LoginInfo.CurrentUser.VipType;
+                            form.RequestInfo = request;
 
-                            // The selection is checked against kQCwy4e7qN's bounds; outside them,
+                            // The selection is checked against _mySiteUrlList's bounds; outside them,
                             // the dialog gets String.Empty as its URL.
-                            if (kQCwy4e7qN != null && kQCwy4e7qN.Count > 0 && w5owFeu7gl.SelectedIndex >= 0 && w5owFeu7gl.SelectedIndex < kQCwy4e7qN.Count)
-                                form.SelectedUrl = (string)kQCwy4e7qN[w5owFeu7gl.SelectedIndex].WebUrl;
+                            if (_mySiteUrlList != null && _mySiteUrlList.Count > 0 && comboBox6.SelectedIndex >= 0 && comboBox6.SelectedIndex < _mySiteUrlList.Count)
+                                form.SelectedUrl = (string)_mySiteUrlList[comboBox6.SelectedIndex].SiteUrl;
                             else
                                 form.SelectedUrl = String.Empty;
 
@@ -236,31 +221,21 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 // Any exception from the column actions is shown as a popup instead of escaping
                 // the event handler.
-                PopupMessage.PopupOutMessage(String.Format("{0};错误信息:{1}", Lorvarix.LinkExchange.Properties.Resources.Str_UnknownError_UnHandle, ex.Message));
+                MessageExUtil.ShowError(String.Format("{0};错误信息:{1}", Lorvarix.LinkExchange.Properties.Resources.Str_UnknownError_UnHandle, ex.Message));
             }
         }
 
-        #endregion
-
-        #region 更改PR下拉选项
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private void cbPr_SelectedIndexChanged(object e, EventArgs g)
-        {
-            // The combo box's selected position indexes PAawx4kw6l, and that entry's Value is what
-            // ChangePr receives.
-            ChangePr(PAawx4kw6l[iXwwUKtxeR.SelectedIndex].Value);
-        }
         #endregion
 
         #region 窗体销毁
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            // QtGwKQXMlg is released only on an explicit dispose; the base class then frees the
+            // components is released only on an explicit dispose; the base class then frees the
             // control's own resources.
-            if (disposing && QtGwKQXMlg != null)
+            if (disposing && components != null)
             {
-                QtGwKQXMlg.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

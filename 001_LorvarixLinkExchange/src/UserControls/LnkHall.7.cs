@@ -14,6 +14,7 @@ using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using Lorvarix.LinkExchange.Common;
 
 using Lorvarix.Utility;
+using Lorvarix.Utility.LinkExchange.Api;
 
 namespace Lorvarix.LinkExchange.UserControls
 {
@@ -29,14 +30,22 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private void QueryLinkHall()
         {
-            BuildRequestHandler buildRequest = new BuildRequestHandler(BuildRequest);
+            SearchRequestDataHandler buildRequest = new SearchRequestDataHandler(TryBuildRequest);
             LinkExchangeCenterRequestInfo Request = null;
             // Invoke runs BuildRequest on the UI thread; the request is read back from args[0]
             // afterwards, because the local Request variable stays null.
             object[] args = new object[] { Request, true };
             this.Invoke(buildRequest, args);
             // Kept in a field so that BindQueryResult can size the grid and pager from this reply.
-            nRawpwv8kW = ApiService.Instance.QueryLinkExchangeCenter((LinkExchangeCenterRequestInfo)args[0]);
+            _linkExchangeCenter = ApiService.Instance.QueryLinkExchangeCenter((LinkExchangeCenterRequestInfo)args[0]);
+            if (_mySiteUrlList == null)
+            {
+                _mySiteUrlList = LinkSiteApi.MySiteUrlList(new MySiteUrlListRequestInfo { UserID = LoginInfo.CurrentUser.UserID, IsSitePage = "false" });
+            }
+            if (_linkBaseList == null)
+            {
+                _linkBaseList = LinkBaseInfoApi.GetLinkSiteType(true);
+            }
         }
 
         /// <summary>
@@ -44,21 +53,32 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private void BindQueryResult()
         {
-            if (nRawpwv8kW != null && nRawpwv8kW.SiteList != null)
+            if (_linkExchangeCenter != null && _linkExchangeCenter.SiteList != null)
             {
                 // Only the row count is set here, and rows are filled on demand.
-                aXcwo0w98g.RowCount = nRawpwv8kW.SiteList.Count;
+                dgMain.RowCount = _linkExchangeCenter.SiteList.Count;
             }
             else
             {
-                aXcwo0w98g.RowCount = 0;
+                dgMain.RowCount = 0;
             }
+            if (_linkExchangeCenter != null)
+            {
+                ucDataPage.NMax = _linkExchangeCenter.TotalCount;
+                ucDataPage.Bind(false);
+            }
+            dgMain.Loading = false;
 
-            Mltw9PbXQQ.RecordCount = nRawpwv8kW.TotalCount;
-            Mltw9PbXQQ.Loading = false;
-            aXcwo0w98g.Loading = false;
-
-            SetQueryEnabled(true);
+            if (_mySiteUrlList != null && comboBox6.DataSource == null)
+            {
+                BindMySiteComboBox();
+            }
+            if (_linkBaseList != null && ccbSiteType.Items.Count == 0)
+            {
+                ccbSiteType.Items.Add(new ComboBoxData<int>("全部", 0));
+                _linkBaseList.ForEach(x => ccbSiteType.Items.Add(new ComboBoxData<int>(x.Name, x.ID)));
+            }
+            SetControlsEnabled(true);
         }
 
         // 绑定我的网站
@@ -66,9 +86,9 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             // Detached during binding so that filling the list does not fire the selection
             // handler, then attached again.
-            w5owFeu7gl.SelectedIndexChanged -= new EventHandler(cmbMySite_SelectedIndexChanged);
-            BindControlHelper.BindComboxBox<LinkMySiteUrlListResponseInfo>(w5owFeu7gl, kQCwy4e7qN, "SiteUrl", "SiteUrl");
-            w5owFeu7gl.SelectedIndexChanged += new EventHandler(cmbMySite_SelectedIndexChanged);
+            comboBox6.SelectedIndexChanged -= new EventHandler(Filter_Changed);
+            BindControlHelper.BindComboxBox<LinkMySiteUrlListResponseInfo>(comboBox6, _mySiteUrlList, "SiteUrl", "SiteName");
+            comboBox6.SelectedIndexChanged += new EventHandler(Filter_Changed);
         }
     }
 }

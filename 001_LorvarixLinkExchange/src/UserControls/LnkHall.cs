@@ -128,6 +128,16 @@ namespace Lorvarix.LinkExchange.UserControls
         /// 我的主站数据
         /// </summary>
         private List<LinkMySiteUrlListResponseInfo> _mySiteUrlList;
+
+        /// <summary>
+        /// 链接列, recoloured by the row state
+        /// </summary>
+        private string[] _columnNameArray = new[] { "colLink1", "colLink2", "colLink3" };
+
+        /// <summary>
+        /// 鼠标按下的是否为左键
+        /// </summary>
+        private bool _isLeftButton;
         #endregion
 
         #region 控件
@@ -235,7 +245,7 @@ namespace Lorvarix.LinkExchange.UserControls
 
             // The handler is hooked in the constructor, once per instance, so paging works from
             // the first displayed page onward.
-            ucDataPage.EventPaging += UcDataPage_EventPaging;
+            ucDataPage.EventPaging += Pager_PageChanged;
 
             // The header cell is kept in a field so other members can reach the same instance that
             // the grid shows.
@@ -243,7 +253,7 @@ namespace Lorvarix.LinkExchange.UserControls
 
             // The handler is attached before the cell is placed on the column, so no header event
             // can go unobserved once the column displays it.
-            _selAllCheckHeader.EventCheckBoxHeaderHander += _selAllCheckHeader_EventCheckBoxHeaderHander;
+            _selAllCheckHeader.CheckStateChanged += dgvUserSite_CheckBoxHeaderClick;
 
             // This assignment swaps out the header cell that InitializeComponent gave colIdCheck.
             colIdCheck.HeaderCell = _selAllCheckHeader;
@@ -259,7 +269,7 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             // External reloads through IMainFunction and the first load from LnkHall_Load both go
             // through ReloadLinkList, so both take the same path.
-            ReloadLinkList();
+            QueryLinkList();
         }
 
         /// <summary>
@@ -329,13 +339,13 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             // The filters are disabled before the query starts, so the user cannot launch a second
             // query while this one runs. Nothing in this method turns them back on.
-            SetFilterEnabled(false);
+            SetControlsEnabled(false);
             // The loading state is set before the helper starts, so the grid already shows it when
             // work begins.
-            dgMain.SetLoading(true);
-            // LoadLinkList and BindLinkList are passed as a pair together with dgMain. Start is
+            dgMain.Loading = true;
+            // QueryLinkHall and BindQueryResult are passed as a pair together with dgMain. Start is
             // the last step, after the filters and grid have been put into their busy state.
-            new AsyncMethodInvokeHelper(LoadLinkList, BindLinkList, dgMain).Start();
+            new AsyncMethodInvokeHelper(QueryLinkHall, BindQueryResult, dgMain).Start();
         }
         #endregion
     }

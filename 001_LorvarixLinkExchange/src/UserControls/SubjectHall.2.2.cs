@@ -1,38 +1,37 @@
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
-using Lorvarix.Utility;
+using WinCommon.Util;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using WinCommon.CommonControl.DataGridView;
-using WinCommon.CommonFunction.Extension;
 
 namespace Lorvarix.LinkExchange.UserControls
 {
     public partial class SubjectHall:UserControl, Lorvarix.LinkExchange.Common.IMainFunction
     {
         /// <summary>
-        /// Sets link colours only for the columns listed in XjG6lGQiH8; each of those must be a
+        /// Sets link colours only for the columns listed in linkColumnNames; each of those must be a
         /// DataGridViewLinkCell or the cast throws.
         /// </summary>
         private void DataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             DataGridViewEx dataGridView = sender as DataGridViewEx;
 
-            // Both handlers can fire before jEg6o9M0WA is loaded, so they leave the cell untouched
+            // Both handlers can fire before linkExchangeCenter is loaded, so they leave the cell untouched
             // until it exists.
-            if (jEg6o9M0WA == null)
+            if (linkExchangeCenter == null)
             {
                 return;
             }
 
             // Guards SiteList indexing against rows or columns outside the list, which a virtual
             // grid can ask for while its row count and the data differ.
-            if (WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(jEg6o9M0WA.SiteList, dataGridView, e) == false)
+            if (WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(linkExchangeCenter.SiteList, dataGridView, e) == false)
             {
                 return;
             }
 
-            string[] colNames = XjG6lGQiH8;
+            string[] colNames = linkColumnNames;
             for (int i = 0; i < colNames.Length; i++)
             {
                 string colKeyName = colNames[i];
@@ -40,7 +39,7 @@ namespace Lorvarix.LinkExchange.UserControls
 
                 // The current row keeps the highlight text colour on every link column, so the
                 // unavailable grey never shows on the selected row.
-                if (dataGridView.CurrentRow.Index == e.RowIndex)
+                if (dataGridView.CurrentRow != null && dataGridView.CurrentRow.Index == e.RowIndex)
                 {
                     linkCell.LinkColor = SystemColors.HighlightText;
                     continue;
@@ -48,7 +47,7 @@ namespace Lorvarix.LinkExchange.UserControls
 
                 // Only the keyword_count column is greyed for unavailable sites; other link
                 // columns keep the normal link colour.
-                if (colKeyName == "keyword_count" && jEg6o9M0WA.SiteList[e.RowIndex].IsUnavailable)
+                if (colKeyName == "keyword_count" && linkExchangeCenter.SiteList[e.RowIndex].IsUnavailable)
                 {
                     linkCell.LinkColor = DataGridViewColor.UserUnableInputTextForeColor;
                     continue;
@@ -66,17 +65,17 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             DataGridView dataGridView = sender as DataGridView;
 
-            if (jEg6o9M0WA == null)
+            if (linkExchangeCenter == null)
             {
                 return;
             }
 
-            if (WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(jEg6o9M0WA.SiteList, dataGridView, e) == false)
+            if (WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(linkExchangeCenter.SiteList, dataGridView, e) == false)
             {
                 return;
             }
 
-            LinkExchangeCenterItem rowData = jEg6o9M0WA.SiteList[e.RowIndex];
+            LinkExchangeCenterItem rowData = linkExchangeCenter.SiteList[e.RowIndex];
 
             string displayDomain = DomainHelper.ToUnicode(rowData.Domain);
             string toolTip = string.Empty;
@@ -140,7 +139,7 @@ namespace Lorvarix.LinkExchange.UserControls
                     toolTip = string.Format("unreadable_3316", displayDomain, rowData.LorvarixPr.ToString());
                     break;
                 case "unreadable_2744":
-                    e.Value = rowData.Status.GetDescription();
+                    e.Value = rowData.Status;
                     break;
                 case "unreadable_2938":
                     e.Value = rowData.Sogou.ToString();
@@ -159,9 +158,9 @@ namespace Lorvarix.LinkExchange.UserControls
                 return;
             }
 
-            // Written through wWXA6cT4cO rather than the sender, so this only reaches the right
+            // Written through dgvListLinks rather than the sender, so this only reaches the right
             // cell when that field is the grid raising the event.
-            wWXA6cT4cO.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = toolTip;
+            dgvListLinks.Rows[e.RowIndex].Cells[e.ColumnIndex].ToolTipText = toolTip;
         }
     }
 }

@@ -4,10 +4,11 @@ namespace Lorvarix.LinkExchange.UserControls
     using Lorvarix.Data.Model.LinkExchange.ApiResponse;
     using Lorvarix.LinkExchange.Common;
     using Lorvarix.LinkExchange.Forms;
-    using Lorvarix.Utility;
-    using Lorvarix.Utility.Forms;
+    using Lorvarix.Data.Model;
+    using WinCommon;
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Windows.Forms;
@@ -30,11 +31,11 @@ namespace Lorvarix.LinkExchange.UserControls
             DataGridViewEx ex = e as DataGridViewEx;
             // Header rows, out-of-range cells and rows outside the site list are rejected before
             // indexing.
-            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(this.jEg6o9M0WA.SiteList, ex, g, false))
+            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(this.linkExchangeCenter.SiteList, ex, g, false))
             {
                 return;
             }
-            LinkExchangeCenterItem item = this.jEg6o9M0WA.SiteList[g.RowIndex];
+            LinkExchangeCenterItem item = this.linkExchangeCenter.SiteList[g.RowIndex];
             // Only left clicks act; other buttons are ignored after the row lookup.
             if (g.Button != MouseButtons.Left)
             {
@@ -43,17 +44,17 @@ namespace Lorvarix.LinkExchange.UserControls
             string str = ex.Columns[g.ColumnIndex].Name;
             if (str == SiteLinkColumnName)
             {
-                OpenSiteUrl(item.SiteDomainUrl);
+                OpenSiteUrl(item.Url);
                 return;
             }
             if (str == SiteFilterColumnName)
             {
                 // FindIndex returns -1 when no filter entry matches the row's domain; the checked
                 // item is set from that index as is.
-                int index = this.Hy66axxH3B.FindIndex(info => info.ItemValue == item.SiteDomainUrl);
-                this.ctU6X0UiVv.UnCheckAll();
-                this.ctU6X0UiVv.SetItemChecked(index, true);
-                this.MgK6gjc2iF();
+                int index = this.cboSocial.Items.Cast<ComboBoxData<int>>().ToList().FindIndex(info => info.Value == item.TypeId);
+                this.cboSocial.ClearChecked();
+                this.cboSocial.SetItemChecked(index, true);
+                this.ReloadList();
                 return;
             }
             if (str != ApplyColumnName)
@@ -62,14 +63,14 @@ namespace Lorvarix.LinkExchange.UserControls
             }
             // A single entry with an empty value means no own site is registered. Declining the
             // prompt falls through and still opens the request form.
-            if ((this.owh6GAVNda.Count == 1) && string.IsNullOrEmpty(this.owh6GAVNda[0].ItemValue))
+            if ((this.mySiteUrlList.Count == 1) && string.IsNullOrEmpty(this.mySiteUrlList[0].SiteUrl))
             {
-                if (FormUtil.ShowQuestion(AddSiteQuestion) == DialogResult.Yes)
+                if (MessageExUtil.ShowYesNoAndTips(AddSiteQuestion) == DialogResult.Yes)
                 {
                     ChangeMainFormTabEventArgs args = new ChangeMainFormTabEventArgs();
-                    args.Title = SitePageListTabTitle;
-                    args.Function = FunctionEnum.SitePageList;
-                    this.u5T6721LXj(args);
+                    args.TabName = ConstKey.FUNCTION_TAB_MYSITE;
+                    args.SubTabName = FunctionEnum.SitePageList;
+                    this.OnChangeMainFormTab(args);
                     return;
                 }
             }
@@ -78,16 +79,15 @@ namespace Lorvarix.LinkExchange.UserControls
             using (frmApplyForExchange form = new frmApplyForExchange())
             {
                 LinkApplySiteRequestInfo info = new LinkApplySiteRequestInfo();
-                info.UserName = GeneralData.LinkMemberUserInfo.UserName;
-                info.SiteDomainUrl = item.SiteDomainUrl;
-                info.SiteId = item.SiteId;
-                info.UserId = ((int)GeneralData.LinkMemberUserInfo.UserId).ToString();
+                info.ApplyUserID = LoginInfo.CurrentUser.UserID;
+                info.SiteUrl = item.Url;
+                info.UserID = item.UserID;
                 form.RequestInfo = info;
                 // The selected index is checked against the list bounds, so a cleared or
                 // out-of-sync selector yields an empty selected URL instead of an exception.
-                if ((this.owh6GAVNda != null) && (this.owh6GAVNda.Count > 0) && (this.kMvANMw3YR.SelectedIndex >= 0) && (this.kMvANMw3YR.SelectedIndex < this.owh6GAVNda.Count))
+                if ((this.mySiteUrlList != null) && (this.mySiteUrlList.Count > 0) && (this.cmbForbiddenReport.SelectedIndex >= 0) && (this.cmbForbiddenReport.SelectedIndex < this.mySiteUrlList.Count))
                 {
-                    form.SelectedUrl = this.owh6GAVNda[this.kMvANMw3YR.SelectedIndex].ItemValue;
+                    form.SelectedUrl = this.mySiteUrlList[this.cmbForbiddenReport.SelectedIndex].SiteUrl;
                 }
                 else
                 {
@@ -131,20 +131,20 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 // Marking the key handled keeps Enter from reaching the default form handling.
                 g.Handled = true;
-                this.MgK6gjc2iF();
+                this.ReloadList();
             }
         }
 
         private void OnDetailThemeSelectedIndexChanged(object e, EventArgs g)
         {
-            this.ERW6vVeJK5(this.WEa6ufIR0T[this.eRDA9Aji2j.SelectedIndex].Value);
+            this.ReloadList();
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.hU868Iedea != null))
+            if (disposing && (this.components != null))
             {
-                this.hU868Iedea.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }

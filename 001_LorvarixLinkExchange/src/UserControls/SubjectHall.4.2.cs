@@ -29,8 +29,8 @@ namespace Lorvarix.LinkExchange.UserControls
             object[] args = new object[] { request, true };
             // Invoke runs the delegate on the control's UI thread and waits for it to finish, so
             // the request is ready before the call below.
-            this.Invoke(new fTS1c6X08tmeGuep7P(FDB6CNNDWG), args);
-            jEg6o9M0WA = LinkExchangeHelper.LinkExchangeCenterView((LinkExchangeCenterRequestInfo)args[0]);
+            this.Invoke(new CreateRequestHandler(TryBuildRequest), args);
+            linkExchangeCenter = LinkExchangeHelper.LinkExchangeCenterView((LinkExchangeCenterRequestInfo)args[0]);
         }
 
         /// <summary>
@@ -38,20 +38,20 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private void ShowListData()
         {
-            if (this.jEg6o9M0WA != null && jEg6o9M0WA.SiteList != null)
+            if (this.linkExchangeCenter != null && linkExchangeCenter.SiteList != null)
             {
-                wWXA6cT4cO.RowCount = jEg6o9M0WA.SiteList.Count;
+                dgvListLinks.RowCount = linkExchangeCenter.SiteList.Count;
                 // Convert.ToInt32 throws if the total does not fit in an int.
-                kcKAtOmVHS.RecordCount = Convert.ToInt32(jEg6o9M0WA.SiteTotalNum);
-                g0p8C3NUxNS5F3FU5fS(kcKAtOmVHS, false);
+                pageControl.NMax = linkExchangeCenter.TotalCount;
+                pageControl.Bind(false);
             }
             else
             {
-                wWXA6cT4cO.RowCount = 0;
+                dgvListLinks.RowCount = 0;
             }   
             // The loading state is cleared on both paths, including when no data came back.
-            wWXA6cT4cO.Loading = false;
-            Ufn6hadrB8(true);
+            dgvListLinks.Loading = false;
+            SetControlsEnabled(true);
         }
 
         /// <summary>
@@ -59,9 +59,9 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private void LoadMySiteUrlList()
         {
-            XXU2MANGTELDPklB7yQ(kMvANMw3YR, new EventHandler(aiq63Ce4Gr));
-            BindControlHelper.BindComboxBox<LinkMySiteUrlListResponseInfo>(kMvANMw3YR, owh6GAVNda, "SiteUrl", "SiteUrl");
-            ODisMIedTGcJJfPxSv3(kMvANMw3YR, new EventHandler(aiq63Ce4Gr));
+            cmbForbiddenReport.SelectedIndexChanged -= new EventHandler(Filter_SelectedIndexChanged);
+            BindControlHelper.BindComboxBox<LinkMySiteUrlListResponseInfo>(cmbForbiddenReport, mySiteUrlList, "SiteUrl", "SiteName");
+            cmbForbiddenReport.SelectedIndexChanged += new EventHandler(Filter_SelectedIndexChanged);
         }
     }
 }

@@ -9,25 +9,23 @@ namespace Lorvarix.LinkExchange.UserControls
     using Lorvarix.Data.Model.LinkExchange.ApiResponse;
     using Lorvarix.LinkExchange.Common;
     using Lorvarix.Utility.LinkExchange.Api;
-    using CSkin;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    [ToolboxItem(false)]
     public partial class SubjectHall : UserControl, IMainFunction
     {
         // Methods
         public void Refresh(string isSitePge, string linkType)
         {
-            this.data = LinkSiteApi.MySiteUrlList(new MySiteUrlListRequestInfo { UserID = LoginInfo.CurrentUser.UserID, IsSitePage = isSitePge });
+            this.mySiteUrlList = LinkSiteApi.MySiteUrlList(new MySiteUrlListRequestInfo { UserID = LoginInfo.CurrentUser.UserID, IsSitePage = isSitePge });
             // A null or empty reply is replaced by a new list, so the insert below always has a
             // list to work on and data always holds at least the leading entry.
-            if (this.data == null || this.data.Count == 0)
+            if (this.mySiteUrlList == null || this.mySiteUrlList.Count == 0)
             {
-                this.data = new List<LinkMySiteUrlListResponseInfo>();
+                this.mySiteUrlList = new List<LinkMySiteUrlListResponseInfo>();
             }
-            foreach (LinkMySiteUrlListResponseInfo info in this.data)
+            foreach (LinkMySiteUrlListResponseInfo info in this.mySiteUrlList)
             {
                 // Relabelled in place: for example, the name "Blog" with the address "a.com"
                 // becomes "Blog[a.com]".
@@ -38,7 +36,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 SiteName = "不指定友情链接网站" + linkType
             };
             // Index 0 makes the blank-address entry come before every fetched site.
-            this.data.Insert(0, item);
+            this.mySiteUrlList.Insert(0, item);
         }
 
         private delegate bool CreateRequestHandler(out LinkExchangeCenterRequestInfo request, bool searchByPageControl = false);

@@ -8,6 +8,8 @@ namespace Lorvarix.LinkExchange.UserControls
     using Lorvarix.LinkExchange.Common;
     using WinCommon.CommonControl.DataGridView;
     using WinControlEx;
+    using WinCommon.Util;
+    using Lorvarix.Data.Model;
 
     public partial class SubjectHall : UserControl, IMainFunction
     {
@@ -24,132 +26,131 @@ namespace Lorvarix.LinkExchange.UserControls
                 // Only a kept page carries an offset: (current page - 1) * page size, e.g. page 3
                 // with 20 rows gives 60. Without keepPage the offset keeps the default of a new
                 // request, so a filter change starts again from the first page.
-                oolE9HgCGlgYic78Xv6(request, (g3uvFogY2UCLyQhCGlh(this.kcKAtOmVHS) - 1) * asCUZfgtMtmQwNMryod(this.kcKAtOmVHS));
+                request.start = (this.pageControl.PageCurrent - 1) * this.pageControl.PageSize;
             }
-            Kk9bdIg8o2T4MvcMYAq(request, true);
-            LAXB8Cg6IJ0lhXLbAWF(request, asCUZfgtMtmQwNMryod(this.kcKAtOmVHS));
-            f5WJ29gm3eWGc7SMt1E(request, yd4nOGgPgbGPt1PwCXh(wFm0YBgJHRJXNKpIQ7T()));
+            request.ismy = true;
+            request.size = this.pageControl.PageSize;
+            request.uid = LoginInfo.CurrentUser.UserID;
 
-            switch (this.qvLATQm9mX.SelectedIndex)
+            switch (this.cmbPagination.SelectedIndex)
             {
                 case 1:
-                    HYGPpigqFfrstdNISTs(request, IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2156));
+                    request.filter = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2156);
                     break;
                 case 2:
-                    HYGPpigqFfrstdNISTs(request, IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2170));
+                    request.filter = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2170);
                     break;
                 default:
-                    HYGPpigqFfrstdNISTs(request, "");
+                    request.filter = "";
                     break;
             }
 
             // With nothing checked the site-type field keeps the default of a new request; the
             // checked items are collected into a list and joined into one string.
-            if (this.ctU6X0UiVv.CheckedItems.Count > 0)
+            if (this.cboSocial.CheckedItems.Count > 0)
             {
-                ap siteTypeFilter = new ap();
-                siteTypeFilter.selectedsitetype = new List<int>();
-                this.ctU6X0UiVv.CheckedItems.ForEach(new Action<object>(siteTypeFilter.fw));
-                phNSjDgLSF7SYW5SViM(request, Extension.Join<int>(siteTypeFilter.selectedsitetype, IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2278)));
+                List<int> selectedsitetype = new List<int>();
+                this.cboSocial.CheckedItems.ForEach(x => selectedsitetype.Add(((ComboBoxData<int>)x).Value));
+                request.sitetype = Extension.Join<int>(selectedsitetype, IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2278));
                 // For the option chosen at index 1 of the first filter the site-type list is
                 // cleared again, so that option always overrides the checked site types.
-                if (awwjUxgb2J5hE7y2fQe(NqEVLnglu59ASRabE8A(request), IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2156)))
+                if (string.Equals(request.sitetype, IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2156)))
                 {
-                    phNSjDgLSF7SYW5SViM(request, string.Empty);
+                    request.sitetype = string.Empty;
                 }
             }
 
             // Each lookup array is guarded by length and index range because a combo box reports
             // -1 with no selection and may hold more items than the array.
-            if (this.SXK6K4i3SS.Length != 0 && this.cs9Aq0pRfE.SelectedIndex >= 0 && this.cs9Aq0pRfE.SelectedIndex < this.SXK6K4i3SS.Length)
+            if (this.categoryData.Length != 0 && this.cmbReject.SelectedIndex >= 0 && this.cmbReject.SelectedIndex < this.categoryData.Length)
             {
-                U0sENsgjHBOa6pPKqZq(request, this.SXK6K4i3SS[this.cs9Aq0pRfE.SelectedIndex].Value);
+                request.category = this.categoryData[this.cmbReject.SelectedIndex].Value;
             }
 
-            if (this.AEJ6DGRGmV.TextLength > 0)
+            if (this.txtSearch.TextLength > 0)
             {
-                wAb1f6gxSenoGQWcg4j(request, this.AEJ6DGRGmV.Text);
+                request.keyword = this.txtSearch.Text;
             }
 
             // Upper bound below lower bound is rejected before either value is written, so a bad
             // range never reaches the request.
-            if (this.o0I6sSMqQm.Value > this.IaKA5Dd8tL.Value)
+            if (this.numWeight.Value > this.numTotalWeight.Value)
             {
                 MessageBox.Show(this, IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2284), IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2314), MessageBoxButtons.OK);
                 return false;
             }
-            P4eTRMggaEW3M60KlFh(request, (int)this.IaKA5Dd8tL.Value);
-            wvKfwNgswqL2c0kRIA7(request, (int)this.o0I6sSMqQm.Value);
+            request.maxprice = (int)this.numTotalWeight.Value;
+            request.minprice = (int)this.numWeight.Value;
 
             // Defaults of 0 and 10 stand for the full allowed range when the two text boxes are
             // left blank.
-            Kabi6tgeQEqNeHiAcEG(request, 0);
-            KqVhVIgNVRrIE5s8JRu(request, 10);
+            request.minweight = 0;
+            request.maxweight = 10;
 
-            if (this.c1kAAr9EF8.Text.Trim().Length > 0)
+            if (this.txtRangeMin.Text.Trim().Length > 0)
             {
                 // Accepted values run from 0 to 10 inclusive; non-numeric text and values outside
                 // that range both fail here.
-                if (!int.TryParse(this.c1kAAr9EF8.Text, out value) || value > 10 || value < 0)
+                if (!int.TryParse(this.txtRangeMin.Text, out value) || value > 10 || value < 0)
                 {
                     MessageBox.Show(this, IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2326), IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2314), MessageBoxButtons.OK);
                     return false;
                 }
-                Kabi6tgeQEqNeHiAcEG(request, value);
+                request.minweight = value;
             }
 
-            if (this.PQMARn9Og5.Text.Trim().Length > 0)
+            if (this.txtRangeMax.Text.Trim().Length > 0)
             {
-                if (!int.TryParse(this.PQMARn9Og5.Text, out value) || value > 10 || value < 0)
+                if (!int.TryParse(this.txtRangeMax.Text, out value) || value > 10 || value < 0)
                 {
                     MessageBox.Show(this, IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2326), IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2314), MessageBoxButtons.OK);
                     return false;
                 }
-                KqVhVIgNVRrIE5s8JRu(request, value);
+                request.maxweight = value;
             }
 
             // Compared after both optional boxes are applied, so a single filled box is also
             // checked against the other box's default.
-            if (tAPRswgrG3u8MYDjCY5(request) > NH3SObgfV90TcqKTMFy(request))
+            if (request.minweight > request.maxweight)
             {
                 MessageBox.Show(this, IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2354), IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2314), MessageBoxButtons.OK);
                 return false;
             }
 
             // No valid selection falls back to 0 rather than leaving the field unset.
-            if (this.KlF6eOH5Vf.Length != 0 && this.n7WAwXZBjL.SelectedIndex >= 0 && this.n7WAwXZBjL.SelectedIndex < this.KlF6eOH5Vf.Length)
+            if (this.siteTypeData.Length != 0 && this.cboAdType.SelectedIndex >= 0 && this.cboAdType.SelectedIndex < this.siteTypeData.Length)
             {
-                pVmy9GgVDJr2CsWF1c8(request, this.KlF6eOH5Vf[this.n7WAwXZBjL.SelectedIndex].Value);
+                request.area = this.siteTypeData[this.cboAdType.SelectedIndex].Value;
             }
             else
             {
-                pVmy9GgVDJr2CsWF1c8(request, 0);
+                request.area = 0;
             }
 
-            if (this.jVO609vToe.Length != 0 && this.URUA2h8kwt.SelectedIndex >= 0 && this.URUA2h8kwt.SelectedIndex < this.jVO609vToe.Length)
+            if (this.languageData.Length != 0 && this.cmbCheckStatus.SelectedIndex >= 0 && this.cmbCheckStatus.SelectedIndex < this.languageData.Length)
             {
-                aeIwsRgp9Nu4yXN9ckL(request, this.jVO609vToe[this.URUA2h8kwt.SelectedIndex].Value);
+                request.siteproperty = this.languageData[this.cmbCheckStatus.SelectedIndex].Value;
             }
             else
             {
-                aeIwsRgp9Nu4yXN9ckL(request, "");
+                request.siteproperty = "";
             }
 
-            if (this.owh6GAVNda != null && this.owh6GAVNda.Count > 0 && this.kMvANMw3YR.SelectedIndex >= 0 && this.kMvANMw3YR.SelectedIndex < this.owh6GAVNda.Count)
+            if (this.mySiteUrlList != null && this.mySiteUrlList.Count > 0 && this.cmbForbiddenReport.SelectedIndex >= 0 && this.cmbForbiddenReport.SelectedIndex < this.mySiteUrlList.Count)
             {
-                Fw8aHqgyVZZ873uVIpl(request, KTiLxog7ApQVtrpELlO(this.owh6GAVNda[this.kMvANMw3YR.SelectedIndex]));
+                request.domain = this.mySiteUrlList[this.cmbForbiddenReport.SelectedIndex].SiteUrl;
             }
             else
             {
-                Fw8aHqgyVZZ873uVIpl(request, string.Empty);
+                request.domain = string.Empty;
             }
 
             // Sorting is sent only after a header click has stored a column name; an empty name,
             // which is stored for unsortable columns, sends no sort.
-            if (this.ytI6IG5f8F != null && YA89HqgSl0xmlG3O42x(this.ytI6IG5f8F).Length > 0)
+            if (this.gridSortColumn != null && this.gridSortColumn.ColumnName.Length > 0)
             {
-                SVWq2og1Mr9utgp8Ufw(request, YA89HqgSl0xmlG3O42x(this.ytI6IG5f8F));
-                zJm3aWghKs8NNZYUZ1w(request, a3DpsKg3LtPswocAKrP(this.ytI6IG5f8F) == SortOrder.Ascending);
+                request.orderby = this.gridSortColumn.ColumnName;
+                request.asc = this.gridSortColumn.SortOrder == SortOrder.Ascending;
             }
             return true;
         }
@@ -160,16 +161,16 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private void SetControlsEnabled(bool enabled)
         {
-            this.qjc6S2QoIh.Enabled = enabled;
-            this.wWXA6cT4cO.Enabled = enabled;
-            this.kcKAtOmVHS.Enabled = enabled;
+            this.pnlBtns.Enabled = enabled;
+            this.dgvListLinks.Enabled = enabled;
+            this.pageControl.Enabled = enabled;
         }
 
         private void OnChangeMainFormTab(ChangeMainFormTabEventArgs e)
         {
-            if (this.o646jKNJkY != null)
+            if (this.ChangeMainFormTab != null)
             {
-                this.o646jKNJkY(this, e);
+                this.ChangeMainFormTab(this, e);
             }
         }
 
@@ -179,47 +180,47 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private void SiteMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            string itemName = (string)MEGr7cgvdmLugZZg5SG(e.ClickedItem);
+            string itemName = (string)e.ClickedItem.Name;
             if (itemName == IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2382))
             {
-                YgYKCJg4G4oIRBbCFsH();
+                CommonMenuItemMethod.BlacklistManage();
                 return;
             }
 
-            if (this.jEg6o9M0WA == null || this.jEg6o9M0WA.SiteList.Count == 0)
+            if (this.linkExchangeCenter == null || this.linkExchangeCenter.SiteList.Count == 0)
             {
                 return;
             }
 
             // The grid row index is used directly as an index into SiteList, so the grid rows must
             // stay in the same order as that list.
-            int rowIndex = this.wWXA6cT4cO.CurrentRow.Index;
-            LinkExchangeCenterItem item = this.jEg6o9M0WA.SiteList[rowIndex];
-            string itemText = (string)WHG9IkgiT3URJAZF3oE(sh85gYg0bGDUCOawFVt(item));
+            int rowIndex = this.dgvListLinks.CurrentRow.Index;
+            LinkExchangeCenterItem item = this.linkExchangeCenter.SiteList[rowIndex];
+            string itemText = (string)DomainHelper.GetUrlHost(item.Url);
 
             if (itemName == IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2422))
             {
-                ihensEg5pQKa6ke8pTx(sh85gYg0bGDUCOawFVt(item));
+                CommonMenuItemMethod.OpenSite(item.Url);
             }
             else if (itemName == IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2448))
             {
-                jIhWifgHfcfyjAIkQ1t(itemText);
+                CommonMenuItemMethod.LorvarixSEOCheck(itemText);
             }
             else if (itemName == IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2510))
             {
-                gqV4ehgZhwmwvIrs2J6(sh85gYg0bGDUCOawFVt(item));
+                CommonMenuItemMethod.BaiduRecord(item.Url);
             }
             else if (itemName == IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2632))
             {
-                s1GtTngBVKb6nDwpaHs(sh85gYg0bGDUCOawFVt(item));
+                CommonMenuItemMethod.GoogleRecord(item.Url);
             }
             else if (itemName == IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2672))
             {
-                adnO9Lg94MM0W2h0UJu(sh85gYg0bGDUCOawFVt(item));
+                CommonMenuItemMethod.So360Record(item.Url);
             }
             else if (itemName == IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2706))
             {
-                GhfCGUgR9VNjEWay9TH(sh85gYg0bGDUCOawFVt(item), ehYhdcgToFEAnhfMPGi(item), this, null);
+                CommonMenuItemMethod.AddToBlacklist(item.Url, item.SiteName, this, null);
             }
         }
 
@@ -228,22 +229,22 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private void SearchButton_Click(object sender, EventArgs e)
         {
-            MgK6gjc2iF();
+            ReloadList();
         }
 
         private void Filter_SelectedIndexChanged(object sender, EventArgs e)
         {
-            MgK6gjc2iF();
+            ReloadList();
         }
 
         private void SiteType_CheckedChanged(object sender, EventArgs e)
         {
-            MgK6gjc2iF();
+            ReloadList();
         }
 
         private void Pager_PageChanged(EventPagingArg e)
         {
-            MgK6gjc2iF();
+            ReloadList();
         }
 
         private void SiteGrid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -254,7 +255,7 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 return;
             }
-            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(this.jEg6o9M0WA.SiteList, grid, e, true))
+            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(this.linkExchangeCenter.SiteList, grid, e, true))
             {
                 return;
             }
@@ -266,7 +267,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 return;
             }
 
-            string columnName = (string)jNwSSnsKhX1MfDRwAqK(column);
+            string columnName = (string)column.Name;
             // These four columns are never sent as a sort key; clicking them clears the stored
             // sort instead.
             bool notSortable = columnName == IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2228)
@@ -279,13 +280,13 @@ namespace Lorvarix.LinkExchange.UserControls
 
             // The sort state is created on first use and then reused, so a later search with
             // keepPage still sends the last chosen sort.
-            if (this.ytI6IG5f8F == null)
+            if (this.gridSortColumn == null)
             {
-                this.ytI6IG5f8F = new GridSortColumn();
+                this.gridSortColumn = new GridSortColumn();
             }
-            WM1W6asMIi7KAfcKPem(this.ytI6IG5f8F, notSortable ? SortOrder.None : (ascending ? SortOrder.Ascending : SortOrder.Descending));
-            aKX5FUsYXPYGdQtvEnU(this.ytI6IG5f8F, notSortable ? "" : (string)jNwSSnsKhX1MfDRwAqK(column));
-            MgK6gjc2iF();
+            this.gridSortColumn.SortOrder = notSortable ? SortOrder.None : (ascending ? SortOrder.Ascending : SortOrder.Descending);
+            this.gridSortColumn.ColumnName = notSortable ? "" : (string)column.Name;
+            ReloadList();
         }
     }
 }

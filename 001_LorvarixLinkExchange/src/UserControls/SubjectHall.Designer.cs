@@ -104,7 +104,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.cboSocial.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cboSocial.FormattingEnabled = true;
             this.cboSocial.HoverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(248)))), ((int)(((byte)(255)))));
-            this.cboSocial.ItemSeparator = ',';
+            this.cboSocial.Separator = ',';
             this.cboSocial.Location = new System.Drawing.Point(75, 8);
             this.cboSocial.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
             this.cboSocial.MaxDropDownItems = 20;
@@ -192,7 +192,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Size = new System.Drawing.Size(133, 21);
             this.txtSearch.TabIndex = 14;
-            this.txtSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSearch_KeyDown);
+            this.txtSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
             // 
             // btnSearch
             // 
@@ -207,7 +207,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.btnSearch.TabIndex = 23;
             this.btnSearch.Text = "搜索";
             this.btnSearch.UseVisualStyleBackColor = true;
-            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            this.btnSearch.Click += new System.EventHandler(this.SearchButton_Click);
             // 
             // lblWeight
             // 
@@ -306,7 +306,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.cmbCondition.Name = "cmbCondition";
             this.cmbCondition.Size = new System.Drawing.Size(75, 20);
             this.cmbCondition.TabIndex = 30;
-            this.cmbCondition.SelectedIndexChanged += new System.EventHandler(this.cmbCondition_SelectedIndexChanged);
+            this.cmbCondition.SelectedIndexChanged += new System.EventHandler(this.OnDetailThemeSelectedIndexChanged);
             // 
             // cmbForbiddenReport
             // 
@@ -316,7 +316,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.cmbForbiddenReport.Name = "cmbForbiddenReport";
             this.cmbForbiddenReport.Size = new System.Drawing.Size(299, 20);
             this.cmbForbiddenReport.TabIndex = 22;
-            this.cmbForbiddenReport.SelectedIndexChanged += new System.EventHandler(this.cmbForbiddenReport_SelectedIndexChanged);
+            this.cmbForbiddenReport.SelectedIndexChanged += new System.EventHandler(this.Filter_SelectedIndexChanged);
             // 
             // btnSubmit
             // 
@@ -330,7 +330,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.btnSubmit.TabIndex = 24;
             this.btnSubmit.Text = "提交审核";
             this.btnSubmit.UseVisualStyleBackColor = true;
-            this.btnSubmit.Click += new System.EventHandler(this.btnSubmit_Click);
+            this.btnSubmit.Click += new System.EventHandler(this.SearchButton_Click);
             // 
             // pageControl
             // 
@@ -339,9 +339,8 @@ namespace Lorvarix.LinkExchange.UserControls
             this.pageControl.Name = "pageControl";
             this.pageControl.PageCount = 0;
             this.pageControl.PageCurrent = 1;
-            this.pageControl.PageIndex = 1;
             this.pageControl.PageSize = 20;
-            this.pageControl.RecordCount = 0;
+            this.pageControl.NMax = 0;
             this.pageControl.Size = new System.Drawing.Size(979, 30);
             this.pageControl.TabIndex = 2;
             // 
@@ -377,10 +376,10 @@ namespace Lorvarix.LinkExchange.UserControls
             this.dgvListLinks.Size = new System.Drawing.Size(979, 464);
             this.dgvListLinks.TabIndex = 3;
             this.dgvListLinks.VirtualMode = true;
-            this.dgvListLinks.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvListLinks_CellFormatting);
-            this.dgvListLinks.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvListLinks_CellMouseUp);
-            this.dgvListLinks.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dgvListLinks_CellValueNeeded);
-            this.dgvListLinks.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvListLinks_ColumnHeaderMouseClick);
+            this.dgvListLinks.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DataGridView_CellFormatting);
+            this.dgvListLinks.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnSiteListCellMouseClick);
+            this.dgvListLinks.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.DataGridView_CellValueNeeded);
+            this.dgvListLinks.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.SiteGrid_ColumnHeaderMouseClick);
             // 
             // DGVLinkColumnSubjectHallCheckStatus
             // 
@@ -389,7 +388,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.DGVLinkColumnSubjectHallCheckStatus.HeaderText = "检查情况";
             this.DGVLinkColumnSubjectHallCheckStatus.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.DGVLinkColumnSubjectHallCheckStatus.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(141)))), ((int)(((byte)(229)))));
-            this.DGVLinkColumnSubjectHallCheckStatus.Name = "DGVLinkColumnSubjectHallCheckStatus";
+            this.DGVLinkColumnSubjectHallCheckStatus.Name = "colSiteFilter";
             this.DGVLinkColumnSubjectHallCheckStatus.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.DGVLinkColumnSubjectHallCheckStatus.TrackVisitedState = false;
             this.DGVLinkColumnSubjectHallCheckStatus.VisitedLinkColor = System.Drawing.Color.Empty;
@@ -403,7 +402,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.AdKeyWord.HeaderText = "AD内容";
             this.AdKeyWord.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.AdKeyWord.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(141)))), ((int)(((byte)(229)))));
-            this.AdKeyWord.Name = "AdKeyWord";
+            this.AdKeyWord.Name = "colSiteLink";
             this.AdKeyWord.TrackVisitedState = false;
             this.AdKeyWord.VisitedLinkColor = System.Drawing.Color.Empty;
             // 
@@ -470,7 +469,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.DGVLinkColumnUpdate.HeaderText = "更新操作";
             this.DGVLinkColumnUpdate.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.DGVLinkColumnUpdate.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(141)))), ((int)(((byte)(229)))));
-            this.DGVLinkColumnUpdate.Name = "DGVLinkColumnUpdate";
+            this.DGVLinkColumnUpdate.Name = "colApply";
             this.DGVLinkColumnUpdate.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.DGVLinkColumnUpdate.TrackVisitedState = false;
             this.DGVLinkColumnUpdate.VisitedLinkColor = System.Drawing.Color.Empty;
@@ -478,33 +477,29 @@ namespace Lorvarix.LinkExchange.UserControls
             // smbMenu
             // 
             this.smbMenu.Name = "smbMenu";
-            this.smbMenu.FunctionType = Lorvarix.LinkExchange.Common.FunctionEnum.SubJectHall;
+            this.smbMenu.ShowMenuFor = Lorvarix.LinkExchange.Common.FunctionEnum.SubJectHall;
             this.smbMenu.Size = new System.Drawing.Size(165, 164);
-            this.smbMenu.Opening += new System.ComponentModel.CancelEventHandler(this.smbMenu_Opening);
-            this.smbMenu.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.smbMenu_ItemClicked);
+            this.smbMenu.Opening += new System.ComponentModel.CancelEventHandler(this.OnSiteUrlValidating);
+            this.smbMenu.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.SiteMenu_ItemClicked);
             // 
             // txtRangeMin
             // 
-            this.txtRangeMin.InputEnum = Lorvarix.LinkExchange.Common.TextBoxExDataEnum.Number;
+            this.txtRangeMin.DataType = Lorvarix.LinkExchange.Common.TextBoxExDataEnum.Number;
             this.txtRangeMin.Location = new System.Drawing.Point(253, 37);
             this.txtRangeMin.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
             this.txtRangeMin.Name = "txtRangeMin";
             this.txtRangeMin.Size = new System.Drawing.Size(30, 21);
             this.txtRangeMin.TabIndex = 17;
             this.txtRangeMin.Text = "";
-            this.txtRangeMin.WaterText = "";
-            this.txtRangeMin.WaterImage = null;
             // 
             // txtRangeMax
             // 
-            this.txtRangeMax.InputEnum = Lorvarix.LinkExchange.Common.TextBoxExDataEnum.Number;
+            this.txtRangeMax.DataType = Lorvarix.LinkExchange.Common.TextBoxExDataEnum.Number;
             this.txtRangeMax.Location = new System.Drawing.Point(303, 37);
             this.txtRangeMax.Name = "txtRangeMax";
             this.txtRangeMax.Size = new System.Drawing.Size(30, 21);
             this.txtRangeMax.TabIndex = 18;
             this.txtRangeMax.Text = "";
-            this.txtRangeMax.WaterText = "";
-            this.txtRangeMax.WaterImage = null;
             // 
             // SubjectHall
             // 

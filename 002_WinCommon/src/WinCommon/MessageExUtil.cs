@@ -45,6 +45,12 @@ namespace WinCommon
             return MessageBox.Show(Owner, message, Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         }
 
+        /// <summary>The question under a heading line.</summary>
+        public static DialogResult ShowYesNoAndTips(string message, string detail)
+        {
+            return MessageBox.Show(Owner, detail + "\r\n" + message, Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
+
         public static DialogResult ShowYesNoAndWarning(string message)
         {
             return MessageBox.Show(Owner, message, Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);

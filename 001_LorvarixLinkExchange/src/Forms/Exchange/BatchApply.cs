@@ -68,7 +68,13 @@ namespace Lorvarix.LinkExchange.Forms.Exchange
             InitializeComponent();
             SkinHelper.SetSkin(this);
             SkinHelper.SetButtonSkin(new SkinButton[] { this.btnAllApply, this.btnClose, this.btnCancel });
+            this.trycountFormat = this.trycount.Text;
         }
+
+        /// <summary>
+        /// The quota text as the designer wrote it, so Init can fill it again after a delete.
+        /// </summary>
+        private readonly string trycountFormat;
 
         /// <summary>
         /// 窗体加载
@@ -99,7 +105,7 @@ namespace Lorvarix.LinkExchange.Forms.Exchange
             this.cmbSelectUrl.SelectedIndex = 0;
             // The label text holds {0} and {1} placeholders; for -1 both show 不限 instead of a
             // number.
-            this.trycount.Text = string.Format(this.trycount.Text, maxApply == -1 ? "不限" : maxApply.ToString(), maxApply == -1 ? "不限" : cur.ToString());
+            this.trycount.Text = string.Format(this.trycountFormat, maxApply == -1 ? "不限" : maxApply.ToString(), maxApply == -1 ? "不限" : cur.ToString());
             try
             {
                 int i = 0;

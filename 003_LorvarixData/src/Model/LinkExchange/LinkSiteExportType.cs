@@ -7,6 +7,10 @@ namespace Lorvarix.Data.Model.LinkExchange
     {
         MYSITE,
         MYEXCHANGELIST,
-        MONITORLIST
+        MONITORLIST,
+        // The names the export dialog uses for the same lists.
+        MySite = MYSITE,
+        ExchangeSite = MYEXCHANGELIST,
+        MonitorSite = MONITORLIST
     }
 }

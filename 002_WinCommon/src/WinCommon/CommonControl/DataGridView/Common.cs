@@ -27,5 +27,39 @@ namespace WinCommon.CommonControl.DataGridView
         {
             return IsLegalGridCellRange(list, view, e.ColumnIndex, e.RowIndex);
         }
+
+        /// <summary>
+        /// For a mouse event; with allowHeader a header click (row -1) on a real column passes
+        /// too.
+        /// </summary>
+        public static bool IsLegalGridCellRange<T>(IList<T> list, System.Windows.Forms.DataGridView view, DataGridViewCellMouseEventArgs e, bool allowHeader)
+        {
+            if (allowHeader && e.RowIndex == -1)
+            {
+                return list != null && view != null && e.ColumnIndex >= 0 && e.ColumnIndex < view.Columns.Count;
+            }
+            return IsLegalGridCellRange(list, view, e.ColumnIndex, e.RowIndex);
+        }
+
+        /// <summary>
+        /// Flips the sort glyph of the clicked column (descending first) and clears the others;
+        /// an ignored column only clears them. asc tells the new direction.
+        /// </summary>
+        public static void ChangeSortDirection(System.Windows.Forms.DataGridView view, DataGridViewCellMouseEventArgs e, bool ignore, ref bool asc)
+        {
+            DataGridViewColumn clicked = view.Columns[e.ColumnIndex];
+            SortOrder current = clicked.HeaderCell.SortGlyphDirection;
+            foreach (DataGridViewColumn column in view.Columns)
+            {
+                column.HeaderCell.SortGlyphDirection = SortOrder.None;
+            }
+            if (ignore)
+            {
+                asc = false;
+                return;
+            }
+            asc = current == SortOrder.Descending;
+            clicked.HeaderCell.SortGlyphDirection = asc ? SortOrder.Ascending : SortOrder.Descending;
+        }
     }
 }

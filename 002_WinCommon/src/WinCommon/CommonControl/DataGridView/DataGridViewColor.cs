@@ -9,5 +9,6 @@ namespace WinCommon.CommonControl.DataGridView
         public static Color LinkColor = Color.FromArgb(33, 141, 229);
         public static Color DisableSiteColor = Color.Gray;
         public static Color MustAuthSiteColor = Color.Red;
+        public static Color UserUnableInputTextForeColor = Color.Gray;
     }
 }

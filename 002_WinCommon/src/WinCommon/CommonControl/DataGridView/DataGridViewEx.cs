@@ -16,6 +16,32 @@ namespace WinCommon.CommonControl.DataGridView
             DoubleBuffered = true;
         }
 
+        /// <summary>Whether the check-box columns are shown.</summary>
+        public bool DisplayCheckBoxCell
+        {
+            get
+            {
+                foreach (DataGridViewColumn column in Columns)
+                {
+                    if (column is DataGridViewCheckBoxColumn && !column.Visible)
+                    {
+                        return false;
+                    }
+                }
+                return true;
+            }
+            set
+            {
+                foreach (DataGridViewColumn column in Columns)
+                {
+                    if (column is DataGridViewCheckBoxColumn)
+                    {
+                        column.Visible = value;
+                    }
+                }
+            }
+        }
+
         public bool Loading
         {
             get { return loading; }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 
@@ -8,6 +9,39 @@ namespace Lorvarix.Utility.LinkExchange.Api
     /// </summary>
     public static class LinkSiteApi
     {
+        /// <summary>
+        /// Adds or edits an own site: "0" when done, else the service's code (for example
+        /// "response:link_site_repeat" for a site that is already listed); errMsg tells why.
+        /// </summary>
+        public static string AddEditSite(LinkAddSiteRequestInfo request, ref string errMsg)
+        {
+            return ApiClient.Post<string>("LinkSiteApi/AddEditSite", request, ref errMsg) ?? "";
+        }
+
+        /// <summary>The target site of an application, and the own sites that may apply.</summary>
+        public static LinkApplySiteResponseInfo GetApplySiteInfo(LinkApplySiteRequestInfo request)
+        {
+            return ApiClient.Post<LinkApplySiteResponseInfo>("LinkSiteApi/GetApplySiteInfo", request);
+        }
+
+        /// <summary>The keywords of an own site.</summary>
+        public static LinkMySiteKeyWordsResponseInfo MySiteKeyWords(MySiteRequestInfo request)
+        {
+            return ApiClient.Post<LinkMySiteKeyWordsResponseInfo>("LinkSiteApi/MySiteKeyWords", request);
+        }
+
+        /// <summary>One page of the user's sites (or site pages) with their SEO figures.</summary>
+        public static LinkMySiteListResponseInfo GetMySiteList(LinkSiteRequestInfo request)
+        {
+            return ApiClient.Post<LinkMySiteListResponseInfo>("LinkSiteApi/GetMySiteList", request);
+        }
+
+        /// <summary>The addresses of the user's sites (or site pages).</summary>
+        public static List<LinkMySiteUrlListResponseInfo> MySiteUrlList(MySiteUrlListRequestInfo request)
+        {
+            return ApiClient.Post<List<LinkMySiteUrlListResponseInfo>>("LinkSiteApi/MySiteUrlList", request);
+        }
+
         public static LinkBlackSiteResponseInfo GetMyBlackSiteList(LinkSiteRequestInfo request)
         {
             return ApiClient.Post<LinkBlackSiteResponseInfo>("LinkSiteApi/GetMyBlackSiteList", request);

@@ -1,0 +1,29 @@
+using Lorvarix.Data.Model.LinkExchange.ApiRequest;
+using Lorvarix.Data.Model.LinkExchange.ApiResponse;
+
+namespace Lorvarix.Utility.LinkExchange.Api
+{
+    /// <summary>
+    /// 交换接口: applications and exchanges.
+    /// </summary>
+    public static class LinkExchangeApi
+    {
+        /// <summary>Changes the keyword of an exchange.</summary>
+        public static bool UpdateLinkKeyWord(LinkSiteKeyWordRequestInfo request)
+        {
+            return ApiClient.Post<bool>("LinkExchangeApi/UpdateLinkKeyWord", request);
+        }
+
+        /// <summary>One page of the user's finished exchanges.</summary>
+        public static LinkMyExchangeResponseInfo GetMyExchangeList(LinkSiteRequestInfo request)
+        {
+            return ApiClient.Post<LinkMyExchangeResponseInfo>("LinkExchangeApi/GetMyExchangeList", request);
+        }
+
+        /// <summary>Applies for an exchange; false with errMsg when the service refuses.</summary>
+        public static bool PostLinkApply(LinkApplyExchangeRequestInfo request, ref string errMsg)
+        {
+            return ApiClient.Post<bool>("LinkExchangeApi/PostLinkApply", request, ref errMsg);
+        }
+    }
+}
