@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
+using Lorvarix.LinkExchange.Common;
 using Lorvarix.LinkExchange.Forms;
 using Lorvarix.LinkExchange.Forms.Exchange;
 using Lorvarix.LinkExchange.UserControls;
@@ -52,12 +53,25 @@ namespace Lorvarix.Tests
                 var grid = TestEnv.Field<DataGridView>(hall, "dgMain");
                 var pager = TestEnv.Field<UcPageControl>(hall, "ucDataPage");
                 Ui.WaitUntil(() => pager.NMax >= 25 && grid.RowCount == 20 && grid.Enabled, () => pager.NMax + " " + grid.RowCount + " " + grid.Enabled);
+                // the own site to apply from, after the blank first entry
+                TestEnv.Field<ComboBox>(hall, "comboBox6").SelectedIndex = 1;
+                Ui.WaitUntil(() => grid.Enabled);
 
                 // a filter: only the partner's sites match "伙伴"
                 TestEnv.Field<TextBox>(hall, "txtKeyword").Text = "伙伴";
                 TestEnv.Field<Button>(hall, "btnFilter").PerformClick();
                 Ui.WaitUntil(() => pager.NMax == 3 && grid.RowCount == 3 && grid.Enabled);
                 Assert.Contains("伙伴", (string)grid.Rows[0].Cells["colText4"].Value);
+
+                // a sort by site name: descending first, ascending on the second click
+                var nameHeader = new DataGridViewCellMouseEventArgs(grid.Columns["colText4"].Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                System.Func<System.Collections.Generic.List<string>> names = () => TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "_linkExchangeCenter").SiteList.Select(x => x.SiteName).ToList();
+                Ui.Raise(grid, "OnColumnHeaderMouseClick", nameHeader);
+                Ui.WaitUntil(() => grid.Enabled);
+                Assert.Equal(names().OrderByDescending(x => x, System.StringComparer.Ordinal), names());
+                Ui.Raise(grid, "OnColumnHeaderMouseClick", nameHeader);
+                Ui.WaitUntil(() => grid.Enabled);
+                Assert.Equal(names().OrderBy(x => x, System.StringComparer.Ordinal), names());
 
                 // a page change
                 TestEnv.Field<TextBox>(hall, "txtKeyword").Text = "";
@@ -86,10 +100,9 @@ namespace Lorvarix.Tests
 
                 // a batch application to the ticked sites
                 Ui.WaitUntil(() => grid.Enabled);
-                center = TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "_linkExchangeCenter");
                 for (int i = 1; i <= 4; i++)
                 {
-                    center.SiteList[i].IsRow = true;
+                    ClickCell(grid, "colIdCheck", i);
                 }
                 Ui.OnNextDialog<BatchApply>(dialog =>
                 {
@@ -105,11 +118,14 @@ namespace Lorvarix.Tests
                 pager.PageCurrent = 1;
                 pager.Bind(true);
                 Ui.WaitUntil(() => grid.RowCount == 20 && grid.Enabled);
-                center = TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "_linkExchangeCenter");
-                foreach (var item in center.SiteList)
-                {
-                    item.IsRow = true;
-                }
+                // the header checkbox, clicked where it is drawn, ticks every row
+                grid.FirstDisplayedScrollingColumnIndex = grid.Columns["colIdCheck"].Index;
+                grid.Refresh();
+                var header = (DataGridViewColumnHeaderCell)grid.Columns["colIdCheck"].HeaderCell;
+                var box = TestEnv.Field<System.Drawing.Rectangle>(header, "boxBounds");
+                header.GetType().GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(header, new object[] { new DataGridViewCellMouseEventArgs(grid.Columns["colIdCheck"].Index, -1, box.X + 2, box.Y + 2, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+                Assert.All(TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "_linkExchangeCenter").SiteList, x => Assert.True(x.IsRow));
                 Ui.OnNextDialog<BatchApply>(dialog =>
                 {
                     Ui.WaitUntil(() => TestEnv.Field<ComboBox>(dialog, "cmbSelectKw").Items.Count == 2);
@@ -119,6 +135,66 @@ namespace Lorvarix.Tests
                 TestEnv.Field<Button>(hall, "btnExportSelected").PerformClick();
                 Assert.Contains("超过今日剩余申请次数", Ui.LastDialogText);
                 Assert.Equal(5, LinkSiteApplyLimit.GetCurDateApplyTimes("www.hall-mine.example"));
+            }
+        }
+            [Fact]
+        public void SubjectHallFiltersByARowsCategoryAndAppliesToAPage()
+        {
+            TestData.SignIn("2201");
+            TestData.AddSite(2201, "www.sub-mine.example", "我的站", "专题词");
+            TestData.AddSite(2201, "www.sub-mine.example/topic", "我的专题页", "专题词,第二词");
+            TestData.AddSite(2202, "www.sub-a.example/news", "新闻页", "新闻", 2);
+            TestData.AddSite(2202, "www.sub-b.example/game", "游戏页", "游戏", 3);
+            TestData.AddSite(2202, "www.sub-c.example/play", "玩页", "游戏", 3);
+
+            var hall = new SubjectHall();
+            using (Form form = Host(hall))
+            {
+                var grid = TestEnv.Field<DataGridView>(hall, "dgvListLinks");
+                Ui.WaitUntil(() => grid.RowCount >= 3 && grid.Enabled);
+                var center = TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter");
+                Assert.All(center.SiteList, x => Assert.Contains("/", x.Url));
+
+                // the category link of a game page keeps only that category
+                int row = center.SiteList.FindIndex(x => x.Url == "www.sub-b.example/game");
+                Ui.Raise(grid, "OnCellMouseUp", new DataGridViewCellMouseEventArgs(grid.Columns["colSiteFilter"].Index, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+                Ui.WaitUntil(() => grid.Enabled && TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter") != center);
+                center = TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter");
+                Assert.Contains(center.SiteList, x => x.Url == "www.sub-c.example/play");
+                Assert.All(center.SiteList, x => Assert.Equal(3, x.TypeId));
+
+                // the apply link opens the dialog for that page, from an own page
+                Ui.OnNextDialog<frmApplyForExchange>(dialog =>
+                {
+                    Ui.WaitUntil(() => TestEnv.Field<ComboBox>(dialog, "cboKeyWords").Items.Count == 2 && TestEnv.Field<Button>(dialog, "btnApply").Enabled);
+                    TestEnv.Field<Button>(dialog, "btnApply").PerformClick();
+                    Ui.WaitUntil(() => dialog.IsDisposed || !dialog.Visible);
+                });
+                Ui.Raise(grid, "OnCellMouseUp", new DataGridViewCellMouseEventArgs(grid.Columns["colApply"].Index, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+                Assert.Equal(1, LinkSiteApplyLimit.GetCurDateApplyTimes("www.sub-mine.example/topic"));
+            }
+        }
+            [Fact]
+        public void HallTabOpensBothHallsAndSendsAUserWithoutASiteToMySites()
+        {
+            TestData.SignIn("2301");
+            var tab = new HallTab();
+            ChangeMainFormTabEventArgs asked = null;
+            tab.ChangeMainFormTab += (s, e) => asked = e;
+            using (Form form = Host(tab))
+            {
+                var pages = TestEnv.Field<TabControl>(tab, "combinedTabControl");
+                Ui.WaitUntil(() => pages.TabPages[0].Controls.OfType<LnkHall>().Any());
+                var hall = pages.TabPages[0].Controls.OfType<LnkHall>().Single();
+                Ui.WaitUntil(() => TestEnv.Field<DataGridView>(hall, "dgMain").Enabled && TestEnv.Field<ComboBox>(hall, "comboBox6").Items.Count == 1);
+
+                Ui.AnswerNextDialog(DialogResult.Yes);
+                TestEnv.Field<Button>(hall, "btnExportSelected").PerformClick();
+                Assert.Contains("至少需要一个加入的网站", Ui.LastDialogText);
+                Assert.Equal(ConstKey.FUNCTION_TAB_MYSITE, asked.TabName);
+
+                pages.SelectedIndex = 1;
+                Ui.WaitUntil(() => pages.TabPages[1].Controls.OfType<SubjectHall>().Any());
             }
         }
     }

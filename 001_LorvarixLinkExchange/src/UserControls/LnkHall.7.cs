@@ -4,6 +4,7 @@
  * later reads, so a query must run before its binding.
  */
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using WinCommon.CommonControl.DataGridView;
 using WinCommon.FormHelper;
@@ -40,7 +41,9 @@ namespace Lorvarix.LinkExchange.UserControls
             _linkExchangeCenter = ApiService.Instance.QueryLinkExchangeCenter((LinkExchangeCenterRequestInfo)args[0]);
             if (_mySiteUrlList == null)
             {
-                _mySiteUrlList = LinkSiteApi.MySiteUrlList(new MySiteUrlListRequestInfo { UserID = LoginInfo.CurrentUser.UserID, IsSitePage = "false" });
+                _mySiteUrlList = LinkSiteApi.MySiteUrlList(new MySiteUrlListRequestInfo { UserID = LoginInfo.CurrentUser.UserID, IsSitePage = "false" }) ?? new List<LinkMySiteUrlListResponseInfo>();
+                // The blank entry first, as in SubjectHall: alone, it means the user has no site.
+                _mySiteUrlList.Insert(0, new LinkMySiteUrlListResponseInfo { SiteUrl = "", SiteName = "不指定友情链接网站" });
             }
             if (_linkBaseList == null)
             {
@@ -87,7 +90,7 @@ namespace Lorvarix.LinkExchange.UserControls
             // Detached during binding so that filling the list does not fire the selection
             // handler, then attached again.
             comboBox6.SelectedIndexChanged -= new EventHandler(Filter_Changed);
-            BindControlHelper.BindComboxBox<LinkMySiteUrlListResponseInfo>(comboBox6, _mySiteUrlList, "SiteUrl", "SiteName");
+            BindControlHelper.BindComboxBox<LinkMySiteUrlListResponseInfo>(comboBox6, _mySiteUrlList, "SiteUrl", "SiteUrl");
             comboBox6.SelectedIndexChanged += new EventHandler(Filter_Changed);
         }
     }
