@@ -96,6 +96,14 @@ namespace LinkExchangeServer
                         return PostLinkApply(body.ToObject<LinkApplyExchangeRequestInfo>());
                     case "LinkExchangeApi/UpdateLinkKeyWord":
                         return UpdateLinkKeyWord(body.ToObject<LinkSiteKeyWordRequestInfo>());
+                    case "LinkExchangeApi/GetApplyingSiteList":
+                        return GetApplyingSiteList(body.ToObject<LinkSiteRequestInfo>());
+                    case "LinkExchangeApi/GetAgreeApplySiteList":
+                        return GetAgreeApplySiteList(body.ToObject<LinkSiteRequestInfo>());
+                    case "LinkExchangeApi/LinkExchangeAction":
+                        return LinkExchangeAction(body.ToObject<LinkExchangeActionRequestInfo>());
+                    case "LinkSiteApi/MySite":
+                        return MySite(body.ToObject<MySiteRequestInfo>());
                     case "LinkExchangeApi/GetMyExchangeList":
                         return GetMyExchangeList(body.ToObject<LinkSiteRequestInfo>());
                     case "UserAdvice/PostLog":

@@ -7,13 +7,14 @@ using System.Threading;
 namespace Lorvarix.Tests
 {
     /// <summary>
-    /// An HTTP proxy for the tests: answers every request it is handed with 200 "proxied".
+    /// An HTTP server for the tests: answers every request it is handed with 200 "proxied" (a
+    /// proxy), or with the page that page gives for the request's path.
     /// </summary>
     public sealed class TinyProxy : IDisposable
     {
         private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 
-        public TinyProxy()
+        public TinyProxy(Func<string, string> page = null)
         {
             listener.Start();
             new Thread(() =>
@@ -26,8 +27,13 @@ namespace Lorvarix.Tests
                         {
                             NetworkStream stream = client.GetStream();
                             var buffer = new byte[8192];
-                            stream.Read(buffer, 0, buffer.Length);
-                            byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 7\r\nConnection: close\r\n\r\nproxied");
+                            int read = stream.Read(buffer, 0, buffer.Length);
+                            string path = Encoding.ASCII.GetString(buffer, 0, read).Split(' ')[1];
+                            byte[] body = Encoding.UTF8.GetBytes(page == null ? "proxied" : page(path));
+                            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/html; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+                            byte[] answer = new byte[head.Length + body.Length];
+                            head.CopyTo(answer, 0);
+                            body.CopyTo(answer, head.Length);
                             stream.Write(answer, 0, answer.Length);
                         }
                     }

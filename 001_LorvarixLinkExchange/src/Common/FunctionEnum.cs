@@ -29,7 +29,10 @@ namespace Lorvarix.LinkExchange.Common
     {
         NotLimited,
         Domain,
-        Subject
+        Subject,
+        // The same two types under the names LnkList uses: a site's address, a page's address.
+        SiteUrl = Domain,
+        SitePageUrl = Subject
     }
 
     /// <summary>

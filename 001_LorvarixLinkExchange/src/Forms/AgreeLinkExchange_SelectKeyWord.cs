@@ -17,7 +17,6 @@ using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using Lorvarix.Utility.LinkExchange;
 using Lorvarix.Utility.LinkExchange.Api;
-using Lorvarix.Utility.RuntimeProblems;
 
 using Lorvarix.LinkExchange.Common;
 

@@ -37,5 +37,53 @@ namespace Lorvarix.LinkExchange.Properties {
                 return ResourceManager.GetString("Str_UnknownError_UnHandle", resourceCulture);
             }
         }
+
+        internal static global::System.Drawing.Bitmap LnkSideBar {
+            get {
+                return (global::System.Drawing.Bitmap)ResourceManager.GetObject("LnkSideBar", resourceCulture);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap LnkMyMiteList {
+            get {
+                return (global::System.Drawing.Bitmap)ResourceManager.GetObject("LnkMyMiteList", resourceCulture);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap LnkMyApplyingSite {
+            get {
+                return (global::System.Drawing.Bitmap)ResourceManager.GetObject("LnkMyApplyingSite", resourceCulture);
+            }
+        }
+
+        internal static global::System.Drawing.Icon LnkMyExchangeSite {
+            get {
+                return (global::System.Drawing.Icon)ResourceManager.GetObject("LnkMyExchangeSite", resourceCulture);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap LnkExchangeCenter {
+            get {
+                return (global::System.Drawing.Bitmap)ResourceManager.GetObject("LnkExchangeCenter", resourceCulture);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap SearchEngineTool {
+            get {
+                return (global::System.Drawing.Bitmap)ResourceManager.GetObject("SearchEngineTool", resourceCulture);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap LnkGoodQualitySite {
+            get {
+                return (global::System.Drawing.Bitmap)ResourceManager.GetObject("LnkGoodQualitySite", resourceCulture);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap LogSummary {
+            get {
+                return (global::System.Drawing.Bitmap)ResourceManager.GetObject("LogSummary", resourceCulture);
+            }
+        }
     }
 }

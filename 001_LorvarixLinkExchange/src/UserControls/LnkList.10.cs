@@ -1,5 +1,5 @@
 /*
- * Builds the combo-box list for Y1rGie0qxJ by appending each URL to its site name and inserting an
+ * Builds the combo-box list for filterBar by appending each URL to its site name and inserting an
  * empty-URL entry at index 0, then rebinds it while SiteSelected is detached; the other methods
  * only toggle the status view or check-info panel.
  */
@@ -15,25 +15,25 @@ namespace Lorvarix.LinkExchange.UserControls
 	{
 		static LnkList()
 		{
-			Fxn4pQoMZe = new object();
+			syncRoot = new object();
 		}
 
 		private void BindComboBoxData()
 		{
 			// A null or empty list is replaced, so only the inserted entry gets bound.
-			if (this.ikl4fufKDe == null || this.ikl4fufKDe.Count == 0)
+			if (this.mySiteUrlList == null || this.mySiteUrlList.Count == 0)
 			{
-				this.ikl4fufKDe = new List<LinkMySiteUrlListResponseInfo>();
+				this.mySiteUrlList = new List<LinkMySiteUrlListResponseInfo>();
 			}
 
 			int selectedIndex = 0;
 			// Index 0 is the inserted entry, so only a real site's index is remembered.
-			if (this.Y1rGie0qxJ.SelectedSiteIndex > 0)
+			if (this.filterBar.SelectedSiteIndex > 0)
 			{
-				selectedIndex = this.Y1rGie0qxJ.SelectedSiteIndex;
+				selectedIndex = this.filterBar.SelectedSiteIndex;
 			}
 
-			foreach (LinkMySiteUrlListResponseInfo current in this.ikl4fufKDe)
+			foreach (LinkMySiteUrlListResponseInfo current in this.mySiteUrlList)
 			{
 				current.SiteName = current.SiteName + " " + current.SiteUrl;
 			}
@@ -41,17 +41,17 @@ namespace Lorvarix.LinkExchange.UserControls
 			LinkMySiteUrlListResponseInfo item = new LinkMySiteUrlListResponseInfo();
 			item.SiteUrl = "";
 			item.SiteName = "全部网站";
-			this.ikl4fufKDe.Insert(0, item);
+			this.mySiteUrlList.Insert(0, item);
 
 			// Detaching first keeps binding and index restoration from firing
 			// LinkListFilterBar_SiteSelected.
-			this.Y1rGie0qxJ.SiteSelected -= new SiteSelectedHandler(this.LinkListFilterBar_SiteSelected);
-			this.Y1rGie0qxJ.BindComboBoxData<LinkMySiteUrlListResponseInfo>(this.ikl4fufKDe, "SiteUrl", "SiteUrl");
+			this.filterBar.SiteSelected -= new SiteSelectedHandler(this.OnSiteSelected);
+			this.filterBar.BindComboBoxData<LinkMySiteUrlListResponseInfo>(this.mySiteUrlList, "SiteName", "SiteUrl");
 			if (selectedIndex > 0)
 			{
-				this.Y1rGie0qxJ.SelectedSiteIndex = selectedIndex;
+				this.filterBar.SelectedSiteIndex = selectedIndex;
 			}
-			this.Y1rGie0qxJ.SiteSelected += new SiteSelectedHandler(this.LinkListFilterBar_SiteSelected);
+			this.filterBar.SiteSelected += new SiteSelectedHandler(this.OnSiteSelected);
 
 			this.DataStatusView(true);
 		}

@@ -81,7 +81,7 @@ namespace Lorvarix.LinkExchange.UserControls
 				if (this.apiPostSuc)
 				{
 					ToastNotificationManager.Show(this.owner, "推送链接位置成功，内部链接页将会刷新以生成新的推送链接。", 1, null);
-					this.owner.wtNQbGRuES(false);
+					this.owner.LoadCurrentTab(false);
 				}
 				else
 				{
@@ -89,7 +89,7 @@ namespace Lorvarix.LinkExchange.UserControls
 				}
 				// Runs on both success and failure, so the control is re-enabled even when the
 				// request fails.
-				this.owner.cJiQ81ZptZ(true);
+				this.owner.SetPageTurnerFilterState(true);
 			}
 		}
 
@@ -120,13 +120,13 @@ namespace Lorvarix.LinkExchange.UserControls
 				if (this.apiPostSuc)
 				{
 					MessageExUtil.ShowTips("网址修改成功！");
-					this.owner.wtNQbGRuES(false);
+					this.owner.LoadCurrentTab(false);
 				}
 				else
 				{
 					MessageExUtil.ShowTips("操作失败！");
 				}
-				this.owner.cJiQ81ZptZ(true);
+				this.owner.SetPageTurnerFilterState(true);
 			}
 		}
 
@@ -149,7 +149,7 @@ namespace Lorvarix.LinkExchange.UserControls
 			{
 				if (this.apiPostSuc)
 				{
-					this.owner.wtNQbGRuES(false);
+					this.owner.LoadCurrentTab(false);
 				}
 				else
 				{
@@ -157,7 +157,7 @@ namespace Lorvarix.LinkExchange.UserControls
 					// on success the list is refreshed silently.
 					MessageExUtil.ShowTips("请求操作已提交网站后台，请在电脑3分钟后或手机1小时后返回黄页查看处理进度！");
 				}
-				this.owner.cJiQ81ZptZ(true);
+				this.owner.SetPageTurnerFilterState(true);
 			}
 		}
 
@@ -181,13 +181,13 @@ namespace Lorvarix.LinkExchange.UserControls
 				if (this.apiPostSuc)
 				{
 					MessageExUtil.ShowTips("操作成功！");
-					this.owner.wtNQbGRuES(false);
+					this.owner.LoadCurrentTab(false);
 				}
 				else
 				{
 					MessageExUtil.ShowTips("网址修改失败！");
 				}
-				this.owner.cJiQ81ZptZ(true);
+				this.owner.SetPageTurnerFilterState(true);
 			}
 		}
 
@@ -211,13 +211,13 @@ namespace Lorvarix.LinkExchange.UserControls
 				if (this.apiPostSuc)
 				{
 					MessageExUtil.ShowTips("操作成功！");
-					this.owner.wtNQbGRuES(false);
+					this.owner.LoadCurrentTab(false);
 				}
 				else
 				{
 					MessageExUtil.ShowTips("网址修改失败！");
 				}
-				this.owner.cJiQ81ZptZ(true);
+				this.owner.SetPageTurnerFilterState(true);
 			}
 		}
 
@@ -242,30 +242,30 @@ namespace Lorvarix.LinkExchange.UserControls
 					return;
 				}
 				LinkMyExchangeItem exchangeditem = this.itemState.exchangeditem;
-				string myurl = (string)vHDSQCMPMyHHgi419IBt(exchangeditem.MyUrl, exchangeditem.MyKeyWord, pqiOEBMPKXo6wkWumD3p(exchangeditem));
+				string myurl = CommonMenuItemMethod.EditLinkKeyWord(exchangeditem.MyUrl, exchangeditem.MyKeyWord, exchangeditem.OtherSiteUrl);
 				// When this check is true the edit is abandoned before the item is changed or any
 				// check is queued.
-				if (EUMUTYMPYpfhj6kJsOXc(myurl))
+				if (string.IsNullOrEmpty(myurl))
 				{
 					return;
 				}
-				PEsjGBMPtXCkm6IWRD3G(exchangeditem, myurl);
+				exchangeditem.MyKeyWord = myurl;
 				// A fresh list per edit, so each queued batch holds exactly this one check.
 				this.requestList = new List<LinkSiteCheckRequestInfo>();
 				LinkSiteCheckRequestInfo linkSiteCheckRequestInfo = new LinkSiteCheckRequestInfo();
-				FPhC7oMP8D38j5OPSN21(linkSiteCheckRequestInfo, KRIo2fMPCxDOUlrX5Z4d(exchangeditem));
-				qLnCjbMP6YymVEgesZEE(linkSiteCheckRequestInfo, exchangeditem.MyKeyWord);
-				X50qedMPJAn5TLkBUxkc(linkSiteCheckRequestInfo, exchangeditem.MyUrl);
-				qWgT0NMPPa3nACPPk30M(linkSiteCheckRequestInfo, pqiOEBMPKXo6wkWumD3p(exchangeditem));
-				BRG5HiMPa3jFdi4IMfBn(linkSiteCheckRequestInfo, pBLHi4MPmxZYA1t6ymB3(exchangeditem));
+				linkSiteCheckRequestInfo.MyDomain = exchangeditem.MyDomain;
+				linkSiteCheckRequestInfo.IdonLink = exchangeditem.MyKeyWord;
+				linkSiteCheckRequestInfo.MyLink = exchangeditem.MyUrl;
+				linkSiteCheckRequestInfo.OtherLink = exchangeditem.OtherSiteUrl;
+				linkSiteCheckRequestInfo.OtherDomian = exchangeditem.OtherDomain;
 				// The new check starts from zero.
-				dPoIVkMPqoMiDKGYgxBX(linkSiteCheckRequestInfo, 0);
+				linkSiteCheckRequestInfo.ExchangeChannel = 0;
 				this.requestList.Add(linkSiteCheckRequestInfo);
 				// The item is flagged before the request is queued, so it is already marked while
 				// the check is pending.
-				ISjeMtMPDp8LGSsKDhWc(exchangeditem, true);
-				this.itemState.owner.qjYY2AlnZO.AddNewRequest(this.requestList);
-				QJfEWVMPLGUGLcTRfrjf(this.itemState.owner.BmMYpFtyPu);
+				exchangeditem.IsChecking = true;
+				this.itemState.owner.siteCheckController.AddNewRequest(this.requestList);
+				this.itemState.owner.dataGridView.Refresh();
 			}
 		}
 	}

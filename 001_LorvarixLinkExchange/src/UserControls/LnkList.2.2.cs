@@ -15,8 +15,6 @@ using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using Lorvarix.LinkExchange.Common;
 using Lorvarix.LinkExchange.Controls;
-using Lorvarix.Utility.Util;
-using Lorvarix.Utility.WebRequest;
 using WinCommon;
 using WinCommon.FormHelper;
 using WinCommon.Util;
@@ -26,16 +24,8 @@ namespace Lorvarix.LinkExchange.UserControls
     /// <summary>
     ///     中间列表公用方法类
     /// </summary>
-    [ToolboxItem(false)]
     public partial class LnkList : UserControl, IMainFunction
     {
-        public LnkList()
-        {
-            InitializeComponent();
-
-            Dock = DockStyle.Fill;
-        }
-
         /// <summary>
         ///     当前登录用户
         /// </summary>
@@ -64,11 +54,11 @@ namespace Lorvarix.LinkExchange.UserControls
                 lsri.RequestType = "";
                 // Spaces around the keyword are cut, so "  seo  " becomes "seo"; a null Keyword
                 // would throw here.
-                lsri.KeyWord = FilterBar.Keyword.Trim();
+                lsri.KeyWord = filterBar.Keyword.Trim();
 
                 // SiteUrl maps to "false" and SitePageUrl to "true"; any other site type leaves
                 // IsSitePage at the new object's initial value.
-                switch (FilterBar.SiteType)
+                switch (filterBar.SiteType)
                 {
                     case SiteTypeEnum.SiteUrl:
                         lsri.IsSitePage = "false";
@@ -91,7 +81,7 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         public virtual void GetMainUI()
         {
-            FilterBar.Show();
+            filterBar.Show();
         }
 
         #endregion

@@ -3,22 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;
 using Lorvarix.LinkExchange.Common;
-using WinCommon.DrawingSolution;
-using Lorvarix.LinkExchange.Cache;
-using Lorvarix.Utility.Shoulu;
 using Lorvarix.Data.Model.LinkExchange;
-using Lorvarix.LinkExchange.Common.Utility;
+using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
-using LinkStatus;
-using Lorvarix.LinkExchange.ControlTools;
-using Lorvarix.Utility.LNK;
 using WinCommon.CommonControl.DataGridView;
+using WinCommon.Util;
 using Lorvarix.LinkExchange.Controls;
-using Lorvarix.LinkExchange.BLL;
-using Lorvarix.CrawlerSetting;
-using Lorvarix.Utility.EncodingDetect;
 using Lorvarix.Utility.LinkExchange;
-using Lorvarix.Utility;
 
 namespace Lorvarix.LinkExchange.UserControls
 {
@@ -29,119 +20,119 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void tabControl1_Selected(object sender, TabControlEventArgs e)
+        void tabControl_Selected(object sender, TabControlEventArgs e)
         {
             // The handler can fire before the grid exists. It returns early then, without clearing
             // the filter or touching any columns.
-            if (BmMYpFtyPu == null)
+            if (dataGridView == null)
             {
                 return;
             }
 
             //清空查询框内容
-            wOSH51Wdbd.FilterWord = string.Empty;
+            filterBar.Keyword = string.Empty;
 
             DataGridViewColumn[] backupArray = null;
 
             // Layout is suspended on both the page and the grid while the columns are swapped. It
             // is resumed in reverse order further down.
             e.TabPage.SuspendLayout();
-            BmMYpFtyPu.SuspendLayout();
+            dataGridView.SuspendLayout();
             // The old columns are removed before this tab's set is built. Columns from the
             // previous tab would otherwise remain in the grid.
-            BmMYpFtyPu.Columns.Clear();
+            dataGridView.Columns.Clear();
 
-            OIJYzKS1Vx.Text = string.Empty;
-            qQfHcufYBF.Text = string.Empty;
+            label1.Text = string.Empty;
+            label2.Text = string.Empty;
             // The second hint label is hidden by default and only shown on the two tabs that wait
             // for a link to go live.
-            qQfHcufYBF.Visible = false;
+            label2.Visible = false;
 
             #region 申请链接交换 / 被动申请
-            if (e.TabPage.Equals(JxrY3UxRay) || e.TabPage.Equals(QoTYi4lQWO))
+            if (e.TabPage.Equals(tabPage1) || e.TabPage.Equals(tabPage2))
             {
-                if (e.TabPage.Equals(JxrY3UxRay))
+                if (e.TabPage.Equals(tabPage1))
                 {
-                    this.uPhYDr03bl.ChangeStatus(FunctionEnum.InitiativeApply);
+                    this.commonMenu.ShowMenuFor = FunctionEnum.InitiativeApply;
                 }
                 else
                 {
-                    this.uPhYDr03bl.ChangeStatus(FunctionEnum.PassiveApply);
+                    this.commonMenu.ShowMenuFor = FunctionEnum.PassiveApply;
                 }
 
-                backupArray = new DataGridViewColumn[] { IACYLM08QG, IXmY1TiPeA, RkxYrcXatx, J0hYELQ7tJ, msyYyvo16U, qNrYdd9WsI, VHeYXZAfYc };
+                backupArray = new DataGridViewColumn[] { textColumn1, textColumn3, textColumn5, textColumn6, textColumn7, textColumn9, linkColumn2 };
 
-                OIJYzKS1Vx.Text = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(6166);
+                label1.Text = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(6166);
 
                 // The fill weights here give 20+20+15+10×5 = 105 for the seven columns shown. The
                 // extra weights set below belong to columns this tab does not add.
-                IACYLM08QG.FillWeight = IXmY1TiPeA.FillWeight = 20f;
-                RkxYrcXatx.FillWeight = 15f;
-                msyYyvo16U.FillWeight = 10f;
-                J0hYELQ7tJ.FillWeight = 10f;
-                DRjYVpduWp.FillWeight = 10f;
-                qNrYdd9WsI.FillWeight = 10f;
-                Fx6Yf5jdlq.FillWeight = 10f;
-                tnDYaZjKuX.FillWeight = 10f;
-                VHeYXZAfYc.FillWeight = 10f;
+                textColumn1.FillWeight = textColumn3.FillWeight = 20f;
+                textColumn5.FillWeight = 15f;
+                textColumn7.FillWeight = 10f;
+                textColumn6.FillWeight = 10f;
+                textColumn8.FillWeight = 10f;
+                textColumn9.FillWeight = 10f;
+                linkColumn1.FillWeight = 10f;
+                textColumn10.FillWeight = 10f;
+                linkColumn2.FillWeight = 10f;
             }
             #endregion
             #region 待我方链接上线
-            else if (e.TabPage.Equals(this.hfwYkeEDhd))
+            else if (e.TabPage.Equals(this.tabPage3))
             {
-                qQfHcufYBF.Visible = true;
-                OIJYzKS1Vx.Text = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(6226);
+                label2.Visible = true;
+                label1.Text = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(6226);
 
-                backupArray = new DataGridViewColumn[] { zV5YbrMJ3A, wwEY42xYTR, J0hYELQ7tJ, DRjYVpduWp, qNrYdd9WsI, Fx6Yf5jdlq, VHeYXZAfYc };
+                backupArray = new DataGridViewColumn[] { textColumn2, textColumn4, textColumn6, textColumn8, textColumn9, linkColumn1, linkColumn2 };
 
-                this.uPhYDr03bl.ChangeStatus(FunctionEnum.WaitMyLinkUp);
+                this.commonMenu.ShowMenuFor = FunctionEnum.WaitMyLinkUp;
 
                 // 25+25+10×5 = 100 across the seven columns, so each name-pair column gets a
                 // quarter of the width.
-                zV5YbrMJ3A.FillWeight = wwEY42xYTR.FillWeight = 25f;
-                J0hYELQ7tJ.FillWeight = 10f;
-                DRjYVpduWp.FillWeight = 10f;
-                qNrYdd9WsI.FillWeight = 10f;
-                Fx6Yf5jdlq.FillWeight = 10f;
-                VHeYXZAfYc.FillWeight = 10f;
+                textColumn2.FillWeight = textColumn4.FillWeight = 25f;
+                textColumn6.FillWeight = 10f;
+                textColumn8.FillWeight = 10f;
+                textColumn9.FillWeight = 10f;
+                linkColumn1.FillWeight = 10f;
+                linkColumn2.FillWeight = 10f;
             }
             #endregion
             #region 待对方链接上线
-            else if (e.TabPage.Equals(this.gOwYBPhxqH))
+            else if (e.TabPage.Equals(this.tabPage4))
             {
-                qQfHcufYBF.Visible = true;
-                OIJYzKS1Vx.Text = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(6226);
+                label2.Visible = true;
+                label1.Text = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(6226);
 
-                backupArray = new DataGridViewColumn[] { zV5YbrMJ3A, wwEY42xYTR, J0hYELQ7tJ, DRjYVpduWp, qNrYdd9WsI, Fx6Yf5jdlq, VHeYXZAfYc };
+                backupArray = new DataGridViewColumn[] { textColumn2, textColumn4, textColumn6, textColumn8, textColumn9, linkColumn1, linkColumn2 };
 
-                this.uPhYDr03bl.ChangeStatus(FunctionEnum.WaitOtherLinkUp);
+                this.commonMenu.ShowMenuFor = FunctionEnum.WaitOtherLinkUp;
 
-                zV5YbrMJ3A.FillWeight = wwEY42xYTR.FillWeight = 25f;
-                J0hYELQ7tJ.FillWeight = 10f;
-                DRjYVpduWp.FillWeight = 10f;
-                qNrYdd9WsI.FillWeight = 10f;
-                Fx6Yf5jdlq.FillWeight = 10f;
-                VHeYXZAfYc.FillWeight = 10f;
+                textColumn2.FillWeight = textColumn4.FillWeight = 25f;
+                textColumn6.FillWeight = 10f;
+                textColumn8.FillWeight = 10f;
+                textColumn9.FillWeight = 10f;
+                linkColumn1.FillWeight = 10f;
+                linkColumn2.FillWeight = 10f;
             }
             #endregion
             #region 交换成功
-            else if (e.TabPage.Equals(this.EHfYM1tCsw))
+            else if (e.TabPage.Equals(this.tabPage5))
             {
-                backupArray = new DataGridViewColumn[] { zV5YbrMJ3A, wwEY42xYTR, oCKYK2bqkw, nRwYuRfp0Z, WSNYjPNQnW, aUGYlHGcnO, fpSYI4wvSo, zB9Y8BwZyo, n1YYSjMK8b, qNrYdd9WsI, Fx6Yf5jdlq };
+                backupArray = new DataGridViewColumn[] { textColumn2, textColumn4, textColumn12, textColumn13, textColumn14, textColumn15, textColumn16, textColumn20, textColumn21, textColumn9, linkColumn1 };
 
-                this.uPhYDr03bl.ChangeStatus(FunctionEnum.ExhangeSuccess);
+                this.commonMenu.ShowMenuFor = FunctionEnum.ExhangeSuccess;
 
                 // 20+20+8×5+10×4 = 120 across the eleven columns of the finished-exchange tab.
-                zV5YbrMJ3A.FillWeight = wwEY42xYTR.FillWeight = 20f;
-                oCKYK2bqkw.FillWeight = 8f;
-                nRwYuRfp0Z.FillWeight = 8f;
-                WSNYjPNQnW.FillWeight = 8f;
-                aUGYlHGcnO.FillWeight = 8f;
-                fpSYI4wvSo.FillWeight = 8f;
-                zB9Y8BwZyo.FillWeight = 10f;
-                n1YYSjMK8b.FillWeight = 10f;
-                qNrYdd9WsI.FillWeight = 10f;
-                Fx6Yf5jdlq.FillWeight = 10f;
+                textColumn2.FillWeight = textColumn4.FillWeight = 20f;
+                textColumn12.FillWeight = 8f;
+                textColumn13.FillWeight = 8f;
+                textColumn14.FillWeight = 8f;
+                textColumn15.FillWeight = 8f;
+                textColumn16.FillWeight = 8f;
+                textColumn20.FillWeight = 10f;
+                textColumn21.FillWeight = 10f;
+                textColumn9.FillWeight = 10f;
+                linkColumn1.FillWeight = 10f;
             }
             #endregion
 
@@ -153,12 +144,12 @@ namespace Lorvarix.LinkExchange.UserControls
             }
             // Column objects are shared between tabs, so the widths set above stay on them until
             // another tab sets them again.
-            BmMYpFtyPu.Columns.AddRange(backupArray);
+            dataGridView.Columns.AddRange(backupArray);
 
-            BmMYpFtyPu.ResumeLayout(false);
+            dataGridView.ResumeLayout(false);
             // The same shared control is moved into whichever tab page is now selected. The tabs
             // reuse one grid instead of each owning a copy.
-            e.TabPage.Controls.Add(TykYUtdOdj);
+            e.TabPage.Controls.Add(panel1);
             e.TabPage.ResumeLayout(false);
 
             LoadCurrentTab(true);
@@ -182,9 +173,9 @@ namespace Lorvarix.LinkExchange.UserControls
             // This stays empty when the selected tab is none of the five known pages.
             string type = string.Empty;
 
-            if (JFCYWjG166.SelectedTab.Equals(JxrY3UxRay) || JFCYWjG166.SelectedTab.Equals(QoTYi4lQWO))
+            if (tabControl.SelectedTab.Equals(tabPage1) || tabControl.SelectedTab.Equals(tabPage2))
             {
-                if (JFCYWjG166.SelectedTab.Equals(JxrY3UxRay))
+                if (tabControl.SelectedTab.Equals(tabPage1))
                 {
                     type = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(6292);
                 }
@@ -193,15 +184,15 @@ namespace Lorvarix.LinkExchange.UserControls
                     type = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(6286);
                 }
             }
-            else if (JFCYWjG166.SelectedTab.Equals(hfwYkeEDhd))
+            else if (tabControl.SelectedTab.Equals(tabPage3))
             {
                 type = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(6298);
             }
-            else if (JFCYWjG166.SelectedTab.Equals(gOwYBPhxqH))
+            else if (tabControl.SelectedTab.Equals(tabPage4))
             {
                 type = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(6304);
             }
-            else if (JFCYWjG166.SelectedTab.Equals(EHfYM1tCsw))
+            else if (tabControl.SelectedTab.Equals(tabPage5))
             {
                 type = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(4342);
             }
@@ -211,7 +202,7 @@ namespace Lorvarix.LinkExchange.UserControls
 
         private void LnkList_Load(object sender, EventArgs e)
         {
-            wtjYsYQOZu.ReSetPageSizeList(DataGridViewPageSize.PageSizeList);
+            pageControl.ReSetPageSizeList(DataGridViewPageSize.PageSizeList);
             InitData();
         }
 
@@ -225,7 +216,7 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             // The filter is cleared before the data is reloaded, so the reload is not narrowed by
             // an old search.
-            wOSH51Wdbd.FilterWord = string.Empty;
+            filterBar.Keyword = string.Empty;
             UpdateMyLinkTabControlByOperate();
         }
 
@@ -243,20 +234,20 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             // The event handlers are attached before the threads start, so no results or status
             // messages arrive before there is a handler to receive them.
-            qjYY2AlnZO.PropertyChanged += new Lorvarix.Utility.LinkExchange.OnCrawledResult_LinkCheck(linkSiteCheckController_PropertyChanged);
+            siteCheckController.OnCrawledResult += new Lorvarix.Utility.LinkExchange.OnCrawledResult_LinkCheck(linkSiteCheckController_PropertyChanged);
 
-            qjYY2AlnZO.PrintStatus += new Shoulu.TaskDelegate.PrintCrawlStatus(LnkList_PrintStatus);
+            siteCheckController.DisplayCrawlStatus = new Lorvarix.Utility.Shoulu.TaskDelegate.PrintCrawlStatus(LnkList_PrintStatus);
 
             #region 初始化连接检查器 启动线程开始自动检查
             // Both checker threads are background threads, so they do not keep the process alive
             // after the form closes.
-            pE1YNyymVH = new Thread(new ThreadStart(qjYY2AlnZO.BeginSearch));
-            pE1YNyymVH.IsBackground = true;
-            pE1YNyymVH.Start();
+            workerThread = new Thread(new ThreadStart(siteCheckController.BeginSearch));
+            workerThread.IsBackground = true;
+            workerThread.Start();
 
-            QWxYqXFeV8 = new Thread(new ThreadStart(OtherLinkCheck));
-            QWxYqXFeV8.IsBackground = true;
-            QWxYqXFeV8.Start();
+            secondWorkerThread = new Thread(new ThreadStart(OtherLinkCheck));
+            secondWorkerThread.IsBackground = true;
+            secondWorkerThread.Start();
             #endregion
         }
 
@@ -272,10 +263,10 @@ namespace Lorvarix.LinkExchange.UserControls
             // without locking while other code may change it.
             while (true)
             {
-                if (this.uZsYZwf0gF != null && this.uZsYZwf0gF.SiteList != null && this.uZsYZwf0gF.SiteList.Count > 0)
+                if (this.myExchangeResponse != null && this.myExchangeResponse.SiteList != null && this.myExchangeResponse.SiteList.Count > 0)
                 {
                     List<LinkSiteCheckRequestInfo> om = new List<LinkSiteCheckRequestInfo>();
-                    foreach (LinkMyExchangeItem exchange in this.uZsYZwf0gF.SiteList)
+                    foreach (LinkMyExchangeItem exchange in this.myExchangeResponse.SiteList)
                     {
                         DateTime checkTime = exchange.LastCheckTime;
 
@@ -305,7 +296,7 @@ namespace Lorvarix.LinkExchange.UserControls
                     isFirst = false;
 
                     // This can be called with an empty list when every link was checked recently.
-                    qjYY2AlnZO.AddNewRequest(om);
+                    siteCheckController.AddNewRequest(om);
                 }
 
                 Thread.Sleep(sleep);

@@ -1,9 +1,9 @@
 /*
  * Loads the user's exchange records page by page, filtered by site type, search text and a
  * selected exchange, and keeps each record's review status up to date. LinkMyExchange builds a
- * request from the filter and pager state, stores the response in oSP46xMYba, then binds it to
- * yPw4KZOiIa and updates the page count. LinkMySiteUrlList fills ikl4fufKDe, whose positions match
- * the selection index of Y1rGie0qxJ that LinkMyExchange uses to pick an exchange id.
+ * request from the filter and pager state, stores the response in myExchangeResponse, then binds it to
+ * dataGridView and updates the page count. LinkMySiteUrlList fills mySiteUrlList, whose positions match
+ * the selection index of filterBar that LinkMyExchange uses to pick an exchange id.
  * BindSiteWebData finds one record in the stored response and updates it. Methods that can be
  * called off the UI thread re-invoke themselves on it before touching controls.
  */
@@ -15,8 +15,7 @@ using Lorvarix.Data.Model.LinkExchange;
 using Lorvarix.LinkExchange.Common;
 using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
-using Skin;
-using Lorvarix.Utility;
+using Lorvarix.Utility.LinkExchange.Api;
 using Lorvarix.LinkExchange.Controls;
 using WinCommon.FormHelper;
 
@@ -41,41 +40,31 @@ namespace Lorvarix.LinkExchange.UserControls
                 #region 赋值
                 // Each null and empty check skips the update quietly, for example when no list has
                 // loaded yet.
-                if (oSP46xMYba != null)
+                if (myExchangeResponse != null)
                 {
-                    if (oSP46xMYba.SiteList != null)
+                    if (myExchangeResponse.SiteList != null)
                     {
-                        if (oSP46xMYba.SiteList.Count > 0)
+                        if (myExchangeResponse.SiteList.Count > 0)
                         {
-                            // Find returns the first record whose nested site id matches the
-                            // checked site, or null if none matches.
+                            // Find returns the first record whose own site and partner page are
+                            // the ones checked, or null if none matches.
                             LinkMyExchangeItem SiteInfo =
-                                oSP46xMYba.SiteList.Find((r) =>
+                                myExchangeResponse.SiteList.Find((r) =>
                                 {
-                                    return responseSiteCheckInfo.Siteid == r.Siteinfo.Siteinfo.Siteid;
+                                    return responseSiteCheckInfo.Request.MyLink == r.MyLink && responseSiteCheckInfo.Request.OtherLink == r.OtherLink;
                                 });
 
                             if (SiteInfo != null)
                             {
-                                // The audit text and street time change only when the check
-                                // returned a state other than the enum's default value, but the
-                                // update time and the second audit-text call always run for a
-                                // matched record.
-                                if (responseSiteCheckInfo.AuditState
-                                            != default(LinkSiteCheckStatusEnum))
-                                {
-                                    LinkSiteAnalyseHelper.SetAuditStateText(SiteInfo,
-                                        LinkSiteAnalyseHelper.
-                                        GetLinkSiteCheckStatusEnumText(responseSiteCheckInfo.AuditState));
-                                    SiteInfo.StreetTime = responseSiteCheckInfo.Streettime;
-                                }
+                                // The result and its time are kept on the record, and the row
+                                // shows the result's name.
+                                SiteInfo.CheckStatus = responseSiteCheckInfo.Status;
+                                SiteInfo.LastCheckTime = DateTime.Now;
+                                SiteInfo.IsChecking = false;
 
-                                SiteInfo.UpdateTime = DateTime.Now;
-                                LinkSiteAnalyseHelper.SetAuditStateText(SiteInfo, false);
-
-                                // The grid is rebuilt from the same stored response, so the
+                                // The grid is repainted from the same stored response, so the
                                 // changed record shows without a new request.
-                                yPw4KZOiIa.LoadGridViewSource();
+                                dataGridView.Invalidate();
                             }
                         }
                     }
@@ -86,8 +75,7 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 // Any failure during the update is shown in a message box instead of being thrown
                 // to the caller.
-                WinControlEx.MessageBoxEx.Show("绑定数据失败：" +
-                                               LinkSiteAnalyseHelper.GetErrorMsgUserVisible(ex));
+                WinControlEx.MessageBoxEx.Show("绑定数据失败：" + ex.Message);
             }
         }
 
@@ -98,9 +86,9 @@ namespace Lorvarix.LinkExchange.UserControls
         private void OnChangeMainFormTabEvent(ChangeMainFormTabEventArgs ChangeTabArgs)
         {
             // The check avoids calling a delegate that has no subscribers.
-            if (aGl4SojdB7 != null)
+            if (ChangeMainFormTab != null)
             {
-                aGl4SojdB7(this, ChangeTabArgs);
+                ChangeMainFormTab(this, ChangeTabArgs);
             }
         }
 
@@ -128,14 +116,14 @@ namespace Lorvarix.LinkExchange.UserControls
         private void LinkMyExchange(bool command, string requestType)
         {
             #region 取决于页面添加的"过滤搜索条件"
-            string exchangeId = string.Empty;
-            // The exchange id is taken only when the selected index is a valid position in
-            // ikl4fufKDe; otherwise it stays empty.
-            if (ikl4fufKDe != null && ikl4fufKDe.Count > 0
-                && Y1rGie0qxJ.SelectedIndex >= 0
-                && Y1rGie0qxJ.SelectedIndex < ikl4fufKDe.Count)
+            string siteUrl = string.Empty;
+            // The own site is taken only when the selected index is a valid position in
+            // mySiteUrlList; otherwise it stays empty and every site's exchanges are listed.
+            if (mySiteUrlList != null && mySiteUrlList.Count > 0
+                && filterBar.SelectedSiteIndex >= 0
+                && filterBar.SelectedSiteIndex < mySiteUrlList.Count)
             {
-                exchangeId = ikl4fufKDe[Y1rGie0qxJ.SelectedIndex].Exchangeid;
+                siteUrl = mySiteUrlList[filterBar.SelectedSiteIndex].SiteUrl;
             }
             #endregion
 
@@ -143,71 +131,54 @@ namespace Lorvarix.LinkExchange.UserControls
             if (command == true)
             {
                 // A new search starts from page 1, while paging keeps the current page index.
-                Ca14UVFURW.PageIndex = 1;
+                pageControl.PageCurrent = 1;
             }
 
             #region 创建请求
-            LinkSiteRequestInfo siteRequestInfo = new LinkSiteRequestInfo();
+            LinkSiteRequestInfo siteRequestInfo = GetApplyRequest;
             #endregion
 
             #region 请求参数赋值
             // This is a record offset, not a page number: page 3 with a page size of 20 gives (3 -
             // 1) * 20 = 40.
-            int pageIndex = (Ca14UVFURW.PageIndex - 1) * Ca14UVFURW.PageSize;
-            yPw4KZOiIa.IsLoading = true;
+            int pageIndex = (pageControl.PageCurrent - 1) * pageControl.PageSize;
+            dataGridView.Loading = true;
 
             //按每页条数过滤
-            siteRequestInfo.Pagesize = Ca14UVFURW.PageSize;
-            siteRequestInfo.Page = pageIndex;
-            siteRequestInfo.Exchangeid = exchangeId;
-            // The request carries the token of the current login.
-            siteRequestInfo.Token = LoginUserInfo.Current.Token;
+            siteRequestInfo.PageSize = pageControl.PageSize;
+            siteRequestInfo.StartIndex = pageIndex;
+            siteRequestInfo.SiteUrl = siteUrl;
+            // The request carries the current user.
+            siteRequestInfo.UserID = UserID;
             siteRequestInfo.RequestType = requestType;
-            // Surrounding spaces are removed from the search text before it is sent.
-            siteRequestInfo.Siteurl = Y1rGie0qxJ.SearchText.Trim();
-
-            var site = Y1rGie0qxJ.SiteType;
-
-            // The site-type enum is mapped to the string the request expects, and the same mapping
-            // is used in LinkMySiteUrlList.
-            if (site == SiteTypeEnum.NotLimited)
-            {
-                siteRequestInfo.Sitetype = string.Empty;
-            }
-            else if (site == SiteTypeEnum.Domain)
-            {
-                siteRequestInfo.Sitetype = "domain";
-            }
-            else if (site == SiteTypeEnum.Subject)
-            {
-                siteRequestInfo.Sitetype = "subject";
-            }
             #endregion
 
-            // The first delegate calls the service and stores the result in oSP46xMYba, and the
-            // second delegate reads that field to fill the grid, so the second must run only after
-            // the first finishes.
-            WinCommon.FormHelper.AsyncMethodInvokeHelper.AsyncMethodInvoke(
-                           new AsyncMethodInvokeHelper(
+            // The first delegate calls the service and stores the result in myExchangeResponse,
+            // and the second delegate reads that field to fill the grid, so the second must run
+            // only after the first finishes.
+            new AsyncMethodInvokeHelper(
                                          () =>
                                          {
                                              //Api返回对象
-                                             oSP46xMYba = LinkApiHelper.MyExchange(siteRequestInfo);
+                                             myExchangeResponse = LinkExchangeApi.GetMyExchangeList(siteRequestInfo) ?? new LinkMyExchangeResponseInfo();
                                          }
                                          , () =>
                                          {
                                              #region 对返回对象中的内容进一步细化并采取绑定UI
-                                             LinkSiteAnalyseHelper.SetListViewSouesAudit(yPw4KZOiIa,
-                                                                                        oSP46xMYba);
-                                             // The pager's page count comes from the response,
+                                             if (myExchangeResponse.SiteList == null)
+                                             {
+                                                 myExchangeResponse.SiteList = new List<LinkMyExchangeItem>();
+                                             }
+                                             dataGridView.RowCount = myExchangeResponse.SiteList.Count;
+                                             // The pager's record count comes from the response,
                                              // which sets how far the user can page.
-                                             Ca14UVFURW.PageCount = oSP46xMYba.Pagecount;
+                                             pageControl.NMax = myExchangeResponse.TotalNum;
+                                             pageControl.Bind(false);
+                                             dataGridView.Loading = false;
+                                             SetPageTurnerFilterState(true);
                                              #endregion
-
-                                             //缓存更新
-                                             LinkExchangedUrlMgr.SetLinkUrlAuditState(oSP46xMYba);
                                          }
-                                         , this));
+                                         , this).Start();
         }
 
         /// <summary>
@@ -220,35 +191,20 @@ namespace Lorvarix.LinkExchange.UserControls
             MySiteUrlListRequestInfo requestInfo = new MySiteUrlListRequestInfo();
 
             //请求对象赋值
-            requestInfo.Token = LoginUserInfo.Current.Token;
+            requestInfo.UserID = UserID;
 
             // The site list is filtered by the same site-type setting as the record list.
-            var site = Y1rGie0qxJ.SiteType;
-            if (site == SiteTypeEnum.NotLimited)
-            {
-                //不要求
-                requestInfo.Sitetype = string.Empty;
-            }
-            else if (site == SiteTypeEnum.Domain)
-            {
-                //域名搜索
-                requestInfo.Sitetype = "domain";
-            }
-            else if (site == SiteTypeEnum.Subject)
-            {
-                requestInfo.Sitetype = "subject";
-            }
+            requestInfo.IsSitePage = GetApplyRequest.IsSitePage;
 
             //请求输出
-            ikl4fufKDe = new List<LinkMySiteUrlListResponseInfo>();
+            mySiteUrlList = new List<LinkMySiteUrlListResponseInfo>();
 
             //完成后展示数据
-            WinCommon.FormHelper.AsyncMethodInvokeHelper.AsyncMethodInvoke(
-                           new AsyncMethodInvokeHelper(
-                                         () => { ikl4fufKDe =
-                                                  LinkApiHelper.
+            new AsyncMethodInvokeHelper(
+                                         () => { mySiteUrlList =
+                                                  LinkSiteApi.
                                                     MySiteUrlList(requestInfo); }
-                                         , SpL4ku4yKZ, this));
+                                         , BindComboBoxData, this).Start();
             #endregion
         }
     }

@@ -16,11 +16,7 @@ using Lorvarix.Data.Model.LinkExchange;
 using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using WinCommon;
-using WinCommon.Common;
-using WinCommon.Entity;
 using WinCommon.FormHelper;
-using WinCommon.LogProvider;
-using Lorvarix.Core.Utility;
 using Lorvarix.LinkExchange.Forms;
 using Lorvarix.LinkExchange.Common;
 #endregion
@@ -32,28 +28,28 @@ namespace Lorvarix.LinkExchange.UserControls
 
         #region 列表类别与菜单标识
         //交换申请列表
-        private const string ListTypeApplying = "ListTypeApplying";
+        private static readonly string ListTypeApplying = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6292);
         //拒绝邀请列表
-        private const string ListTypeRejectInvite = "ListTypeRejectInvite";
+        private static readonly string ListTypeRejectInvite = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6286);
         //互粉列表
-        private const string ListTypeAgreed = "ListTypeAgreed";
+        private static readonly string ListTypeAgreed = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6298);
         //申请列表：拒绝邀请列表
-        private const string ListTypeApplyRejected = "ListTypeApplyRejected";
+        private static readonly string ListTypeApplyRejected = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6304);
         //我的屏蔽友链列表
-        private const string ListTypeBlist = "ListTypeBlist";
+        private static readonly string ListTypeBlist = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(4342);
         //操作列标识
         private const string ColumnTagAction = "ColumnTagAction";
         //同意交换确认提示
         private const string AgreeConfirmMessage = "确定要执行此操作吗？";
         //菜单项名称
-        private const string MenuItemKeyForAgreeList = "MenuItemKeyForAgreeList";
+        private const string MenuItemKeyForAgreeList = "transformLinkMenuItem";
         /// <summary>
         /// Used as keys into the menu's Items collection, so they must match the names of the
         /// designer's menu items.
         /// </summary>
-        private const string MenuItemKeyForOfflineBlist = "MenuItemKeyForOfflineBlist";
-        private const string MenuItemKeyByStatus = "MenuItemKeyByStatus";
-        private const string MenuItemKeyForOnlineBlist = "MenuItemKeyForOnlineBlist";
+        private const string MenuItemKeyForOfflineBlist = "selectCheckedRowMenuItem";
+        private const string MenuItemKeyByStatus = "selectCurrentPageMenuItem";
+        private const string MenuItemKeyForOnlineBlist = "confirmExcludeMenuItem";
         //菜单项标记
         private const string MenuTagNeedRowsPrimary = "MenuTagNeedRowsPrimary";
         /// <summary>
@@ -65,74 +61,6 @@ namespace Lorvarix.LinkExchange.UserControls
         #endregion
 
         #region 辅助函数
-
-        #region 交换申请
-        /// <summary>
-        /// Copies the site id, link ids, URL and read flag from the row into an action request,
-        /// with isuserreal set to -5. It also sets the user name from the offline settings.
-        /// </summary>
-        private void AgreeLinkExchange(Lorvarix.Data.Model.LinkExchange.ApiResponse.LinkMyExchangeItem e)
-        {
-            string errMsg = string.Empty;
-            bool apiPostSuc = false;
-            LinkExchangeActionRequestInfo exchangeActionRequestInfo = new LinkExchangeActionRequestInfo();
-            exchangeActionRequestInfo.SwapSiteId = e.SiteID;
-            exchangeActionRequestInfo.LinkID = e.LinkID;
-            exchangeActionRequestInfo.checkIfReload = false;
-            exchangeActionRequestInfo.UserName = SettingHelper.Instance().OfflineUserName;
-            exchangeActionRequestInfo.LinkMyID = e.LinkMyID;
-            exchangeActionRequestInfo.SwapSiteUrl = e.SiteUrl;
-            exchangeActionRequestInfo.postDateReadFlag = e.PostDateReadFlag;
-            exchangeActionRequestInfo.isuserreal = -5;
-            // The page-turner and filter state is set with false before the async helper starts.
-            SetPageTurnerFilterState(false);
-
-            //界面反馈
-            new AsyncMethodInvokeHelper(() =>
-            {
-                _toolStripStatusLabel.Text = errMsg;
-            }, () =>
-            {
-                // After re-posting the page data, the current-item handler runs with null
-                // arguments so that dependent UI follows the refreshed list.
-                ExecutePageControlPostData();
-                OnBindingSource_CurrentChanged(null, null);
-            }, this);
-
-
-        }
-        #endregion 
-
-        #region 拒绝邀请
-        /// <summary>
-        /// Builds the same kind of request as the agree path, from separate arguments and with
-        /// isuserreal set to -3. Its second delegate only re-posts the page data and does not call
-        /// the current-item handler.
-        /// </summary>
-        private void RejectInviate_HandlerLink(int swapSiteId, string linkID, string siteName, string siteUrl, string linkMyID, string postDateReadFlag)
-        {
-            bool apiPostSuc = false;
-            string errMsg = string.Empty;
-            LinkExchangeActionRequestInfo exchangeactreq = new LinkExchangeActionRequestInfo();
-            exchangeactreq.SwapSiteId = swapSiteId;
-            exchangeactreq.LinkID = linkID;
-            exchangeactreq.checkIfReload = false;
-            exchangeactreq.UserName = SettingHelper.Instance().OfflineUserName;
-            exchangeactreq.isuserreal = -3;
-            exchangeactreq.postDateReadFlag = postDateReadFlag;
-            exchangeactreq.LinkMyID = linkMyID;
-            exchangeactreq.SwapSiteUrl = siteUrl;
-            SetPageTurnerFilterState(false);
-
-            new AsyncMethodInvokeHelper(() =>
-            {
-                _toolStripStatusLabel.Text = errMsg;
-            }, () =>
-            {
-                ExecutePageControlPostData();
-            }, this);
-        }
-        #endregion 
 
         #region 检查行号是否超出当前列表范围
         /// <summary>
@@ -152,23 +80,23 @@ namespace Lorvarix.LinkExchange.UserControls
             // rowIndex 3 is out.
             if (listType == ListTypeApplying)
             {
-                outOfRange = nCg4ywbZ64 == null || nCg4ywbZ64.LinkList == null || nCg4ywbZ64.LinkList.Count <= rowIndex;
+                outOfRange = applyingSiteResponse == null || applyingSiteResponse.LinkList == null || applyingSiteResponse.LinkList.Count <= rowIndex;
             }
             else if (listType == ListTypeRejectInvite)
             {
-                outOfRange = ev34VbAHu6 == null || ev34VbAHu6.LinkList == null || ev34VbAHu6.LinkList.Count <= rowIndex;
+                outOfRange = applyingSiteResponse2 == null || applyingSiteResponse2.LinkList == null || applyingSiteResponse2.LinkList.Count <= rowIndex;
             }
             else if (listType == ListTypeAgreed)
             {
-                outOfRange = hym4nvjau6 == null || hym4nvjau6.LinkList == null || hym4nvjau6.LinkList.Count <= rowIndex;
+                outOfRange = agreeApplyResponse == null || agreeApplyResponse.LinkList == null || agreeApplyResponse.LinkList.Count <= rowIndex;
             }
             else if (listType == ListTypeApplyRejected)
             {
-                outOfRange = xrl4tcslfa == null || xrl4tcslfa.LinkList == null || xrl4tcslfa.LinkList.Count <= rowIndex;
+                outOfRange = agreeApplyResponse2 == null || agreeApplyResponse2.LinkList == null || agreeApplyResponse2.LinkList.Count <= rowIndex;
             }
             else if (listType == ListTypeBlist)
             {
-                outOfRange = oSP46xMYba == null || oSP46xMYba.SiteList == null || oSP46xMYba.SiteList.Count <= rowIndex;
+                outOfRange = myExchangeResponse == null || myExchangeResponse.SiteList == null || myExchangeResponse.SiteList.Count <= rowIndex;
             }
             // A list type that matches none of the branches returns false.
             return outOfRange;
@@ -187,40 +115,40 @@ namespace Lorvarix.LinkExchange.UserControls
         private void LinkExchangeActionClick(object sender, System.Windows.Forms.DataGridViewCellMouseEventArgs e)
         {
             //获取当前列表类别
-            string listType = GetActiveListType();
+            string listType = GetCurrentTabType();
             if (IsRowIndexOutOfRange(listType, e.RowIndex))
                 return;
             if (listType != ListTypeRejectInvite)
                 return;
             // The grid row index is used directly as the index into the list, so the grid order
             // must match the list order.
-            LinkApplyingSiteItem httpModel2 = ev34VbAHu6.LinkList[e.RowIndex];
+            LinkApplyingSiteItem httpModel2 = applyingSiteResponse2.LinkList[e.RowIndex];
             //判断点击列是否是操作列
-            string columnTag = (string)yPw4KZOiIa.Columns[e.ColumnIndex].Tag;
+            string columnTag = (string)dataGridView.Columns[e.ColumnIndex].Tag;
             // The column's Tag is cast to string, and only the column tagged as the action column
             // goes on.
             if (columnTag != ColumnTagAction)
                 return;
-            Rectangle rect = yPw4KZOiIa.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            Rectangle rect = dataGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
             // The click's X is measured within the cell. With a width of 120, X=60 picks the
             // keyword branch and X=59 picks the confirmation branch.
             if (e.X >= rect.Width / 2)
             {
                 AgreeLinkExchange_SelectKeyWord ff = new AgreeLinkExchange_SelectKeyWord();
-                ff.SetWebSiteUrlText(httpModel2.SiteUrl);
+                ff.SiteUrl = httpModel2.SiteUrl;
                 ff.ShowDialog();
                 // If the dialog is closed with a blank keyword, nothing is changed or sent.
-                if (String.IsNullOrWhiteSpace(ff.SelectedKeyword))
+                if (String.IsNullOrWhiteSpace(ff.SelectKeyWord))
                     return;
-                httpModel2.Keyword = ff.SelectedKeyword;
-                AgreeApplyWithKeyword(httpModel2);
+                httpModel2.KeyWord = ff.SelectKeyWord;
+                Tle2o9FKc8(httpModel2);
             }
             else
             {
                 // If the message box returns No, the agree call is skipped.
-                if (MessageBox.Show(AgreeConfirmMessage) == DialogResult.No)
+                if (MessageExUtil.ShowYesNoAndTips(AgreeConfirmMessage) == DialogResult.No)
                     return;
-                AgreeApply(httpModel2, false);
+                MWy29mphou(httpModel2, false);
             }
         }
         #endregion
@@ -228,8 +156,8 @@ namespace Lorvarix.LinkExchange.UserControls
         #region 设置分页栏于筛选框交互状态
         private void SetPageTurnerFilterState(bool flag)
         {
-            // Forwards the flag, together with the field Y1rGie0qxJ, to K9AVQOBNAdQpONXxDVS.
-            K9AVQOBNAdQpONXxDVS(Y1rGie0qxJ, flag);
+            // Enables or disables the filter bar with the flag.
+            filterBar.Enabled = flag;
         }
         #endregion
 
@@ -240,16 +168,16 @@ namespace Lorvarix.LinkExchange.UserControls
         private void OnContextMenuStrip_Openning(object sender, CancelEventArgs e)
         {
             //是否有选中的数据行
-            bool hasSelectedRow = yPw4KZOiIa.SelectedRows.Count > 0;
+            bool hasSelectedRow = dataGridView.SelectedRows.Count > 0;
             // Each item starts out visible only when a row is selected. If the grid has any rows,
             // items with one of the three tags are shown anyway; if it is empty, only the
             // always-visible tag is shown.
-            for (int itemIndex = 0; itemIndex < LR74FBSJEt.Items.Count; itemIndex++)
+            for (int itemIndex = 0; itemIndex < commonMenu.Items.Count; itemIndex++)
             {
-                ToolStripItem item = LR74FBSJEt.Items[itemIndex];
+                ToolStripItem item = commonMenu.Items[itemIndex];
                 item.Visible = hasSelectedRow;
                 string itemTag = (string)item.Tag;
-                if (yPw4KZOiIa.Rows.Count > 0)
+                if (dataGridView.Rows.Count > 0)
                 {
                     if (itemTag == MenuTagNeedRowsPrimary || itemTag == MenuTagAlwaysVisible || itemTag == MenuTagNeedRowsSecondary)
                         item.Visible = true;
@@ -264,33 +192,33 @@ namespace Lorvarix.LinkExchange.UserControls
             if (!hasSelectedRow)
                 return;
             //检查当前活动的列表类别及选中行
-            string listType = GetActiveListType();
+            string listType = GetCurrentTabType();
             // Only the first selected row decides the list-specific items.
-            int rowIndex = yPw4KZOiIa.SelectedRows[0].Index;
+            int rowIndex = dataGridView.SelectedRows[0].Index;
             if (IsRowIndexOutOfRange(listType, rowIndex))
                 return;
             if (listType == ListTypeAgreed || listType == ListTypeApplyRejected)//互粉列表、申请列表
             {
-                LR74FBSJEt.Items[MenuItemKeyForAgreeList].Visible = true;
+                commonMenu.Items[MenuItemKeyForAgreeList].Visible = true;
             }
             else if (listType == ListTypeBlist)//黑名单屏蔽列表
             {
-                LinkMyExchangeItem blistItem = oSP46xMYba.SiteList[rowIndex];
+                LinkMyExchangeItem blistItem = myExchangeResponse.SiteList[rowIndex];
                 // A blocked item whose IsUserReal is not -2 shows the online item and hides the
                 // offline one. The status item is shown only when Status differs from the name of
                 // LinkSiteCheckStatusEnum.Normal. Items with -2 show the offline and status items
                 // and hide the online one.
-                if (blistItem.IsUserReal != -2)
+                if (blistItem.Status != -2)
                 {
-                    LR74FBSJEt.Items[MenuItemKeyForOfflineBlist].Visible = false;
-                    LR74FBSJEt.Items[MenuItemKeyByStatus].Visible = !(blistItem.Status == LinkSiteCheckStatusEnum.Normal.ToString());
-                    LR74FBSJEt.Items[MenuItemKeyForOnlineBlist].Visible = true;
+                    commonMenu.Items[MenuItemKeyForOfflineBlist].Visible = false;
+                    commonMenu.Items[MenuItemKeyByStatus].Visible = !(blistItem.CheckStatus == LinkSiteCheckStatusEnum.SUCCESS);
+                    commonMenu.Items[MenuItemKeyForOnlineBlist].Visible = true;
                 }
                 else
                 {
-                    LR74FBSJEt.Items[MenuItemKeyForOfflineBlist].Visible = true;
-                    LR74FBSJEt.Items[MenuItemKeyByStatus].Visible = true;
-                    LR74FBSJEt.Items[MenuItemKeyForOnlineBlist].Visible = false;
+                    commonMenu.Items[MenuItemKeyForOfflineBlist].Visible = true;
+                    commonMenu.Items[MenuItemKeyByStatus].Visible = true;
+                    commonMenu.Items[MenuItemKeyForOnlineBlist].Visible = false;
                 }
             }
         }

@@ -20,6 +20,7 @@ namespace Lorvarix.LinkExchange.UserControls
     using System.Collections.Generic;
     using System.Threading;
     using System.Windows.Forms;
+    using WinCommon.Util;
 
     public partial class LnkList : UserControl, IMainFunction
     {
@@ -30,14 +31,14 @@ namespace Lorvarix.LinkExchange.UserControls
             // are skipped.
             try
             {
-                if (this.SQe4u0aCsS != null)
+                if (this.workerThread != null)
                 {
-                    this.SQe4u0aCsS.Abort();
+                    this.workerThread.Abort();
                 }
-                this.MDw4Qo3ZA2.Stop();
-                if (this.Tq14x0URsW != null)
+                this.siteCheckController.Stop();
+                if (this.thirdWorkerThread != null)
                 {
-                    this.Tq14x0URsW.Abort();
+                    this.thirdWorkerThread.Abort();
                 }
             }
             catch (Exception)
@@ -92,33 +93,35 @@ namespace Lorvarix.LinkExchange.UserControls
                 List<LinkAgreeApplySiteItem> expiredList = new List<LinkAgreeApplySiteItem>();
                 string requestId = "";
                 // This value is parsed from the same stored string on every pass. It serves as the
-                // marker that the timestamp map is compared against below.
-                DateTime queuedTime = DateTime.Parse(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(7360));
+                // marker that the timestamp map is compared against below; a string that is no
+                // date (as the string table's stand-in gives) leaves the earliest date as marker.
+                DateTime queuedTime;
+                DateTime.TryParse(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(7360), out queuedTime);
                 DateTime lastTime;
                 // At most one item is dequeued per pass, and only while holding the lock on
-                // Fxn4pQoMZe.
-                lock (Fxn4pQoMZe)
+                // syncRoot.
+                lock (syncRoot)
                 {
-                    if (this.rE443aBmBo.Count > 0)
+                    if (this.agreeApplyQueue.Count > 0)
                     {
-                        LinkAgreeApplySiteItem queuedItem = this.rE443aBmBo.Dequeue();
-                        requestId = queuedItem.RequestId;
+                        LinkAgreeApplySiteItem queuedItem = this.agreeApplyQueue.Dequeue();
+                        requestId = queuedItem.ExchangeID;
                         // The first sighting of a request records it and processes it. A repeat is
                         // processed only if its recorded time is older than two minutes. Example:
                         // an item processed at 10:00:00 is recorded as 10:00:00 at the first step
                         // of the loop below. If it is dequeued again at 10:01, 10:02 is not
                         // earlier than 10:01, so it is dropped. At 10:03 it is processed again.
-                        if (!this.dMd4R3MPoM.ContainsKey(requestId))
+                        if (!this.lastRefreshTimes.ContainsKey(requestId))
                         {
-                            this.dMd4R3MPoM.Add(requestId, queuedTime);
+                            this.lastRefreshTimes.Add(requestId, queuedTime);
                             applyList.Add(queuedItem);
                         }
-                        else if (queuedTime != this.dMd4R3MPoM[requestId])
+                        else if (queuedTime != this.lastRefreshTimes[requestId])
                         {
-                            lastTime = this.dMd4R3MPoM[requestId];
+                            lastTime = this.lastRefreshTimes[requestId];
                             if (lastTime.AddMinutes(2) < DateTime.Now)
                             {
-                                this.dMd4R3MPoM[requestId] = queuedTime;
+                                this.lastRefreshTimes[requestId] = queuedTime;
                                 applyList.Add(queuedItem);
                             }
                         }
@@ -139,30 +142,28 @@ namespace Lorvarix.LinkExchange.UserControls
                     {
                         // Stamps the request with the current time before any network work. This
                         // is what starts the two-minute throttle window.
-                        if (this.dMd4R3MPoM.ContainsKey(item.RequestId))
+                        if (this.lastRefreshTimes.ContainsKey(item.ExchangeID))
                         {
-                            this.dMd4R3MPoM[item.RequestId] = DateTime.Now;
+                            this.lastRefreshTimes[item.ExchangeID] = DateTime.Now;
                         }
 
                         // Handles the user's own side. The action goes out only when
-                        // CheckLinkStatus reports Linked. The local status then moves from 3 to 4
+                        // CheckLink reports SUCCESS. The local status then moves from 3 to 4
                         // and the item counts as one acceptance.
-                        if (item.MyStatus == 3)
+                        if (item.UpLinkStatus == 3)
                         {
                             LinkExchangeActionRequestInfo myRequest = new LinkExchangeActionRequestInfo();
                             myRequest.ActionType = 0;
-                            myRequest.RequestId = item.RequestId;
+                            myRequest.ExchangeID = item.ExchangeID;
                             myRequest.SiteUrl = item.SiteUrl;
-                            myRequest.ExchangeSiteUrl = item.ExchangeSiteUrl;
-                            myRequest.Status = 2;
-                            myRequest.SiteId = item.SiteId;
-                            myRequest.ExchangeSiteId = item.ExchangeSiteId;
-                            myRequest.ExchangeLinkName = item.ExchangeLinkName;
-                            myRequest.LinkName = item.LinkName;
-                            if (LinkSiteCheckController.CheckLinkStatus(myRequest.ExchangeSiteUrl, myRequest.SiteUrl, myRequest.LinkName) == LinkSiteCheckStatusEnum.Linked)
+                            myRequest.OtherSiteUrl = item.OtherSiteUrl;
+                            myRequest.ActionType = 2;
+                            myRequest.OtherKeyWord = item.OtherKeyWord;
+                            myRequest.MyKeyWord = item.MyKeyWord;
+                            if (SiteFriendLinkChecker.CheckLink(myRequest.OtherSiteUrl, myRequest.SiteUrl, myRequest.MyKeyWord) == LinkSiteCheckStatusEnum.SUCCESS)
                             {
                                 LinkExchangeApi.LinkExchangeAction(myRequest, ref actionText);
-                                item.MyStatus = 4;
+                                item.UpLinkStatus = 4;
                                 agreeCount++;
                             }
                         }
@@ -170,22 +171,20 @@ namespace Lorvarix.LinkExchange.UserControls
                         // Mirrors the block above for the partner's side. Site, id and link-name
                         // fields are swapped, so the link check runs in the opposite direction.
                         // One item can therefore add two to agreeCount.
-                        if (item.ExchangeStatus == 3)
+                        if (item.OtherUpLinkStatus == 3)
                         {
                             LinkExchangeActionRequestInfo exchangeRequest = new LinkExchangeActionRequestInfo();
                             exchangeRequest.ActionType = 0;
-                            exchangeRequest.RequestId = item.RequestId;
-                            exchangeRequest.SiteUrl = item.ExchangeSiteUrl;
-                            exchangeRequest.ExchangeSiteUrl = item.SiteUrl;
-                            exchangeRequest.Status = 2;
-                            exchangeRequest.SiteId = item.ExchangeSiteId;
-                            exchangeRequest.ExchangeSiteId = item.SiteId;
-                            exchangeRequest.ExchangeLinkName = item.LinkName;
-                            exchangeRequest.LinkName = item.ExchangeLinkName;
-                            if (LinkSiteCheckController.CheckLinkStatus(exchangeRequest.ExchangeSiteUrl, exchangeRequest.SiteUrl, exchangeRequest.LinkName) == LinkSiteCheckStatusEnum.Linked)
+                            exchangeRequest.ExchangeID = item.ExchangeID;
+                            exchangeRequest.SiteUrl = item.OtherSiteUrl;
+                            exchangeRequest.OtherSiteUrl = item.SiteUrl;
+                            exchangeRequest.ActionType = 2;
+                            exchangeRequest.OtherKeyWord = item.MyKeyWord;
+                            exchangeRequest.MyKeyWord = item.OtherKeyWord;
+                            if (SiteFriendLinkChecker.CheckLink(exchangeRequest.OtherSiteUrl, exchangeRequest.SiteUrl, exchangeRequest.MyKeyWord) == LinkSiteCheckStatusEnum.SUCCESS)
                             {
                                 LinkExchangeApi.LinkExchangeAction(exchangeRequest, ref actionText);
-                                item.ExchangeStatus = 4;
+                                item.OtherUpLinkStatus = 4;
                                 agreeCount++;
                             }
                         }
@@ -194,7 +193,7 @@ namespace Lorvarix.LinkExchange.UserControls
                         // Expiry is tested after the acceptance steps, so a side just moved to 4
                         // no longer counts as pending. Example: an item applied 72 hours and one
                         // minute ago, with either status still 3, is queued for withdrawal.
-                        if (lastTime.AddDays(3) < DateTime.Now && (item.MyStatus == 3 || item.ExchangeStatus == 3))
+                        if (lastTime.AddDays(3) < DateTime.Now && (item.UpLinkStatus == 3 || item.OtherUpLinkStatus == 3))
                         {
                             expiredList.Add(item);
                         }
@@ -204,17 +203,17 @@ namespace Lorvarix.LinkExchange.UserControls
                     {
                         LinkExchangeActionRequestInfo requestInfo = new LinkExchangeActionRequestInfo();
                         requestInfo.ActionType = 0;
-                        requestInfo.RequestId = item2.RequestId;
+                        requestInfo.ExchangeID = item2.ExchangeID;
                         requestInfo.IsAuto = true;
                         requestInfo.SiteUrl = item2.SiteUrl;
-                        requestInfo.LinkName = item2.LinkName;
+                        requestInfo.MyKeyWord = item2.MyKeyWord;
                         // Withdrawals are sent with Status -6 and IsAuto set, and carry both
                         // current side statuses.
-                        requestInfo.Status = -6;
-                        requestInfo.ExchangeSiteUrl = item2.ExchangeSiteUrl;
-                        requestInfo.ExchangeLinkName = item2.ExchangeLinkName;
-                        requestInfo.MyStatus = item2.MyStatus;
-                        requestInfo.ExchangeStatus = item2.ExchangeStatus;
+                        requestInfo.ActionType = -6;
+                        requestInfo.OtherSiteUrl = item2.OtherSiteUrl;
+                        requestInfo.OtherKeyWord = item2.OtherKeyWord;
+                        requestInfo.UpLinkStatus = item2.UpLinkStatus;
+                        requestInfo.OtherUpLinkStatus = item2.OtherUpLinkStatus;
                         bool flag = LinkExchangeApi.LinkExchangeAction(requestInfo, ref actionText);
                         // Failed calls are logged only when actionText is not empty. Only
                         // successful calls are counted in refuseCount.
@@ -271,7 +270,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 this.Invoke(new Action<string>(this.SetTipText), new object[] { text });
                 return;
             }
-            this.pl7GdLMxbc.Text = text;
+            this.label2.Text = text;
         }
 
         private void ftLinkDataGridView_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
@@ -280,22 +279,22 @@ namespace Lorvarix.LinkExchange.UserControls
             // Clicks are ignored when no data has loaded or the cell range is not legal for the
             // current list. They are also ignored when the column is not set to Programmatic
             // sorting.
-            if (this.oSP46xMYba == null)
+            if (this.myExchangeResponse == null)
             {
                 return;
             }
-            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkMyExchangeItem>(this.oSP46xMYba.SiteList, this.yPw4KZOiIa, e, false))
+            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkMyExchangeItem>(this.myExchangeResponse.SiteList, this.dataGridView, e, false))
             {
                 return;
             }
-            DataGridViewColumn s = this.yPw4KZOiIa.Columns[e.ColumnIndex];
+            DataGridViewColumn s = this.dataGridView.Columns[e.ColumnIndex];
             if (s.SortMode != DataGridViewColumnSortMode.Programmatic)
             {
                 return;
             }
             // Clears the glyphs on all other columns so that only one column shows a sort
             // direction.
-            foreach (DataGridViewColumn column in this.yPw4KZOiIa.Columns)
+            foreach (DataGridViewColumn column in this.dataGridView.Columns)
             {
                 if (column.Index != e.ColumnIndex)
                 {
@@ -325,14 +324,14 @@ namespace Lorvarix.LinkExchange.UserControls
                 return;
             }
             // Sorts the loaded list in place using SiteSortComparer with the direction set above.
-            this.oSP46xMYba.SiteList.Sort(new Comparison<LinkMyExchangeItem>(sit.SiteSortComparer));
+            this.myExchangeResponse.SiteList.Sort(new Comparison<LinkMyExchangeItem>(sit.SiteSortComparer));
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.AWH4bdZVmY != null))
+            if (disposing && (this.components != null))
             {
-                this.AWH4bdZVmY.Dispose();
+                this.components.Dispose();
             }
             // StopAutoAgree runs whether or not disposing is true.
             this.StopAutoAgree();

@@ -21,151 +21,151 @@ namespace Lorvarix.LinkExchange.UserControls
             this.components = new Container();
             DataGridViewCellStyle alternatingCellStyle = new DataGridViewCellStyle();
             DataGridViewCellStyle headerCellStyle = new DataGridViewCellStyle();
-            this.tabPage0 = new TabPage();
-            this.panelList = new Panel();
-            this.gridLinks = new WinCommon.CommonControl.DataGridView.DataGridViewEx();
-            this.column1 = new DataGridViewTextBoxColumn();
-            this.column2 = new DataGridViewTextBoxColumn();
-            this.column3 = new DataGridViewTextBoxColumn();
-            this.column4 = new DataGridViewTextBoxColumn();
-            this.column5 = new DataGridViewTextBoxColumn();
-            this.column6 = new DataGridViewTextBoxColumn();
-            this.column7 = new DataGridViewTextBoxColumn();
-            this.column8 = new DataGridViewTextBoxColumn();
-            this.column9 = new DataGridViewTextBoxColumn();
-            this.column10 = new DataGridViewTextBoxColumn();
-            this.column11 = new DataGridViewTextBoxColumn();
-            this.column12 = new DataGridViewTextBoxColumn();
-            this.column13 = new DataGridViewTextBoxColumn();
-            this.column14 = new DataGridViewTextBoxColumn();
-            this.column15 = new DataGridViewTextBoxColumn();
-            this.column16 = new DataGridViewTextBoxColumn();
-            this.column17 = new DataGridViewTextBoxColumn();
-            this.column18 = new DataGridViewTextBoxColumn();
-            this.column19 = new DataGridViewTextBoxColumn();
-            this.column20 = new DataGridViewTextBoxColumn();
+            this.tabPage1 = new TabPage();
+            this.panel1 = new Panel();
+            this.dataGridView = new WinCommon.CommonControl.DataGridView.DataGridViewEx();
+            this.textColumn1 = new DataGridViewTextBoxColumn();
+            this.textColumn2 = new DataGridViewTextBoxColumn();
+            this.textColumn3 = new DataGridViewTextBoxColumn();
+            this.textColumn4 = new DataGridViewTextBoxColumn();
+            this.textColumn5 = new DataGridViewTextBoxColumn();
+            this.textColumn6 = new DataGridViewTextBoxColumn();
+            this.textColumn7 = new DataGridViewTextBoxColumn();
+            this.textColumn8 = new DataGridViewTextBoxColumn();
+            this.textColumn9 = new DataGridViewTextBoxColumn();
+            this.textColumn10 = new DataGridViewTextBoxColumn();
+            this.textColumn11 = new DataGridViewTextBoxColumn();
+            this.textColumn12 = new DataGridViewTextBoxColumn();
+            this.textColumn13 = new DataGridViewTextBoxColumn();
+            this.textColumn14 = new DataGridViewTextBoxColumn();
+            this.textColumn15 = new DataGridViewTextBoxColumn();
+            this.textColumn16 = new DataGridViewTextBoxColumn();
+            this.textColumn17 = new DataGridViewTextBoxColumn();
+            this.textColumn18 = new DataGridViewTextBoxColumn();
+            this.textColumn19 = new DataGridViewTextBoxColumn();
+            this.textColumn20 = new DataGridViewTextBoxColumn();
             this.linkColumn1 = new Lorvarix.SEO.CustomControl.DataGridView.CustomDataGridViewLinkColumn();
             this.linkColumn2 = new Lorvarix.SEO.CustomControl.DataGridView.CustomDataGridViewLinkColumn();
             this.commonMenu = new Lorvarix.LinkExchange.Controls.CommonMenu(this.components);
-            this.panelToolbar = new Panel();
-            this.labelToolbar = new Label();
+            this.panel2 = new Panel();
+            this.label1 = new Label();
             this.filterBar = new Lorvarix.LinkExchange.Controls.FilterBar();
             this.pageControl = new WinControlEx.UcPageControl();
-            this.tabPage1 = new TabPage();
-            this.tabPage2 = new TabPage();
-            this.tabControl = new TabControl();
             this.tabPage3 = new TabPage();
+            this.tabPage5 = new TabPage();
+            this.tabControl = new TabControl();
+            this.tabPage2 = new TabPage();
             this.tabPage4 = new TabPage();
-            this.labelFooter = new Label();
-            this.columnExtra = new DataGridViewTextBoxColumn();
-            this.tabPage0.SuspendLayout();
-            this.panelList.SuspendLayout();
-            ((ISupportInitialize)(this.gridLinks)).BeginInit();
-            this.panelToolbar.SuspendLayout();
+            this.label2 = new Label();
+            this.textColumn21 = new DataGridViewTextBoxColumn();
+            this.tabPage1.SuspendLayout();
+            this.panel1.SuspendLayout();
+            ((ISupportInitialize)(this.dataGridView)).BeginInit();
+            this.panel2.SuspendLayout();
             this.tabControl.SuspendLayout();
             this.SuspendLayout();
             // 
-            // tabPage0
+            // tabPage1
             // 
-            this.tabPage0.Controls.Add(this.panelList);
-            this.tabPage0.Location = new Point(4, 28);
-            this.tabPage0.Size = new Size(971, 500);
-            this.tabPage0.TabIndex = 0;
-            this.tabPage0.UseVisualStyleBackColor = true;
+            this.tabPage1.Controls.Add(this.panel1);
+            this.tabPage1.Location = new Point(4, 28);
+            this.tabPage1.Size = new Size(971, 500);
+            this.tabPage1.TabIndex = 0;
+            this.tabPage1.UseVisualStyleBackColor = true;
             // 
-            // panelList
+            // panel1
             // 
-            this.panelList.Controls.Add(this.gridLinks);
-            this.panelList.Controls.Add(this.panelToolbar);
-            this.panelList.Dock = DockStyle.Fill;
-            this.panelList.Location = new Point(0, 0);
-            this.panelList.Size = new Size(971, 500);
-            this.panelList.TabIndex = 2;
+            this.panel1.Controls.Add(this.dataGridView);
+            this.panel1.Controls.Add(this.panel2);
+            this.panel1.Dock = DockStyle.Fill;
+            this.panel1.Location = new Point(0, 0);
+            this.panel1.Size = new Size(971, 500);
+            this.panel1.TabIndex = 2;
             // 
-            // gridLinks
+            // dataGridView
             // 
             alternatingCellStyle.BackColor = Color.FromArgb(248, 248, 248);
-            this.gridLinks.AlternatingRowsDefaultCellStyle = alternatingCellStyle;
-            this.gridLinks.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Raised;
+            this.dataGridView.AlternatingRowsDefaultCellStyle = alternatingCellStyle;
+            this.dataGridView.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Raised;
             headerCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            this.gridLinks.ColumnHeadersDefaultCellStyle = headerCellStyle;
-            this.gridLinks.ColumnHeadersHeight = 32;
-            this.gridLinks.Columns.AddRange(new DataGridViewColumn[] {
-            this.column1,
-            this.column2,
-            this.column3,
-            this.column4,
-            this.column5,
-            this.column6,
-            this.column7,
-            this.column8,
-            this.column9,
-            this.column10,
-            this.column11,
-            this.column12,
-            this.column13,
-            this.column14,
-            this.column15,
-            this.column16,
-            this.column17,
-            this.column18,
-            this.column19,
-            this.column20,
+            this.dataGridView.ColumnHeadersDefaultCellStyle = headerCellStyle;
+            this.dataGridView.ColumnHeadersHeight = 32;
+            this.dataGridView.Columns.AddRange(new DataGridViewColumn[] {
+            this.textColumn1,
+            this.textColumn2,
+            this.textColumn3,
+            this.textColumn4,
+            this.textColumn5,
+            this.textColumn6,
+            this.textColumn7,
+            this.textColumn8,
+            this.textColumn9,
+            this.textColumn10,
+            this.textColumn11,
+            this.textColumn12,
+            this.textColumn13,
+            this.textColumn14,
+            this.textColumn15,
+            this.textColumn16,
+            this.textColumn17,
+            this.textColumn18,
+            this.textColumn19,
+            this.textColumn20,
             this.linkColumn1,
             this.linkColumn2});
-            this.gridLinks.ContextMenuStrip = this.commonMenu;
-            this.gridLinks.Dock = DockStyle.Fill;
-            this.gridLinks.Location = new Point(0, 28);
-            this.gridLinks.RowHeadersDefaultCellStyle = headerCellStyle;
-            this.gridLinks.RowTemplate.Height = 28;
-            this.gridLinks.Size = new Size(971, 472);
-            this.gridLinks.TabIndex = 0;
-            this.gridLinks.VirtualMode = true;
-            this.gridLinks.CellContentClick += new DataGridViewCellEventHandler(this.gridLinks_CellContentClick);
-            this.gridLinks.CellFormatting += new DataGridViewCellFormattingEventHandler(this.gridLinks_CellFormatting);
-            this.gridLinks.CellMouseDown += new DataGridViewCellMouseEventHandler(this.gridLinks_CellMouseDown);
-            this.gridLinks.CellValueNeeded += new DataGridViewCellValueEventHandler(this.gridLinks_CellValueNeeded);
-            this.gridLinks.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(this.gridLinks_ColumnHeaderMouseClick);
+            this.dataGridView.ContextMenuStrip = this.commonMenu;
+            this.dataGridView.Dock = DockStyle.Fill;
+            this.dataGridView.Location = new Point(0, 28);
+            this.dataGridView.RowHeadersDefaultCellStyle = headerCellStyle;
+            this.dataGridView.RowTemplate.Height = 28;
+            this.dataGridView.Size = new Size(971, 472);
+            this.dataGridView.TabIndex = 0;
+            this.dataGridView.VirtualMode = true;
+            this.dataGridView.CellContentClick += new DataGridViewCellEventHandler(this.IUq2lZ29pp);
+            this.dataGridView.CellFormatting += new DataGridViewCellFormattingEventHandler(this.ftLinkDataGridView_CellFormatting);
+            this.dataGridView.CellMouseDown += new DataGridViewCellMouseEventHandler(this.LinkExchangeActionClick);
+            this.dataGridView.CellValueNeeded += new DataGridViewCellValueEventHandler(this.dataGridView_CellValueNeeded);
+            this.dataGridView.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(this.ftLinkDataGridView_CellMouseDown);
             // 
-            // column1
+            // textColumn1
             // 
-            this.column1.SortMode = DataGridViewColumnSortMode.Programmatic;
+            this.textColumn1.SortMode = DataGridViewColumnSortMode.Programmatic;
             // 
-            // column2
+            // textColumn2
             // 
-            this.column2.SortMode = DataGridViewColumnSortMode.Programmatic;
+            this.textColumn2.SortMode = DataGridViewColumnSortMode.Programmatic;
             // 
-            // column3
+            // textColumn3
             // 
-            this.column3.SortMode = DataGridViewColumnSortMode.Programmatic;
+            this.textColumn3.SortMode = DataGridViewColumnSortMode.Programmatic;
             // 
-            // column4
+            // textColumn4
             // 
-            this.column4.SortMode = DataGridViewColumnSortMode.Programmatic;
+            this.textColumn4.SortMode = DataGridViewColumnSortMode.Programmatic;
             // 
-            // column5
+            // textColumn5
             // 
-            this.column5.SortMode = DataGridViewColumnSortMode.Programmatic;
+            this.textColumn5.SortMode = DataGridViewColumnSortMode.Programmatic;
             // 
-            // column6
+            // textColumn6
             // 
-            this.column6.SortMode = DataGridViewColumnSortMode.Programmatic;
+            this.textColumn6.SortMode = DataGridViewColumnSortMode.Programmatic;
             // 
-            // column7
+            // textColumn7
             // 
-            this.column7.SortMode = DataGridViewColumnSortMode.Programmatic;
+            this.textColumn7.SortMode = DataGridViewColumnSortMode.Programmatic;
             // 
-            // column8
+            // textColumn8
             // 
-            this.column8.SortMode = DataGridViewColumnSortMode.Programmatic;
+            this.textColumn8.SortMode = DataGridViewColumnSortMode.Programmatic;
             // 
-            // column9
+            // textColumn9
             // 
-            this.column9.SortMode = DataGridViewColumnSortMode.Programmatic;
+            this.textColumn9.SortMode = DataGridViewColumnSortMode.Programmatic;
             // 
-            // column10
+            // textColumn10
             // 
-            this.column10.SortMode = DataGridViewColumnSortMode.Programmatic;
+            this.textColumn10.SortMode = DataGridViewColumnSortMode.Programmatic;
             // 
             // linkColumn1
             // 
@@ -183,27 +183,27 @@ namespace Lorvarix.LinkExchange.UserControls
             // 
             // commonMenu
             // 
-            this.commonMenu.OwnerFunction = FunctionEnum.InitiativeApply;
+            this.commonMenu.ShowMenuFor = FunctionEnum.InitiativeApply;
             this.commonMenu.Size = new Size(165, 82);
-            this.commonMenu.Opening += new CancelEventHandler(this.commonMenu_Opening);
+            this.commonMenu.Opening += new CancelEventHandler(this.OnContextMenuStrip_Openning);
             this.commonMenu.ItemClicked += new ToolStripItemClickedEventHandler(this.commonMenu_ItemClicked);
             // 
-            // panelToolbar
+            // panel2
             // 
-            this.panelToolbar.Controls.Add(this.labelToolbar);
-            this.panelToolbar.Controls.Add(this.filterBar);
-            this.panelToolbar.Dock = DockStyle.Top;
-            this.panelToolbar.Location = new Point(0, 0);
-            this.panelToolbar.Padding = new Padding(0, 2, 4, 2);
-            this.panelToolbar.Size = new Size(971, 28);
-            this.panelToolbar.TabIndex = 1;
+            this.panel2.Controls.Add(this.label1);
+            this.panel2.Controls.Add(this.filterBar);
+            this.panel2.Dock = DockStyle.Top;
+            this.panel2.Location = new Point(0, 0);
+            this.panel2.Padding = new Padding(0, 2, 4, 2);
+            this.panel2.Size = new Size(971, 28);
+            this.panel2.TabIndex = 1;
             // 
-            // labelToolbar
+            // label1
             // 
-            this.labelToolbar.AutoSize = true;
-            this.labelToolbar.Location = new Point(3, 7);
-            this.labelToolbar.Size = new Size(53, 12);
-            this.labelToolbar.TabIndex = 1;
+            this.label1.AutoSize = true;
+            this.label1.Location = new Point(3, 7);
+            this.label1.Size = new Size(53, 12);
+            this.label1.TabIndex = 1;
             // 
             // filterBar
             // 
@@ -212,48 +212,47 @@ namespace Lorvarix.LinkExchange.UserControls
             this.filterBar.Dock = DockStyle.Right;
             this.filterBar.Keyword = "";
             this.filterBar.Location = new Point(381, 2);
-            this.filterBar.SelectedSiteType = -1;
-            this.filterBar.SiteTypeIndex = 0;
+            this.filterBar.SelectedSiteIndex = -1;
+            this.filterBar.SelectedSiteTypeIndex = 0;
             this.filterBar.Size = new Size(586, 24);
             this.filterBar.TabIndex = 3;
-            this.filterBar.KeywordSearch += new Lorvarix.LinkExchange.Controls.KeywordSearchHandler(this.filterBar_KeywordSearch);
-            this.filterBar.RefreshClick += new System.EventHandler(this.filterBar_RefreshClick);
-            this.filterBar.SiteTypeSelected += new Lorvarix.LinkExchange.Controls.SiteTypeSelectedHandler(this.filterBar_SiteTypeSelected);
+            this.filterBar.KeywordSearch += new Lorvarix.LinkExchange.Controls.KeywordSearchHandler(this.OnKeywordSearch);
+            this.filterBar.RefreshData += new System.EventHandler(this.OnRefreshClick);
+            this.filterBar.SiteTypeSelected += new Lorvarix.LinkExchange.Controls.SiteTypeSelectedHandler(this.OnSiteTypeSelected);
             // 
             // pageControl
             // 
             this.pageControl.Dock = DockStyle.Bottom;
             this.pageControl.Location = new Point(0, 532);
             this.pageControl.PageCount = 0;
-            this.pageControl.PageIndex = 1;
-            this.pageControl.PageRecordCount = 0;
+            this.pageControl.PageCurrent = 1;
             this.pageControl.PageSize = 100;
-            this.pageControl.RecordCount = 0;
+            this.pageControl.NMax = 0;
             this.pageControl.Size = new Size(979, 30);
             this.pageControl.TabIndex = 2;
-            this.pageControl.EventPaging += new WinControlEx.EventPagingHandler(this.pageControl_Paging);
+            this.pageControl.EventPaging += new WinControlEx.EventPagingHandler(this.OnPageChanged);
             // 
-            // tabPage1
+            // tabPage3
             // 
-            this.tabPage1.Location = new Point(4, 28);
-            this.tabPage1.Size = new Size(971, 500);
-            this.tabPage1.TabIndex = 1;
-            this.tabPage1.UseVisualStyleBackColor = true;
+            this.tabPage3.Location = new Point(4, 28);
+            this.tabPage3.Size = new Size(971, 500);
+            this.tabPage3.TabIndex = 1;
+            this.tabPage3.UseVisualStyleBackColor = true;
             // 
-            // tabPage2
+            // tabPage5
             // 
-            this.tabPage2.Location = new Point(4, 28);
-            this.tabPage2.Size = new Size(971, 500);
-            this.tabPage2.TabIndex = 2;
-            this.tabPage2.UseVisualStyleBackColor = true;
+            this.tabPage5.Location = new Point(4, 28);
+            this.tabPage5.Size = new Size(971, 500);
+            this.tabPage5.TabIndex = 2;
+            this.tabPage5.UseVisualStyleBackColor = true;
             // 
             // tabControl
             // 
-            this.tabControl.Controls.Add(this.tabPage0);
-            this.tabControl.Controls.Add(this.tabPage3);
             this.tabControl.Controls.Add(this.tabPage1);
-            this.tabControl.Controls.Add(this.tabPage4);
             this.tabControl.Controls.Add(this.tabPage2);
+            this.tabControl.Controls.Add(this.tabPage3);
+            this.tabControl.Controls.Add(this.tabPage4);
+            this.tabControl.Controls.Add(this.tabPage5);
             this.tabControl.Dock = DockStyle.Fill;
             this.tabControl.ItemSize = new Size(150, 24);
             this.tabControl.Location = new Point(0, 0);
@@ -263,12 +262,12 @@ namespace Lorvarix.LinkExchange.UserControls
             this.tabControl.TabIndex = 2;
             this.tabControl.Selected += new TabControlEventHandler(this.tabControl_Selected);
             // 
-            // tabPage3
+            // tabPage2
             // 
-            this.tabPage3.Location = new Point(4, 28);
-            this.tabPage3.Size = new Size(971, 500);
-            this.tabPage3.TabIndex = 3;
-            this.tabPage3.UseVisualStyleBackColor = true;
+            this.tabPage2.Location = new Point(4, 28);
+            this.tabPage2.Size = new Size(971, 500);
+            this.tabPage2.TabIndex = 3;
+            this.tabPage2.UseVisualStyleBackColor = true;
             // 
             // tabPage4
             // 
@@ -277,26 +276,26 @@ namespace Lorvarix.LinkExchange.UserControls
             this.tabPage4.TabIndex = 4;
             this.tabPage4.UseVisualStyleBackColor = true;
             // 
-            // labelFooter
+            // label2
             // 
-            this.labelFooter.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.labelFooter.AutoSize = true;
-            this.labelFooter.Location = new Point(487, 541);
-            this.labelFooter.Size = new Size(53, 12);
-            this.labelFooter.TabIndex = 3;
+            this.label2.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.label2.AutoSize = true;
+            this.label2.Location = new Point(487, 541);
+            this.label2.Size = new Size(53, 12);
+            this.label2.TabIndex = 3;
             // 
             // LnkList
             // 
-            this.Controls.Add(this.labelFooter);
+            this.Controls.Add(this.label2);
             this.Controls.Add(this.tabControl);
             this.Controls.Add(this.pageControl);
             this.Size = new Size(979, 562);
             this.Load += new System.EventHandler(this.LnkList_Load);
-            this.tabPage0.ResumeLayout(false);
-            this.panelList.ResumeLayout(false);
-            ((ISupportInitialize)(this.gridLinks)).EndInit();
-            this.panelToolbar.ResumeLayout(false);
-            this.panelToolbar.PerformLayout();
+            this.tabPage1.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            ((ISupportInitialize)(this.dataGridView)).EndInit();
+            this.panel2.ResumeLayout(false);
+            this.panel2.PerformLayout();
             this.tabControl.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();

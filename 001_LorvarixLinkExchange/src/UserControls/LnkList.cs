@@ -119,7 +119,7 @@ namespace Lorvarix.LinkExchange.UserControls
 			this.tabPage5.ImageIndex = 4;
 			// Site picks in the filter bar are routed to filterBar_SiteSelected from construction
 			// onward.
-			this.filterBar.SiteSelectedEvent += new SiteSelectedHandler(this.filterBar_SiteSelected);
+			this.filterBar.SiteSelected += new SiteSelectedHandler(this.OnSiteSelected);
 		}
 
 		/// <summary>

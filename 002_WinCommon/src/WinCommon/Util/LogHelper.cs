@@ -47,6 +47,12 @@ namespace WinCommon.Util
             log.Error(message);
         }
 
+        /// <summary>An error that was also shown to the user as a tip.</summary>
+        public static void AddErrorTipLog(string message)
+        {
+            Error(message);
+        }
+
         public static void WriteLog(string message)
         {
             log.Info(message);

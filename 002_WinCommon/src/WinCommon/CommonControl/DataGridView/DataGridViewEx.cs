@@ -14,6 +14,8 @@ namespace WinCommon.CommonControl.DataGridView
         public DataGridViewEx()
         {
             DoubleBuffered = true;
+            // the lists set RowCount to their item count, so there is no blank row for new entries
+            AllowUserToAddRows = false;
         }
 
         /// <summary>Whether the check-box columns are shown.</summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Lorvarix.Data.Model.LinkExchange.ApiResponse
@@ -45,5 +46,21 @@ namespace Lorvarix.Data.Model.LinkExchange.ApiResponse
 
         /// <summary>Client-side: a link check is running.</summary>
         public bool IsChecking { get; set; }
+
+        /// <summary>Client-side: when the partner's link was last checked, and what was found.</summary>
+        public DateTime LastCheckTime { get; set; }
+
+        public LinkSiteCheckStatusEnum CheckStatus { get; set; }
+
+        /// <summary>The link check's view: my site, its domain, the partner's page, and my anchor there.</summary>
+        public string MyLink => MyUrl;
+
+        public string MyDomain => WinCommon.Util.DomainHelper.GetUrlHost(MyUrl);
+
+        public string OtherLink => OtherSiteUrl;
+
+        public string OtherDomain => WinCommon.Util.DomainHelper.GetUrlHost(OtherSiteUrl);
+
+        public string OperateLink => MyKeyWord;
     }
 }

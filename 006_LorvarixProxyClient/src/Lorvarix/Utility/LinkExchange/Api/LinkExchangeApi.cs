@@ -25,5 +25,27 @@ namespace Lorvarix.Utility.LinkExchange.Api
         {
             return ApiClient.Post<bool>("LinkExchangeApi/PostLinkApply", request, ref errMsg);
         }
+
+        /// <summary>
+        /// One page of the applications a tab lists: RequestType carries the tab's list key.
+        /// </summary>
+        public static LinkApplyingSiteReponseInfo GetApplyingSiteList(LinkSiteRequestInfo request)
+        {
+            return ApiClient.Post<LinkApplyingSiteReponseInfo>("LinkExchangeApi/GetApplyingSiteList", request);
+        }
+
+        /// <summary>
+        /// One page of the agreed exchanges a tab lists: RequestType carries the tab's list key.
+        /// </summary>
+        public static LinkAgreeApplySiteResponseInfo GetAgreeApplySiteList(LinkSiteRequestInfo request)
+        {
+            return ApiClient.Post<LinkAgreeApplySiteResponseInfo>("LinkExchangeApi/GetAgreeApplySiteList", request);
+        }
+
+        /// <summary>Acts on an exchange (see ActionType); false with errMsg when refused.</summary>
+        public static bool LinkExchangeAction(LinkExchangeActionRequestInfo request, ref string errMsg)
+        {
+            return ApiClient.Post<bool>("LinkExchangeApi/LinkExchangeAction", request, ref errMsg);
+        }
     }
 }

@@ -24,6 +24,12 @@ namespace Lorvarix.Utility.LinkExchange.Api
             return ApiClient.Post<LinkApplySiteResponseInfo>("LinkSiteApi/GetApplySiteInfo", request);
         }
 
+        /// <summary>One own site with its keywords.</summary>
+        public static LinkMySiteResponseInfo MySite(MySiteRequestInfo request)
+        {
+            return ApiClient.Post<LinkMySiteResponseInfo>("LinkSiteApi/MySite", request);
+        }
+
         /// <summary>The keywords of an own site.</summary>
         public static LinkMySiteKeyWordsResponseInfo MySiteKeyWords(MySiteRequestInfo request)
         {

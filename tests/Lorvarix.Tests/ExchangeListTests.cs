@@ -1,0 +1,155 @@
+using System.Linq;
+using System.Windows.Forms;
+using Lorvarix.Data.Model.LinkExchange;
+using Lorvarix.Data.Model.LinkExchange.ApiRequest;
+using Lorvarix.LinkExchange.Forms;
+using Lorvarix.LinkExchange.UserControls;
+using Lorvarix.Utility.LinkExchange;
+using Lorvarix.Utility.LinkExchange.Api;
+using Xunit;
+
+namespace Lorvarix.Tests
+{
+    [Collection("service")]
+    public class ExchangeListTests
+    {
+        public ExchangeListTests()
+        {
+            TestEnv.Init();
+        }
+
+        private static string Key(int index)
+        {
+            return R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(index);
+        }
+
+        private static void Apply(int fromUser, string fromSite, string toSite, string keyWord)
+        {
+            string err = "";
+            Assert.True(LinkExchangeApi.PostLinkApply(new LinkApplyExchangeRequestInfo { UserID = fromUser.ToString(), SiteUrl = fromSite, OtherSiteUrl = toSite, ApplyKeyWord = keyWord }, ref err), err);
+        }
+
+        private static int Count(string userId, int key)
+        {
+            var request = new LinkSiteRequestInfo { UserID = userId, RequestType = Key(key) };
+            return key == 6292 || key == 6286 ? LinkExchangeApi.GetApplyingSiteList(request).TotalNum : LinkExchangeApi.GetAgreeApplySiteList(request).TotalNum;
+        }
+
+        private static void MouseDown(DataGridView grid, DataGridViewColumn column, int row, bool rightHalf)
+        {
+            var cell = grid.GetCellDisplayRectangle(column.Index, row, false);
+            Ui.Raise(grid, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(column.Index, row, rightHalf ? cell.Width - 2 : 2, 2, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        }
+
+        [Fact]
+        public void LnkListAgreesRejectsTakesDownAndChecksThePartnersLinks()
+        {
+            using (var pages = new TinyProxy(path => path == "/with.html" ? "<html><body><a href=\"http://www.lnk-a.example/\">甲词</a></body></html>" : "<html><body>none</body></html>"))
+            {
+                string with = "127.0.0.1:" + pages.Port + "/with.html";
+                string without = "127.0.0.1:" + pages.Port + "/without.html";
+                TestData.SignIn("2401");
+                TestData.AddSite(2401, "www.lnk-a.example", "甲站", "甲词,乙词");
+                TestData.AddSite(2402, with, "有链接的页", "乙方");
+                TestData.AddSite(2402, without, "无链接的页", "乙方");
+                TestData.AddSite(2402, "www.lnk-b.example", "乙站", "乙方");
+                TestData.AddSite(2402, "www.lnk-c.example", "丙站", "丙方");
+                Apply(2402, with, "www.lnk-a.example", "乙方");
+                Apply(2402, without, "www.lnk-a.example", "乙方");
+                Apply(2402, "www.lnk-b.example", "www.lnk-a.example", "乙方");
+                Apply(2401, "www.lnk-a.example", "www.lnk-c.example", "甲词");
+
+                var list = new LnkList();
+                using (var form = new Form { Width = 1000, Height = 600 })
+                {
+                    form.Controls.Add(list);
+                    form.Show();
+                    var grid = TestEnv.Field<DataGridView>(list, "dataGridView");
+                    var tabs = TestEnv.Field<TabControl>(list, "tabControl");
+                    var operation = TestEnv.Field<DataGridViewColumn>(list, "linkColumn2");
+
+                    // my applications, then the ones to me
+
+
+                    Ui.WaitUntil(() => grid.RowCount == 1 && grid.Enabled && TestEnv.Field<Control>(list, "filterBar").Enabled);
+                    Assert.Equal("www.lnk-c.example", grid.Rows[0].Cells[TestEnv.Field<DataGridViewColumn>(list, "textColumn3").Index].Value);
+                    tabs.SelectedTab = TestEnv.Field<TabPage>(list, "tabPage2");
+                    Ui.WaitUntil(() => grid.RowCount == 3 && TestEnv.Field<Control>(list, "filterBar").Enabled);
+
+                    // agree on the left half of the operation cell, with a chosen keyword on the right
+
+
+                    var applications = TestEnv.Field<Lorvarix.Data.Model.LinkExchange.ApiResponse.LinkApplyingSiteReponseInfo>(list, "applyingSiteResponse2").LinkList;
+                    int withRow = applications.FindIndex(x => x.OtherSiteUrl == with);
+                    Ui.AnswerNextDialog(DialogResult.Yes);
+                    MouseDown(grid, operation, withRow, false);
+                    Ui.WaitUntil(() => grid.RowCount == 2 && TestEnv.Field<Control>(list, "filterBar").Enabled);
+
+                    applications = TestEnv.Field<Lorvarix.Data.Model.LinkExchange.ApiResponse.LinkApplyingSiteReponseInfo>(list, "applyingSiteResponse2").LinkList;
+                    Ui.OnNextDialog<AgreeLinkExchange_SelectKeyWord>(dialog =>
+                    {
+                        var keyWords = TestEnv.Field<ComboBox>(dialog, "cbKeyWord");
+                        Ui.WaitUntil(() => keyWords.Items.Count == 2);
+                        keyWords.SelectedIndex = 1;
+                        Ui.AnswerNextDialog(DialogResult.OK);
+                        TestEnv.Field<Button>(dialog, "btnConfirm").PerformClick();
+                    });
+                    MouseDown(grid, operation, applications.FindIndex(x => x.OtherSiteUrl == without), true);
+                    Ui.WaitUntil(() => grid.RowCount == 1 && TestEnv.Field<Control>(list, "filterBar").Enabled);
+                    Assert.Equal(2, Count("2401", 6298));
+
+                    // reject the last one through the row menu
+
+
+                    grid.CurrentCell = grid.Rows[0].Cells[operation.Index];
+                    Ui.AnswerNextDialog(DialogResult.Yes);
+                    Ui.Raise(TestEnv.Field<ContextMenuStrip>(list, "commonMenu"), "OnItemClicked", new ToolStripItemClickedEventArgs(new ToolStripMenuItem { Name = "returnMenuItem" }));
+                    Ui.WaitUntil(() => grid.RowCount == 0 && TestEnv.Field<Control>(list, "filterBar").Enabled);
+                    Assert.Equal(0, Count("2402", 6292));
+
+                    // waiting for my link: the page that has it is found, the other is not
+
+
+                    tabs.SelectedTab = TestEnv.Field<TabPage>(list, "tabPage3");
+                    Ui.WaitUntil(() => Count("2401", 6298) == 1, 30000);
+                    var waiting = LinkExchangeApi.GetAgreeApplySiteList(new LinkSiteRequestInfo { UserID = "2401", RequestType = Key(6298) }).LinkList;
+                    Assert.Equal(without, waiting.Single().OtherSiteUrl);
+                    Assert.Equal("乙词", waiting.Single().MyKeyWord);
+
+                    // a finished exchange taken down with a reason
+
+
+                    string err = "";
+                    string id = LinkExchangeApi.GetAgreeApplySiteList(new LinkSiteRequestInfo { UserID = "2401", RequestType = Key(6304) }).LinkList.Single(x => x.OtherSiteUrl == with).ExchangeID;
+                    Assert.True(LinkExchangeApi.LinkExchangeAction(new LinkExchangeActionRequestInfo { ExchangeID = id, ActionType = 2, SiteUrl = with }, ref err), err);
+                    tabs.SelectedTab = TestEnv.Field<TabPage>(list, "tabPage5");
+                    Ui.WaitUntil(() => grid.RowCount == 1 && TestEnv.Field<Control>(list, "filterBar").Enabled);
+                    grid.CurrentCell = grid.Rows[0].Cells[TestEnv.Field<DataGridViewColumn>(list, "textColumn2").Index];
+                    Ui.OnNextDialog<DownLinkReason>(dialog =>
+                    {
+                        TestEnv.Field<TextBox>(dialog, "txtReasonText").Text = "对方撤掉了链接";
+                        Ui.AnswerNextDialog(DialogResult.OK);
+                        TestEnv.Field<Button>(dialog, "btnActing").PerformClick();
+                        Ui.WaitUntil(() => dialog.IsDisposed || !dialog.Visible);
+                    });
+                    Ui.Raise(TestEnv.Field<ContextMenuStrip>(list, "commonMenu"), "OnItemClicked", new ToolStripItemClickedEventArgs(new ToolStripMenuItem { Name = "confirmExcludeMenuItem" }));
+                    var finished = LinkExchangeApi.GetMyExchangeList(new LinkSiteRequestInfo { UserID = "2401" }).SiteList.Single();
+                    Assert.Equal(-2, finished.Status);
+                    Assert.Equal("对方撤掉了链接", finished.Reason);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheLinkCheckTellsAFoundLinkFromAMissingOneAndAWrongAnchor()
+        {
+            using (var pages = new TinyProxy(path => "<html><body><a href=\"http://www.mine.example/x\">我的词</a></body></html>"))
+            {
+                string page = "http://127.0.0.1:" + pages.Port + "/p.html";
+                Assert.Equal(LinkSiteCheckStatusEnum.SUCCESS, SiteFriendLinkChecker.CheckLink(page, "www.mine.example", "我的词"));
+                Assert.Equal(LinkSiteCheckStatusEnum.LINKANCHORMISMATCH, SiteFriendLinkChecker.CheckLink(page, "www.mine.example", "别的词"));
+                Assert.Equal(LinkSiteCheckStatusEnum.NOLINK, SiteFriendLinkChecker.CheckLink(page, "www.other.example", ""));
+            }
+        }
+    }
+}
