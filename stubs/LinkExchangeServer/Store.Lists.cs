@@ -137,7 +137,7 @@ namespace LinkExchangeServer
             {
                 throw new ApiException("网站不存在");
             }
-            return new LinkMySiteResponseInfo { SiteUrl = site.SiteUrl, SiteName = site.SiteName, KeyWords = string.Join(",", site.KeyWords) };
+            return new LinkMySiteResponseInfo { SiteUrl = site.SiteUrl, SiteName = site.SiteName, KeyWords = string.Join(",", site.KeyWords), SiteType = site.SiteTypeId.ToString(), LinkType = site.LinkTypeId.ToString(), Description = site.Description, IsOnLine = site.SiteStatus };
         }
 
         private bool LinkExchangeAction(LinkExchangeActionRequestInfo req)

@@ -102,6 +102,16 @@ namespace LinkExchangeServer
                         return GetAgreeApplySiteList(body.ToObject<LinkSiteRequestInfo>());
                     case "LinkExchangeApi/LinkExchangeAction":
                         return LinkExchangeAction(body.ToObject<LinkExchangeActionRequestInfo>());
+                    case "LinkSiteApi/SiteStatus":
+                        return SiteStatus(body.ToObject<LinkSiteStatusRequestInfo>());
+                    case "LinkSiteApi/DelSite":
+                        return DelSite(body.ToObject<LinkSiteDelRequestInfo>());
+                    case "LinkSiteApi/SetFriendlinkUpdate":
+                        return SetFriendlinkUpdate(body);
+                    case "LinkSiteApi/SiteAuthCode":
+                        return SiteAuthCode(body.ToObject<MySiteRequestInfo>());
+                    case "LinkSiteApi/SiteAuth":
+                        return SiteAuth(body.ToObject<MySiteRequestInfo>());
                     case "LinkSiteApi/MySite":
                         return MySite(body.ToObject<MySiteRequestInfo>());
                     case "LinkExchangeApi/GetMyExchangeList":
@@ -130,6 +140,8 @@ namespace LinkExchangeServer
                 {
                     case "lt.html":
                         return "<html><body>最新版本：" + LatestVersion + " <a href=\"http://127.0.0.1/download\">下载</a></body></html>";
+                    case "search":
+                        return Search(query);
                     case "logs":
                         return JsonConvert.SerializeObject(Logs);
                 }

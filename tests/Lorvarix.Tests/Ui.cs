@@ -128,6 +128,10 @@ namespace Lorvarix.Tests
                 return;
             }
             initialised = true;
+            // Mono's ConfigurationManager, first read from a worker thread, stays empty for every
+            // thread of this AppDomain; the program reads it first on its main thread too.
+            Lorvarix.Data.BLL.LorvarixHttpApiConfigManager.GetApiConfig();
+            System.Configuration.ConfigurationManager.AppSettings.Get("SearchEngineUrl");
             string dir = Path.Combine(Path.GetTempPath(), "lorvarix-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             WinCommon.SQLiteDataAccess.DBHelper.DataDirectory = dir;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Lorvarix.Data.Model.UserManager.Response;
 using CCWin;
 using CCWin.SkinControl;
 using Lorvarix.Data.DAL.LinkExchange;
@@ -40,14 +39,14 @@ namespace Lorvarix.LinkExchange.Forms
                 return;
             }
 
-            iklTBqk6d8.Enabled = true;
+            btnSubmit.Enabled = true;
 
             // A null item means the lookup failed, so the form stays disabled and the service's
             // message is shown, or a generic one when it is empty. errorMessage must not be null
             // here.
             if (item == null)
             {
-                iklTBqk6d8.Enabled = false;
+                btnSubmit.Enabled = false;
                 if (errorMessage.Length > 0)
                 {
                     MessageBox.Show(errorMessage);
@@ -61,40 +60,40 @@ namespace Lorvarix.LinkExchange.Forms
 
             // The URL box is locked once an existing site is loaded, so the address cannot be
             // changed.
-            pQPTzv7QwY.Enabled = false;
+            txtSiteUrl.Enabled = false;
 
-            Q7fPcRt63b.Text = item.SiteName;
+            textBox1.Text = item.SiteName;
 
-            pQPTzv7QwY.Text = item.SiteUrl;
+            txtSiteUrl.Text = item.SiteUrl;
 
-            dUJPAjTFR3.SelectedValue = Convert.ToInt32(item.SiteType);
+            comboBox2.SelectedValue = Convert.ToInt32(item.SiteType);
 
-            hnqP6i1vlf.SelectedValue = Convert.ToInt32(item.LinkType);
+            comboBox1.SelectedValue = Convert.ToInt32(item.LinkType);
 
-            HtwPH8UoWV.Text = item.Description;
+            textBox2.Text = item.Description;
 
             // Both an empty list and the single value "0" count as no partners. "3,8,12" shows as
             // three sites.
             if (string.IsNullOrEmpty(item.ExchangeWhiteListSites) || item.ExchangeWhiteListSites == "0")
             {
-                LUuPLkxpZK.Text = "选择站点";
+                skinButton2.Text = "选择站点";
             }
             else
             {
-                LUuPLkxpZK.Text = string.Format("选择交换 {0} 个站点", item.ExchangeWhiteListSites.Split(',').Length);
+                skinButton2.Text = string.Format("选择交换 {0} 个站点", item.ExchangeWhiteListSites.Split(',').Length);
             }
 
-            qbjPTcUbPd.SelectedValue = Convert.ToInt32(item.MinWeight);
+            comboBox3.SelectedValue = Convert.ToInt32(item.MinWeight);
 
-            PQoPPJvfww.SelectedValue = Convert.ToInt32(item.MaxWeight);
+            comboBox4.SelectedValue = Convert.ToInt32(item.MaxWeight);
 
-            SV5Pp5wYde.Text = item.MaxOutLinks.ToString();
+            textBox3.Text = item.MaxOutLinks.ToString();
 
-            YoFP3y6SfS.Text = item.MinOutLinks.ToString();
+            textBox4.Text = item.MinOutLinks.ToString();
 
-            M25P73dTKs.Text = item.MaxIncluded.ToString();
+            textBox5.Text = item.MaxIncluded.ToString();
 
-            atrPCArRwB.Text = item.MinIncluded.ToString();
+            textBox6.Text = item.MinIncluded.ToString();
 
             // Unlike the caption above, this loop adds every split entry, so a stored "0" or ""
             // still adds one entry to the list.
@@ -103,39 +102,39 @@ namespace Lorvarix.LinkExchange.Forms
                 string[] whiteSites = item.ExchangeWhiteListSites.Split(',');
                 foreach (string site in whiteSites)
                 {
-                    W1WTfuqHNC.Add(site);
+                    itemList.Add(site);
                 }
             }
 
             if (string.IsNullOrEmpty(item.ExcludeSites) || item.ExcludeSites == "0")
             {
-                yBxPuuWbnx.Text = "选择站点";
+                skinButton3.Text = "选择站点";
             }
             else
             {
-                yBxPuuWbnx.Text = string.Format("选择交换 {0} 个站点", item.ExcludeSites.Split(',').Length);
+                skinButton3.Text = string.Format("选择交换 {0} 个站点", item.ExcludeSites.Split(',').Length);
             }
 
-            qYKP4AG90u.SelectedValue = Convert.ToInt32(item.MinMobileWeight);
+            comboBox5.SelectedValue = Convert.ToInt32(item.MinMobileWeight);
 
-            anHPrPg9Kd.SelectedValue = Convert.ToInt32(item.MaxMobileWeight);
+            comboBox6.SelectedValue = Convert.ToInt32(item.MaxMobileWeight);
 
-            iK4PaMij49.Text = item.ExchangeSumOnline.ToString();
+            textBox7.Text = item.ExchangeSumOnline.ToString();
 
-            rJhPVrEF2L.Text = item.ExchangeSumDay.ToString();
+            textBox8.Text = item.ExchangeSumDay.ToString();
 
             // Maps the stored mode onto the drop-down positions: -1 goes to index 0, 1 goes to
             // index 1, and any other value goes to index 2.
             switch (item.ExchangeMode)
             {
                 case -1:
-                    mS1Potm6gA.SelectedIndex = 0;
+                    comboBox7.SelectedIndex = 0;
                     break;
                 case 1:
-                    mS1Potm6gA.SelectedIndex = 1;
+                    comboBox7.SelectedIndex = 1;
                     break;
                 default:
-                    mS1Potm6gA.SelectedIndex = 2;
+                    comboBox7.SelectedIndex = 2;
                     break;
             }
 
@@ -144,19 +143,19 @@ namespace Lorvarix.LinkExchange.Forms
                 string[] excludeSites = item.ExcludeSites.Split(',');
                 foreach (string site in excludeSites)
                 {
-                    GXFTXNG4YG.Add(site);
+                    valueList.Add(site);
                 }
             }
 
-            DI3TiB8kAO.Visible = true;
+            btnCheck.Visible = true;
 
             if (item.IsOnLine)
             {
-                DI3TiB8kAO.Text = "暂停交换";
+                btnCheck.Text = "暂停交换";
             }
             else
             {
-                DI3TiB8kAO.Text = "开启交换";
+                btnCheck.Text = "开启交换";
             }
 
             // For unlocked sites the lock marker stays hidden and the method ends here. The
@@ -164,13 +163,13 @@ namespace Lorvarix.LinkExchange.Forms
             // SiteName.
             if (!item.IsLocked)
             {
-                huPPwPnnkT.Visible = false;
+                customLinkLabel1.Visible = false;
                 return;
             }
 
-            huPPwPnnkT.Visible = true;
+            customLinkLabel1.Visible = true;
 
-            DI3TiB8kAO.Enabled = false;
+            btnCheck.Enabled = false;
 
             MessageBox.Show("该站点已被锁定");
 
@@ -192,10 +191,10 @@ namespace Lorvarix.LinkExchange.Forms
             }
             responseList.Add(new LinkBaseResponseInfo() { ID = 10, Name = "10级以上", Sort = 10 });
 
-            BindControlHelper.BindComboxBox(qbjPTcUbPd, responseList, "Name", "ID");
+            BindControlHelper.BindComboxBox(comboBox3, responseList, "ID", "Name");
             // Each combo box gets its own list so that two boxes never share one binding source.
             // Otherwise choosing a value in one box would move the other.
-            BindControlHelper.BindComboxBox(qYKP4AG90u, responseList.ToList(), "Name", "ID");
+            BindControlHelper.BindComboxBox(comboBox5, responseList.ToList(), "ID", "Name");
 
             // The maximum lists hold the same entries as the minimum lists, in a separate list
             // object for the same reason.
@@ -205,10 +204,10 @@ namespace Lorvarix.LinkExchange.Forms
                 maxLevelList.Add(item);
             }
 
-            BindControlHelper.BindComboxBox(PQoPPJvfww, maxLevelList, "Name", "ID");
-            BindControlHelper.BindComboxBox(anHPrPg9Kd, maxLevelList.ToList(), "Name", "ID");
+            BindControlHelper.BindComboxBox(comboBox4, maxLevelList, "ID", "Name");
+            BindControlHelper.BindComboxBox(comboBox6, maxLevelList.ToList(), "ID", "Name");
 
-            mS1Potm6gA.Text = "请选择";
+            comboBox7.Text = "请选择";
         }
         /// <summary>
         /// 异步加载数据
@@ -257,16 +256,16 @@ namespace Lorvarix.LinkExchange.Forms
                 linkBaseList = baseInfoDAL.GetLinkSiteTypeList();
                 foreach (var item in linkBaseList)
                 {
-                    UqbTSchsm9.Add(item);
+                    baseResponseList.Add(item);
                 }
                 // Entries with ID 0 are placeholders and are dropped before binding. This happens
-                // after they were copied into UqbTSchsm9, so that copy keeps them.
+                // after they were copied into baseResponseList, so that copy keeps them.
                 RemoveEmptyItem(linkBaseList);
                 BindSiteType(linkBaseList);
             }
             catch (Exception e)
             {
-                MsgHelper.AccessMsgError("读取基础数据出错，原因：" + ExtensionHelpers.GetInnerException(e));
+                ShowErr("读取基础数据出错，原因：" + e.Message);
             }
 
         }
@@ -281,7 +280,7 @@ namespace Lorvarix.LinkExchange.Forms
             }
             catch (Exception e)
             {
-                MsgHelper.AccessMsgError("读取基础数据出错，原因：" + ExtensionHelpers.GetInnerException(e));
+                ShowErr("读取基础数据出错，原因：" + e.Message);
             }
         }
 
@@ -309,20 +308,20 @@ namespace Lorvarix.LinkExchange.Forms
         /// </summary>
         private void BindSiteType(List<LinkBaseResponseInfo> obj)
         {
-            if (dUJPAjTFR3.InvokeRequired)
+            if (comboBox2.InvokeRequired)
             {
-                Invoke(new InitSiteLevelFinishDelegate(BindSiteType), new object[] { obj });
+                comboBox2.Invoke(new InitSiteLevelFinishDelegate(BindSiteType), new object[] { obj });
             }
             else
             {
-                BindControlHelper.BindComboxBox(dUJPAjTFR3, obj, "Name", "ID");
+                BindControlHelper.BindComboxBox(comboBox2, obj, "ID", "Name");
                 // The categories may load after the site details, so the selection is applied
                 // again here. A non-empty SiteUrl marks an existing site.
-                if (A34T8UgmsW != null)
+                if (siteResponse != null)
                 {
-                    if (!string.IsNullOrEmpty(A34T8UgmsW.SiteUrl))
+                    if (!string.IsNullOrEmpty(siteResponse.SiteUrl))
                     {
-                        dUJPAjTFR3.SelectedValue = Convert.ToInt32(A34T8UgmsW.SiteType);
+                        comboBox2.SelectedValue = Convert.ToInt32(siteResponse.SiteType);
                     }
                 }
             }
@@ -334,18 +333,18 @@ namespace Lorvarix.LinkExchange.Forms
         /// </summary>
         private void OnInitSiteLevelFinish(List<LinkBaseResponseInfo> obj)
         {
-            if (hnqP6i1vlf.InvokeRequired)
+            if (comboBox1.InvokeRequired)
             {
-                Invoke(new InitSiteLevelFinishDelegate(OnInitSiteLevelFinish), new object[] { obj });
+                comboBox1.Invoke(new InitSiteLevelFinishDelegate(OnInitSiteLevelFinish), new object[] { obj });
             }
             else
             {
-                BindControlHelper.BindComboxBox(hnqP6i1vlf, obj, "Name", "ID");
-                if (A34T8UgmsW != null)
+                BindControlHelper.BindComboxBox(comboBox1, obj, "ID", "Name");
+                if (siteResponse != null)
                 {
-                    if (!string.IsNullOrEmpty(A34T8UgmsW.SiteUrl))
+                    if (!string.IsNullOrEmpty(siteResponse.SiteUrl))
                     {
-                        hnqP6i1vlf.SelectedValue = Convert.ToInt32(A34T8UgmsW.LinkType);
+                        comboBox1.SelectedValue = Convert.ToInt32(siteResponse.LinkType);
                     }
                 }
             }
@@ -354,7 +353,7 @@ namespace Lorvarix.LinkExchange.Forms
 
         private void SiteAdd_Load(object sender, EventArgs e)
         {
-            r4lTpxrnMc(true);
+            MySiteAdd_Load(sender, e);
         }
 
         #endregion

@@ -11,7 +11,6 @@ using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Utility;
 using Lorvarix.Utility.LinkExchange;
 using Lorvarix.Utility.LinkExchange.Api;
-using LorvarixLinkExchangeWinForm.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,6 +18,9 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
 using CCWin;
+using Lorvarix.Data.Model;
+using Lorvarix.LinkExchange.Common;
+using WinCommon.Util;
 
 namespace Lorvarix.LinkExchange.Forms
 {
@@ -53,20 +55,20 @@ namespace Lorvarix.LinkExchange.Forms
             try
             {
                 //检查输入
-                if (!CheckForm())
+                if (!CheckTime())
                 {
                     return;
                 }
 
-                if (DFeVGraS9G.Text.Length > 200)
+                if (textBox2.Text.Length > 200)
                 {
-                    InterfaceHelper.UpdateSiteResult("网站名称长度不能大于100字符。");
+                    ShowErr("网站名称长度不能大于100字符。");
                     return;
                 }
 
-                // Each line of DFeVGraS9G may hold several entries separated by ASCII or
+                // Each line of textBox2 may hold several entries separated by ASCII or
                 // full-width commas; blank lines and blank entries are skipped.
-                string[] tkCategoryArr = DFeVGraS9G.Lines;
+                string[] tkCategoryArr = textBox2.Lines;
                 List<string> catNameList = new List<string>();
                 StringBuilder stb = new StringBuilder();
                 for (int i = 0; i < tkCategoryArr.Length; i++)
@@ -89,7 +91,7 @@ namespace Lorvarix.LinkExchange.Forms
                                 // entry appears.
                                 if (catNameList.Count > 20)
                                 {
-                                    InterfaceHelper.UpdateSiteResult("网站分类总数不能大于20");
+                                    ShowErr("网站分类总数不能大于20");
                                     return;
                                 }
                                 if (s.Trim().Length > 50)
@@ -97,8 +99,8 @@ namespace Lorvarix.LinkExchange.Forms
                                     // The position shown and the line selected are the line index
                                     // i, not the entry index, so all entries on one line report
                                     // the same number.
-                                    InterfaceHelper.UpdateSiteResult("第" + (i + 1) + "个网站类别字符数不能大于50字符。");
-                                    DFeVGraS9G.SelectLine(i);
+                                    ShowErr("第" + (i + 1) + "个网站类别字符数不能大于50字符。");
+                                    textBox2.Select(textBox2.GetFirstCharIndexFromLine(i), textBox2.Lines[i].Length);
                                     return;
                                 }
                             }
@@ -110,24 +112,24 @@ namespace Lorvarix.LinkExchange.Forms
 
                 if (IsSitePage)
                 {
-                    if (S1FyzOtjL4.Text.Trim().StartsWith("http://", StringComparison.OrdinalIgnoreCase))
+                    if (txtSiteUrl.Text.Trim().StartsWith("http://", StringComparison.OrdinalIgnoreCase))
                     {
-                        linkAddSiteRequestInfo.site_url = UrlHelper.RemoveHttp(S1FyzOtjL4.Text.Trim());
+                        linkAddSiteRequestInfo.site_url = DomainHelper.TripHttp_s(txtSiteUrl.Text.Trim());
                     }
                     else
                     {
-                        linkAddSiteRequestInfo.site_url = S1FyzOtjL4.Text.Trim();
+                        linkAddSiteRequestInfo.site_url = txtSiteUrl.Text.Trim();
                     }
                 }
                 else
                 {
-                    if (S1FyzOtjL4.Text.Trim().StartsWith("http://", StringComparison.OrdinalIgnoreCase))
+                    if (txtSiteUrl.Text.Trim().StartsWith("http://", StringComparison.OrdinalIgnoreCase))
                     {
-                        linkAddSiteRequestInfo.site_url = "http://" + UrlHelper.GetDomain(S1FyzOtjL4.Text.Trim());
+                        linkAddSiteRequestInfo.site_url = "http://" + DomainHelper.GetUrlHost(txtSiteUrl.Text.Trim());
                     }
                     else
                     {
-                        linkAddSiteRequestInfo.site_url = UrlHelper.GetDomain(S1FyzOtjL4.Text.Trim());
+                        linkAddSiteRequestInfo.site_url = DomainHelper.GetUrlHost(txtSiteUrl.Text.Trim());
                     }
                 }
 
@@ -137,8 +139,8 @@ namespace Lorvarix.LinkExchange.Forms
 
                 // An empty SiteUrl means the window is adding a site; a non-empty one means it is
                 // editing.
-                linkAddSiteRequestInfo.is_add = SiteUrl.IsNullOrWhitespace();
-                linkAddSiteRequestInfo.site_name = TW9VdmGuiV.Text.Trim();
+                linkAddSiteRequestInfo.is_add = string.IsNullOrWhiteSpace(SiteUrl);
+                linkAddSiteRequestInfo.site_name = textBox1.Text.Trim();
                 linkAddSiteRequestInfo.site_cat_name = stb.ToString();
                 // Only the text before the first comma (full-width converted first) is kept, e.g.
                 // "Foo，Bar" becomes "Foo". A comma at index 0 fails the > 0 test, so the name is
@@ -148,30 +150,30 @@ namespace Lorvarix.LinkExchange.Forms
                 {
                     linkAddSiteRequestInfo.site_name = linkAddSiteRequestInfo.site_name.Substring(0, linkAddSiteRequestInfo.site_name.IndexOf(','));
                 }
-                linkAddSiteRequestInfo.user_id = Convert.ToInt32(UserInfoHelper.GetUserId());
-                linkAddSiteRequestInfo.cooperation_deposit = SkyHelper.GetIntValue(IXdVNKs2Z2.GetText());
+                linkAddSiteRequestInfo.user_id = Convert.ToInt32(LoginInfo.CurrentUser.UserID);
+                linkAddSiteRequestInfo.cooperation_deposit = SkyHelper.GetIntValue(comboBox2.Text);
                 if (!IsSitePage)
                 {
-                    linkAddSiteRequestInfo.site_property_flag = SkyHelper.GetIntValue(EAwVkLODT0.GetText());
+                    linkAddSiteRequestInfo.site_property_flag = SkyHelper.GetIntValue(comboBox1.Text);
                 }
                 else
                 {
                     linkAddSiteRequestInfo.site_property_flag = 0;
                 }
-                linkAddSiteRequestInfo.col = SkyHelper.GetIntValue(uIGVyZApqW.GetText());
-                linkAddSiteRequestInfo.cpm_min = SkyHelper.GetIntValue(OFRVVWypcr.GetText());
-                linkAddSiteRequestInfo.site_keywords = SkyHelper.GetStringValue(anrVKwZM9N.Text);
-                linkAddSiteRequestInfo.site_intro = SkyHelper.GetStringValue(MxHV5BI2ib.Text);
-                linkAddSiteRequestInfo.sample_url = SkyHelper.GetStringValue(DZuVROHlvX.Text);
-                linkAddSiteRequestInfo.contact_mobile = SkyHelper.GetStringValue(ntwV3vtNpF.Text);
-                linkAddSiteRequestInfo.is_guest = SkyHelper.GetIntValue(oEUVMvVwO1.GetText());
-                linkAddSiteRequestInfo.is_show_contact = SkyHelper.GetIntValue(d3JVWgM8yg.GetText());
-                linkAddSiteRequestInfo.contact_qq = SkyHelper.GetStringValue(yq1VI0YP3Y.Text);
-                linkAddSiteRequestInfo.contact_name = SkyHelper.GetStringValue(HUBVssgTeh.Text);
+                linkAddSiteRequestInfo.col = SkyHelper.GetIntValue(comboBox3.Text);
+                linkAddSiteRequestInfo.cpm_min = SkyHelper.GetIntValue(comboBox4.Text);
+                linkAddSiteRequestInfo.site_keywords = SkyHelper.GetStringValue(textBox3.Text);
+                linkAddSiteRequestInfo.site_intro = SkyHelper.GetStringValue(textBox4.Text);
+                linkAddSiteRequestInfo.sample_url = SkyHelper.GetStringValue(textBox6.Text);
+                linkAddSiteRequestInfo.contact_mobile = SkyHelper.GetStringValue(textBox5.Text);
+                linkAddSiteRequestInfo.is_guest = SkyHelper.GetIntValue(comboBox5.Text);
+                linkAddSiteRequestInfo.is_show_contact = SkyHelper.GetIntValue(comboBox6.Text);
+                linkAddSiteRequestInfo.contact_qq = SkyHelper.GetStringValue(textBox7.Text);
+                linkAddSiteRequestInfo.contact_name = SkyHelper.GetStringValue(textBox8.Text);
 
                 // Text containing 自营 maps to 1, text containing 平台 maps to 0, and anything else
                 // maps to -1; 自营 is tested first.
-                string siteProperty = rdYVocNUSt.Text;
+                string siteProperty = comboBox7.Text;
 
                 if (siteProperty.Contains("自营"))
                 {
@@ -188,14 +190,14 @@ namespace Lorvarix.LinkExchange.Forms
 
                 // A null or empty list sends the placeholder "无"; otherwise the items are joined
                 // with commas.
-                if (gDNy7jYxwX == null || gDNy7jYxwX.Count == 0)
+                if (itemList == null || itemList.Count == 0)
                 {
                     linkAddSiteRequestInfo.good_ad_place = "无";
                 }
                 else
                 {
                     StringBuilder no_good_ad_place = new StringBuilder(); ;
-                    foreach (string s in gDNy7jYxwX)
+                    foreach (string s in itemList)
                     {
                         if (no_good_ad_place.Length > 0)
                         {
@@ -206,14 +208,14 @@ namespace Lorvarix.LinkExchange.Forms
                     linkAddSiteRequestInfo.good_ad_place = no_good_ad_place.ToString();
                 }
                 
-                if (YoTyrPkDCq == null || YoTyrPkDCq.Count == 0)
+                if (valueList == null || valueList.Count == 0)
                 {
                     linkAddSiteRequestInfo.no_good_ad_place = "无";
                 }
                 else
                 {
                     StringBuilder no_good_ad_place = new StringBuilder(); ;
-                    foreach (string s in YoTyrPkDCq)
+                    foreach (string s in valueList)
                     {
                         if (no_good_ad_place.Length > 0)
                         {
@@ -234,7 +236,7 @@ namespace Lorvarix.LinkExchange.Forms
             }
             catch (Exception exp)
             {
-                InterfaceHelper.UpdateSiteResult("发布网站失败，错误信息：" + ErrorLogHelper.FormatException(exp));
+                ShowErr("发布网站失败，错误信息：" + exp.Message);
             }
         }
 
@@ -281,7 +283,7 @@ namespace Lorvarix.LinkExchange.Forms
                     return;
                 }
                 SetFormState(true, isConn);
-                TW9VdmGuiV.Text = S1FyzOtjL4.Text = DFeVGraS9G.Text = string.Empty;
+                textBox1.Text = txtSiteUrl.Text = textBox2.Text = string.Empty;
                 return;
             }
 
@@ -291,23 +293,23 @@ namespace Lorvarix.LinkExchange.Forms
             if (resultCode.Contains("response:link_site_repeat"))
             {
                 IsUpdate = true;
-                KybyDnsW1P.Enabled = false;
-                dTnVHLmvoH.Visible = true;
-                GZty0B9KeM.Visible = true;
-                SiteUrl = UrlHelper.GetDomain(S1FyzOtjL4.Text.Trim());
-                SiteName = TW9VdmGuiV.Text.Trim();
+                btnSubmit.Enabled = false;
+                customLinkLabel1.Visible = true;
+                btnCheck.Visible = true;
+                SiteUrl = DomainHelper.GetUrlHost(txtSiteUrl.Text.Trim());
+                SiteName = textBox1.Text.Trim();
                 SetFormState(true, isConn);
-                GZty0B9KeM.Enabled = false;
-                GZty0B9KeM.Text = "修  改";
+                btnCheck.Enabled = false;
+                btnCheck.Text = "修  改";
                 // The bare code shows the added-successfully message. Any longer code is shown
                 // with its "response:" prefix removed.
                 if (resultCode.Equals("response:link_site_repeat"))
                 {
-                    InterfaceHelper.UpdateSiteResult("网站信息添加成功。");
+                    ShowErr("网站信息添加成功。");
                     return;
                 }
                 resultCode = resultCode.Replace("response:", "");
-                InterfaceHelper.UpdateSiteResult(resultCode);
+                ShowErr(resultCode);
                 return;
             }
 
@@ -315,12 +317,12 @@ namespace Lorvarix.LinkExchange.Forms
             if (errorMsg.Length > 0)
             {
                 SetFormState(true, isConn);
-                InterfaceHelper.UpdateSiteResult(errorMsg);
+                ShowErr(errorMsg);
                 return;
             }
 
             SetFormState(true, isConn);
-            InterfaceHelper.UpdateSiteResult("网站信息添加失败。");
+            ShowErr("网站信息添加失败。");
         }
 
         /// <summary>
@@ -333,39 +335,39 @@ namespace Lorvarix.LinkExchange.Forms
         {
             // Called from a worker thread, the method hands off to Invoke and returns; control
             // updates happen only on the UI thread.
-            if (KybyDnsW1P.InvokeRequired)
+            if (btnSubmit.InvokeRequired)
             {
-                Invoke(new setFormStateHandle(SetFormState), enable);
+                Invoke(new setFormStateHandle(SetFormState), enable, isConn);
                 return;
             }
 
-            uWoVqfQ1rf.Enabled = enable;
-            KybyDnsW1P.Enabled = enable;
+            skinButton1.Enabled = enable;
+            btnSubmit.Enabled = enable;
 
-            // When enabling, KybyDnsW1P's label depends on the page and on whether SiteUrl is set.
+            // When enabling, btnSubmit's label depends on the page and on whether SiteUrl is set.
             // When disabling, only the button matching isConn shows "提交中...", and both buttons
             // keep their Enabled value of false.
             if (enable)
             {
-                uWoVqfQ1rf.Text = "提交审核";
+                skinButton1.Text = "提交审核";
                 if (IsSitePage)
                 {
-                    KybyDnsW1P.Text = SiteUrl.IsNullOrWhitespace() ? "要做的更多一些" : "更多详情";
+                    btnSubmit.Text = string.IsNullOrWhiteSpace(SiteUrl) ? "要做的更多一些" : "更多详情";
                 }
                 else
                 {
-                    KybyDnsW1P.Text = SiteUrl.IsNullOrWhitespace() ? "要做的更多一些" : "取消修改";
+                    btnSubmit.Text = string.IsNullOrWhiteSpace(SiteUrl) ? "要做的更多一些" : "取消修改";
                 }
             }
             else
             {
                 if (isConn)
                 {
-                    KybyDnsW1P.Text = "提交中...";
+                    btnSubmit.Text = "提交中...";
                 }
                 else
                 {
-                    uWoVqfQ1rf.Text = "提交中...";
+                    skinButton1.Text = "提交中...";
                 }
             }
         }

@@ -20,88 +20,88 @@ namespace Lorvarix.LinkExchange.Forms
 		private bool CheckTime()
 		{
 			string strTime = null;
-			if (CheckText(Q7fPcRt63b, "网站名称"))
+			if (CheckText(textBox1, "网站名称"))
 			{
 				return false;
 			}
 			// Domain and contact are checked only for emptiness; the domain format is checked
 			// last, after the name's quote rule.
-			if (CheckText(pQPTzv7QwY, "网站域名"))
+			if (CheckText(txtSiteUrl, "网站域名"))
 			{
 				return false;
 			}
-			if (CheckText(HtwPH8UoWV, "联系方式"))
+			if (CheckText(textBox2, "联系方式"))
 			{
 				return false;
 			}
-			if (CheckText(SV5Pp5wYde, "百度权重"))
+			if (CheckText(textBox3, "百度权重"))
 			{
 				return false;
 			}
-			if (CheckText(YoFP3y6SfS, "收录数量"))
+			if (CheckText(textBox4, "收录数量"))
 			{
 				return false;
 			}
-			if (CheckText(M25P73dTKs, "反链数量"))
+			if (CheckText(textBox5, "反链数量"))
 			{
 				return false;
 			}
-			if (CheckText(atrPCArRwB, "友链数量"))
+			if (CheckText(textBox6, "友链数量"))
 			{
 				return false;
 			}
-			if (CheckLen(Q7fPcRt63b, "网站名称", 200))
+			if (CheckLen(textBox1, "网站名称", 200))
 			{
 				return false;
 			}
-			if (CheckLen(pQPTzv7QwY, "网站域名", 200))
+			if (CheckLen(txtSiteUrl, "网站域名", 200))
 			{
 				return false;
 			}
-			if (!CheckInt(SV5Pp5wYde, "百度权重"))
+			if (!CheckInt(textBox3, "百度权重"))
 			{
 				return false;
 			}
-			if (!CheckInt(YoFP3y6SfS, "收录数量"))
+			if (!CheckInt(textBox4, "收录数量"))
 			{
 				return false;
 			}
-			if (!CheckInt(M25P73dTKs, "反链数量"))
+			if (!CheckInt(textBox5, "反链数量"))
 			{
 				return false;
 			}
-			if (!CheckInt(atrPCArRwB, "友链数量"))
+			if (!CheckInt(textBox6, "友链数量"))
 			{
 				return false;
 			}
 			// These two fields have no emptiness check, so a blank value reaches CheckInt and
 			// fails there with the format message.
-			if (!CheckInt(rJhPVrEF2L, "盟友"))
+			if (!CheckInt(textBox8, "盟友"))
 			{
 				return false;
 			}
-			if (!CheckInt(iK4PaMij49, "盟友"))
+			if (!CheckInt(textBox7, "盟友"))
 			{
 				return false;
 			}
 			// Double quote and backslash share one message, so the order of these two checks does
 			// not change what the user sees.
-			if (Q7fPcRt63b.Text.IndexOf('"') != -1)
+			if (textBox1.Text.IndexOf('"') != -1)
 			{
 				ShowErr("网站名称不能带有双引号“\"”或反斜杠“\\”");
 				return false;
 			}
-			if (Q7fPcRt63b.Text.IndexOf('\\') != -1)
+			if (textBox1.Text.IndexOf('\\') != -1)
 			{
 				ShowErr("网站名称不能带有双引号“\"”或反斜杠“\\”");
 				return false;
 			}
-			if (!PublicCommon.IsDomain(pQPTzv7QwY.Text.Trim()))
+			if (!PublicCommon.IsDomain(txtSiteUrl.Text.Trim()))
 			{
 				ShowErr("网站域名格式错误");
 				return false;
 			}
-			strTime = PublicCommon.GetDomain(pQPTzv7QwY.Text.Trim());
+			strTime = PublicCommon.GetDomain(txtSiteUrl.Text.Trim());
 			if (IsSitePage)
 			{
 				if (strTime.Length == 0 || strTime == "www.")
@@ -161,43 +161,43 @@ namespace Lorvarix.LinkExchange.Forms
 		{
 			CheckBoxListForm frm = new CheckBoxListForm();
 			List<KeyValuePair<string, string>> dataSource = new List<KeyValuePair<string, string>>();
-			foreach (LinkBaseResponseInfo from in UqbTSchsm9)
+			foreach (LinkBaseResponseInfo from in baseResponseList)
 			{
 				KeyValuePair<string, string> item = new KeyValuePair<string, string>(from.ID.ToString(), from.Name);
 				dataSource.Add(item);
 			}
-			if (W1WTfuqHNC != null)
+			if (itemList != null)
 			{
-				if (W1WTfuqHNC.Count > 0)
+				if (itemList.Count > 0)
 				{
-					frm.CheckedItems = W1WTfuqHNC;
+					frm.CheckedItems = itemList;
 				}
 			}
-			frm.InitialControl(LUuPLkxpZK, dataSource, null);
+			frm.InitialControl(skinButton2, dataSource, null);
 			// A checked item "0" means all categories, whatever else is checked with it.
 			frm.GetCheckedItems += delegate (object f, GetCheckedItemsEventArgs g)
 			{
 				bool hasChecked = false;
-				W1WTfuqHNC.Clear();
+				itemList.Clear();
 				foreach (string i in g.CheckedList)
 				{
-					W1WTfuqHNC.Add(i);
+					itemList.Add(i);
 					if (i == "0")
 					{
 						hasChecked = true;
 					}
 				}
-				if (W1WTfuqHNC.Count > 0)
+				if (itemList.Count > 0)
 				{
 					if (!hasChecked)
 					{
-						LUuPLkxpZK.Text = string.Format("您选择了{0}个类别", W1WTfuqHNC.Count);
+						skinButton2.Text = string.Format("您选择了{0}个类别", itemList.Count);
 						return;
 					}
-					LUuPLkxpZK.Text = "全部类别";
+					skinButton2.Text = "全部类别";
 					return;
 				}
-				LUuPLkxpZK.Text = "请选择类别";
+				skinButton2.Text = "请选择类别";
 			};
 			frm.Show(this);
 		}
@@ -205,7 +205,7 @@ namespace Lorvarix.LinkExchange.Forms
 		{
 			// While verification is pending, the check button stays disabled until MySiteAuth
 			// reports success.
-			if (!DI3TiB8kAO.Enabled && huPPwPnnkT.Visible)
+			if (!btnCheck.Enabled && customLinkLabel1.Visible)
 			{
 				ShowErr("请先验证网站");
 				return;
@@ -214,14 +214,14 @@ namespace Lorvarix.LinkExchange.Forms
 			{
 				return;
 			}
-			DI3TiB8kAO.Enabled = false;
+			btnCheck.Enabled = false;
 			LinkSiteStatusRequestInfo requestInfo = new LinkSiteStatusRequestInfo();
 			// The button caption selects the request mode, so it must be read before the "中"
 			// suffix is appended.
-			requestInfo.HasLogin = DI3TiB8kAO.Text == "重新检查";
+			requestInfo.HasLogin = btnCheck.Text == "重新检查";
 			requestInfo.SiteUrl = this.SiteUrl;
 			requestInfo.ChannelId = PublicCommon.GetCurrentChannel();
-			DI3TiB8kAO.Text = DI3TiB8kAO.Text + "中";
+			btnCheck.Text = btnCheck.Text + "中";
 			PublicCommon.DoExceptionTask(delegate (LinkSiteStatusRequestInfo request)
 			{
 				bool b = false;
@@ -260,8 +260,8 @@ namespace Lorvarix.LinkExchange.Forms
 						}
 						// This runs after Close too, restoring the button caption without the
 						// suffix.
-						DI3TiB8kAO.Enabled = true;
-						DI3TiB8kAO.Text = o.HasLogin ? "重新检查" : "网站检查";
+						btnCheck.Enabled = true;
+						btnCheck.Text = o.HasLogin ? "重新检查" : "网站检查";
 					}), request, b, result);
 				}
 			}, requestInfo, null, null);
@@ -275,8 +275,8 @@ namespace Lorvarix.LinkExchange.Forms
 			frm.ShowDialog();
 			if (frm.SiteAuthSuccess)
 			{
-				huPPwPnnkT.Visible = false;
-				DI3TiB8kAO.Enabled = true;
+				customLinkLabel1.Visible = false;
+				btnCheck.Enabled = true;
 			}
 		}
 	}

@@ -10,12 +10,13 @@ using System.Windows.Forms;
 using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using Lorvarix.SEO.CustomControl;
-using Lorvarix.SEO.Utility;
 using Lorvarix.LinkExchange.Common;
 using Lorvarix.SEO.CustomControl.DataGridView;
 using System;
 using System.Collections.Generic;
+using Lorvarix.Data.Model;
 using Lorvarix.Data.Model.LinkExchange;
+using Lorvarix.Utility.LinkExchange.Api;
 
 namespace Lorvarix.LinkExchange.Forms
 {
@@ -199,7 +200,7 @@ namespace Lorvarix.LinkExchange.Forms
             {
                 // This call blocks the pool thread rather than the UI. A failure is caught and
                 // turned into an error message instead of ending the thread.
-                siteResponse = this.PostResponse<LinkMySiteResponseInfo>(new MySiteRequestInfo { SiteUrl = SiteUrl, MemberToken = LoginUser.LoginUserInfo.MemberToken });
+                siteResponse = LinkSiteApi.MySite(new MySiteRequestInfo { SiteUrl = SiteUrl, UserID = LoginInfo.CurrentUser.UserID });
             }
             catch (Exception ex)
             {

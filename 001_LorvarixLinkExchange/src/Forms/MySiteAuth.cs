@@ -2,12 +2,10 @@ using System.Windows.Forms;
 using CCWin;
 using WinCommon.Util;
 using Lorvarix.SEO.ControlHelper;
-using Lorvarix.Data.BLL.LinkExchange;
 using Lorvarix.Data.Model.LinkExchange;
 using Lorvarix.Utility;
 using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
-using Lorvarix.LinkExchange.Utils;
 
 namespace Lorvarix.LinkExchange.Forms
 {

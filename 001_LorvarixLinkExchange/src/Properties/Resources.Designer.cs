@@ -85,5 +85,11 @@ namespace Lorvarix.LinkExchange.Properties {
                 return (global::System.Drawing.Bitmap)ResourceManager.GetObject("LogSummary", resourceCulture);
             }
         }
+
+        internal static global::System.Drawing.Bitmap TabIcons {
+            get {
+                return (global::System.Drawing.Bitmap)ResourceManager.GetObject("TabIcons", resourceCulture);
+            }
+        }
     }
 }

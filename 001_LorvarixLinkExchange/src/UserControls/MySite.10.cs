@@ -69,8 +69,8 @@ Lorvarix.Data.Model.LinkExchange.ApiRequest.LinkSiteDelRequestInfo();
 
                 if (delSucc)
                 {
-                    // On success, control passes to the owner's NKFG26PsRU with false.
-                    owner.NKFG26PsRU(false);
+                    // On success, control passes to the owner's LoadData with false.
+                    owner.LoadData(false);
                 }
                 else
                 {
@@ -108,10 +108,10 @@ Lorvarix.Data.Model.LinkExchange.ApiRequest.LinkSiteDelRequestInfo();
                     return;
                 }
 
-                // The update is recorded before owner.yFjGHFoKmN continues with it.
+                // The update is recorded before owner.ReloadStatus continues with it.
                 Lorvarix.Utility.LinkExchange.linkSiteUpdateLimit.InsertInfo("");
 
-                owner.yFjGHFoKmN();
+                owner.ReloadStatus();
             }
         }
 

@@ -1,11 +1,11 @@
 /*
- * Keeps a grid of the user's own sites, H4pGINf3FW, in step with aUiGvUOFY6.SiteList, and treats a
+ * Keeps a grid of the user's own sites, dataGridView1, in step with mySiteList.SiteList, and treats a
  * row index and a list position as the same thing in every lookup and redraw. SEO results can
  * arrive on any thread. They are moved onto the UI thread, stored on the matching site item, and
  * then only that one cell is redrawn. ReloadStatus redraws every row and passes all site URLs to
- * ISGGBuPsnA in one call. Cell clicks are dispatched by column name: most build a URL and pass it
- * to QmKMTSKLvteUoDB6I6S, while the rest start an update, run vrQUt5KWd6pCZL5YYiT or show the
- * verification dialog. Every full reload goes through NKFG26PsRU.
+ * AddNewJob in one call. Cell clicks are dispatched by column name: most build a URL and pass it
+ * to Lorvarix.SEO.ControlHelper.OpenIE2Url.Nav2Url, while the rest start an update, run CommonMenuItemMethod.LorvarixBaiduRank or show the
+ * verification dialog. Every full reload goes through LoadData.
  */
 using System;
 using System.Collections.Generic;
@@ -16,6 +16,8 @@ using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using Lorvarix.LinkExchange.Common;
 using Lorvarix.LinkExchange.Forms;
 using WinCommon.FormHelper;
+using Lorvarix.Data.Model.Proxy;
+using Lorvarix.Utility.LinkExchange.Api;
 
 namespace Lorvarix.LinkExchange.UserControls
 {
@@ -27,31 +29,31 @@ namespace Lorvarix.LinkExchange.UserControls
             List<string> siteUrls;
             int index;
 
-            // A missing holder, a null list or an empty list ends the method here, so ISGGBuPsnA
+            // A missing holder, a null list or an empty list ends the method here, so AddNewJob
             // is never called with an empty URL list.
-            if (aUiGvUOFY6 == null || aUiGvUOFY6.SiteList == null || aUiGvUOFY6.SiteList.Count <= 0)
+            if (mySiteList == null || mySiteList.SiteList == null || mySiteList.SiteList.Count <= 0)
             {
                 return;
             }
             siteUrls = new List<string>();
-            foreach (LinkMySiteItem siteItem in aUiGvUOFY6.SiteList)
+            foreach (LinkMySiteItem siteItem in mySiteList.SiteList)
             {
-                siteUrls.Add(siteItem.site_url);
+                siteUrls.Add(siteItem.SiteUrl);
                 // FindIndex returns the first item with this URL. If two items share a URL, the
                 // first row is redrawn twice and the later one is not redrawn.
-                index = aUiGvUOFY6.SiteList.FindIndex(item => item.site_url == siteItem.site_url);
+                index = mySiteList.SiteList.FindIndex(item => item.SiteUrl == siteItem.SiteUrl);
                 RefreshRow(index);
             }
             if (siteUrls.Count > 0)
             {
-                ISGGBuPsnA(siteUrls);
+                AddNewJob(siteUrls);
             }
         }
       
         public void ReloadData()
         {
             // False is passed here. Only MySite_Load passes true.
-            NKFG26PsRU(false);
+            LoadData(false);
         }
 
         /// <summary>
@@ -63,7 +65,7 @@ namespace Lorvarix.LinkExchange.UserControls
             // Any tab value other than SitePageList is ignored.
             if (tabName==FunctionEnum.SitePageList)
             {
-                r0MGUw11h7.SelectedTab = Dd5BiCsrM5;
+                tabControlDisplay.SelectedTab = tabpOther;
             }
         }
                 
@@ -87,7 +89,7 @@ namespace Lorvarix.LinkExchange.UserControls
             }
             try
             {
-                if (aUiGvUOFY6 == null || aUiGvUOFY6.SiteList == null || aUiGvUOFY6.SiteList.Count == 0)
+                if (mySiteList == null || mySiteList.SiteList == null || mySiteList.SiteList.Count == 0)
                 {
                     return;
                 }
@@ -95,59 +97,54 @@ namespace Lorvarix.LinkExchange.UserControls
                 // example, a response for the third site in the list invalidates row 2.
                 columnIndex = 0;
                 rowindex = 0;
-                foreach (LinkMySiteItem siteItem in aUiGvUOFY6.SiteList)
+                foreach (LinkMySiteItem siteItem in mySiteList.SiteList)
                 {
-                    if (siteItem.site_url != siteSeoResponse.SiteUrl)
+                    if (siteItem.SiteUrl != siteSeoResponse.Url)
                     {
                         rowindex++;
                         continue;
                     }
-                    seotype = siteSeoResponse.DataType;
+                    seotype = siteSeoResponse.RequestType;
                     switch (seotype)
                     {
-                        case SeoDataType.KeywordSearchPrice:
-                            // Each case pairs a column with the field that backs it. The cell is
-                            // read from the item again when it is redrawn, so both must change
-                            // together.
-                            columnIndex = MsFBkOaNOl.Index;
-                            siteItem.keyword_search_price = siteSeoResponse.Value;
+                        case SeoDataType.BAIDU_SHOULU:
+                            columnIndex = colPr.Index;
+                            siteItem.Baidu_Shoulu = siteSeoResponse.Result;
                             break;
-                        case SeoDataType.NetBankFriendLinkCount:
-                            columnIndex = wtUBNunPgY.Index;
-                            siteItem.netbank_friendlink_count = siteSeoResponse.Value;
+                        case SeoDataType.GOOGLE_SHOULU:
+                            columnIndex = colConvertRate.Index;
+                            siteItem.Google_Shoulu = siteSeoResponse.Result;
                             break;
-                        case SeoDataType.BaiduNewsResNum:
-                            columnIndex = FQ3BYrl62G.Index;
-                            siteItem.baidu_news_resnum = siteSeoResponse.Value;
+                        case SeoDataType.SO360_SHOULU:
+                            columnIndex = colLaChain.Index;
+                            siteItem.So360_Shoulu = siteSeoResponse.Result;
                             break;
-                        case SeoDataType.Bdr:
-                            columnIndex = JJFBHBXg26.Index;
-                            siteItem.bdr = siteSeoResponse.Value;
+                        case SeoDataType.AIZHANWORDSNUM:
+                            columnIndex = colRLConvertRate.Index;
+                            siteItem.LorvarixWordsNum = siteSeoResponse.Result;
                             break;
-                        case SeoDataType.Barcount:
-                            columnIndex = RwFBQ9VWSa.Index;
-                            siteItem.barcount = siteSeoResponse.Value;
+                        case SeoDataType.BAIDURANK:
+                            columnIndex = colCt.Index;
+                            siteItem.BaiduRank = siteSeoResponse.Result;
                             break;
-                        case SeoDataType.Ishomepagecool:
-                            columnIndex = XGvBu6cO3b.Index;
-                            siteItem.ishomepagecool = siteSeoResponse.Value;
+                        case SeoDataType.GOOGLEPR:
+                            columnIndex = colPSize.Index;
+                            siteItem.GooglePR = siteSeoResponse.Result;
                             break;
-                        case SeoDataType.Backlinkcount:
-                            columnIndex = fF2BS0UXPL.Index;
+                        case SeoDataType.EXPORTLINKNUM:
+                            columnIndex = colHost.Index;
                             intValue = 0;
-                            // If the value does not parse as an int, the backlink count keeps its
-                            // old value, but the cell is still redrawn.
-                            if (int.TryParse(siteSeoResponse.Value, out intValue))
+                            if (int.TryParse(siteSeoResponse.Result, out intValue))
                             {
-                                siteItem.backlinkcount = intValue;
+                                siteItem.ExportLinkNum = intValue;
                             }
                             break;
-                        case SeoDataType.Indexnumber:
-                            columnIndex = HypB8mrtO0.Index;
+                        case SeoDataType.BACKLINK:
+                            columnIndex = colIndexDate.Index;
                             intValue = 0;
-                            if (int.TryParse(siteSeoResponse.Value, out intValue))
+                            if (int.TryParse(siteSeoResponse.Result, out intValue))
                             {
-                                siteItem.indexnumber = intValue;
+                                siteItem.BackLink = intValue;
                             }
                             break;
                         default:
@@ -155,7 +152,7 @@ namespace Lorvarix.LinkExchange.UserControls
                             // column 0 of the matched row is redrawn instead.
                             break;
                     }
-                    H4pGINf3FW.InvalidateCell(columnIndex, rowindex);
+                    dataGridView1.InvalidateCell(columnIndex, rowindex);
                     // Only the first site with a matching URL is updated, and the loop stops after
                     // it.
                     break;
@@ -165,7 +162,7 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 // The exception is logged with a fixed prefix and is not rethrown. A bad response
                 // therefore cannot escape from the posted UI callback.
-                pm5Q82K7ywMlj4Kslh1(string.Concat(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6310), ex.ToString()));
+                WinCommon.Util.LogHelper.Error(string.Concat(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6310), ex.ToString()));
             }
         }
 
@@ -181,13 +178,13 @@ namespace Lorvarix.LinkExchange.UserControls
                 this.BeginInvoke(new Action<string>(RefreshRowBySiteUrl), new Object[] { siteUrl });  
                 return;
             }
-            if (aUiGvUOFY6 == null || aUiGvUOFY6.SiteList == null || aUiGvUOFY6.SiteList.Count == 0)
+            if (mySiteList == null || mySiteList.SiteList == null || mySiteList.SiteList.Count == 0)
             {
                 return;
             }
             // This is the same first-match lookup used by ReloadStatus. The method can be called
             // from any thread, because it reposts itself first.
-            index = aUiGvUOFY6.SiteList.FindIndex(item => item.site_url == siteUrl);
+            index = mySiteList.SiteList.FindIndex(item => item.SiteUrl == siteUrl);
             this.RefreshRow(index);
         }
         /// <summary>
@@ -198,13 +195,13 @@ namespace Lorvarix.LinkExchange.UserControls
         {
            // The check asks the grid whether a thread switch is needed, but the call is posted
            // through this control, which runs on the same UI thread.
-           if (H4pGINf3FW.InvokeRequired)
+           if (dataGridView1.InvokeRequired)
            {
                this.BeginInvoke(new Action<int>(RefreshRow), index);
                return;
            }
 
-           H4pGINf3FW.InvalidateRow(index);
+           dataGridView1.InvalidateRow(index);
         }
 
         /// <summary>
@@ -231,24 +228,19 @@ namespace Lorvarix.LinkExchange.UserControls
         private void OnChangeMainFormTab(ChangeMainFormTabEventArgs e)   
         {
             // The null check means that raising the event with no subscribers does nothing.
-            if (vM4G14oe59 != null)
+            if (changeMainFormTab != null)
             {
-                vM4G14oe59(this, e);
+                changeMainFormTab(this, e);
             }
         }
         //当前页发生改变触发
         private void ClusterDirectoryUserControl_HandlerFaqPageCurrentPageEvent(WinControlEx.EventPagingArg arg)
         {
-            // The page-change handler reloads only when HO3GWrFZ9R is true.
-            if (HO3GWrFZ9R)
+            // The page-change handler reloads only when isLoaded is true.
+            if (isLoaded)
             {
-                NKFG26PsRU(false);
+                LoadData(false);
             }
-        }
-
-        private void MySite_Load(object sender, EventArgs e)
-        {
-            NKFG26PsRU(true);
         }
 
         private void GridView_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -259,9 +251,9 @@ namespace Lorvarix.LinkExchange.UserControls
             string url;
             bool UpdateLimited;
 
-            // The row index is given to hsmGx4toE0 before any other check. If it returns true, the
+            // The row index is given to IsInvalidRow before any other check. If it returns true, the
             // click is dropped.
-            if (hsmGx4toE0(e.RowIndex))
+            if (IsInvalidRow(e.RowIndex))
             {
                 return;
             }
@@ -273,65 +265,65 @@ namespace Lorvarix.LinkExchange.UserControls
             }
 
             url = string.Empty;
-            siteUrl = aUiGvUOFY6.SiteList[e.RowIndex].site_url;
+            siteUrl = mySiteList.SiteList[e.RowIndex].SiteUrl;
             // Every branch uses either the full siteUrl or this domain taken from it. The
             // YYBGPBow0r branches choose between the two.
-            domain = daUIFoKaK5N78I0udKq(siteUrl);
-            columnName = H4pGINf3FW.Columns[e.ColumnIndex].Name;
+            domain = WinCommon.Util.DomainHelper.GetUrlHost(siteUrl);
+            columnName = dataGridView1.Columns[e.ColumnIndex].Name;
 
             if (columnName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8414))
             {
                 // An item that is already updating ignores further clicks on this column, so
                 // repeated clicks do not queue duplicate update requests.
-                if (!aUiGvUOFY6.SiteList[e.RowIndex].is_updating)
+                if (!mySiteList.SiteList[e.RowIndex].IsUpdating)
                 {
                     UpdateLimited = false;
                     // The update call and the reload are given to AsyncMethodInvokeHelper as two
                     // separate delegates, together with this control.
-                    FgjKBrKqPF5L4cyuhX5(new AsyncMethodInvokeHelper(new MethodInvoker(delegate
+                    new AsyncMethodInvokeHelper(new MethodInvoker(delegate
                                 {
                                     // The update request is sent with UpdateLimited set to false.
                                     // The lambda captures the local siteUrl, so a later click
                                     // cannot change which site is updated.
-                                    JuaFQZKIF0ohEoNorwN.cbr2ctYoWnDwUwMPnJ1.aWcFxL1MYXke3nlw5Px.SetFriendlinkUpdate(siteUrl, UpdateLimited);
+                                    LinkSiteApi.SetFriendlinkUpdate(siteUrl, UpdateLimited);
                                 }), new MethodInvoker(delegate
                                 {
-                                    NKFG26PsRU(false);
-                                }), this));
+                                    LoadData(false);
+                                }), this).BeginInvoke();
                 }
             }
             else if (columnName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(2820))
             {
-                // When YYBGPBow0r returns true, the same format is filled with 15 and the full
-                // URL. Otherwise it is filled with 6 and the domain. The last argument is 100 in
+                // When IsCompactTabSelected is true, the engine URL is built with 15 and the full
+                // URL. Otherwise it is built with 6 and the domain. The last argument is 100 in
                 // both cases.
-                if (YYBGPBow0r())
+                if (IsCompactTabSelected)
                 {
-                    url = string.Format(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8436), 15, siteUrl, 100);
+                    url = UrlSet.GetUrl(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8436), 15, siteUrl, 100);
                 }
                 else
                 {
-                    url = string.Format(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8436), 6, domain, 100);
+                    url = UrlSet.GetUrl(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8436), 6, domain, 100);
                 }
             }
             else if (columnName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8342))
             {
                 // The dialog opens only for sites not yet verified. Clicking the column on a
                 // verified site does nothing.
-                if (!aUiGvUOFY6.SiteList[e.RowIndex].is_auth)
+                if (!mySiteList.SiteList[e.RowIndex].AuthStatus)
                 {
                     MySiteAuth dlg = new MySiteAuth();
-                    dlg.SiteId = aUiGvUOFY6.SiteList[e.RowIndex].site_id;
-                    dlg.SiteUrl = aUiGvUOFY6.SiteList[e.RowIndex].site_url;
+                    dlg.SiteName = mySiteList.SiteList[e.RowIndex].SiteName;
+                    dlg.SiteUrl = mySiteList.SiteList[e.RowIndex].SiteUrl;
                     // ShowDialog blocks until the dialog closes. The reload after it runs whether
                     // or not verification succeeded.
                     dlg.ShowDialog();
-                    NKFG26PsRU(false);
+                    LoadData(false);
                 }
             }
             else if (columnName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(2938))
             {
-                if (YYBGPBow0r())
+                if (IsCompactTabSelected)
                 {
                     url = string.Format(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8648), siteUrl);
                 }
@@ -342,17 +334,17 @@ namespace Lorvarix.LinkExchange.UserControls
             }
             else if (columnName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(3012))
             {
-                url = string.Format(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8466), 6, domain, 100);
+                url = UrlSet.GetUrl(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8466), 6, domain, 100);
             }
             else if (columnName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(2840))
             {
                 // This branch leaves url empty, so it opens no page of its own. Its work is done
-                // by vrQUt5KWd6pCZL5YYiT.
-                vrQUt5KWd6pCZL5YYiT(domain);
+                // by CommonMenuItemMethod.LorvarixBaiduRank.
+                CommonMenuItemMethod.LorvarixBaiduRank(domain);
             }
             else if (columnName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(2964))
             {
-                url = string.Format(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8450), 6, domain, 100);
+                url = UrlSet.GetUrl(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8450), 6, domain, 100);
             }
             else if (columnName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8388))
             {
@@ -363,11 +355,11 @@ namespace Lorvarix.LinkExchange.UserControls
                 url = string.Format(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8480), domain);
             }
 
-            // Only branches that built a URL reach QmKMTSKLvteUoDB6I6S. Clicks on columns that
+            // Only branches that built a URL reach Lorvarix.SEO.ControlHelper.OpenIE2Url.Nav2Url. Clicks on columns that
             // match no name fall through with url still empty.
             if (url.Length > 0)
             {
-                QmKMTSKLvteUoDB6I6S(url);
+                Lorvarix.SEO.ControlHelper.OpenIE2Url.Nav2Url(url);
             }
         }
         #endregion

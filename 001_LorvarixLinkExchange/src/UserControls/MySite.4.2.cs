@@ -10,6 +10,7 @@ using Lorvarix.LinkExchange.Common;
 using Lorvarix.LinkExchange.Forms;
 
 using WinCommon.CommonControl.DataGridView;
+using WinCommon;
 using WinCommon.FormHelper;
 
 namespace Lorvarix.LinkExchange.UserControls
@@ -30,13 +31,13 @@ namespace Lorvarix.LinkExchange.UserControls
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetLinkCellColor(int rowIndex, int columnIndex, bool isAuth, bool isUse)
         {
-            DataGridViewLinkCell cell = this.TabHahlLsd[columnIndex, rowIndex] as DataGridViewLinkCell;
+            DataGridViewLinkCell cell = this.dataGridView1[columnIndex, rowIndex] as DataGridViewLinkCell;
             try
             {
                 // The column Tag, not its position, picks the formatting. Columns whose Tag
                 // matches no case are left unchanged, and a missing cell or Tag is swallowed by
                 // the catch below.
-                string columnKey = (string)this.TabHahlLsd.Columns[columnIndex].Tag;
+                string columnKey = (string)this.dataGridView1.Columns[columnIndex].Tag;
 
                 switch (columnKey)
                 {
@@ -54,7 +55,7 @@ namespace Lorvarix.LinkExchange.UserControls
                         // The current row of a selected grid gets white links so they stay
                         // readable on the selection highlight. Other rows fall through to the
                         // state colours below.
-                        if (this.TabHahlLsd.SelectedRows.Count != 0 && this.TabHahlLsd.CurrentRow.Index == rowIndex)
+                        if (this.dataGridView1.SelectedRows.Count != 0 && this.dataGridView1.CurrentRow.Index == rowIndex)
                         {
                             Color selectedColor = Color.White;
                             // All three link colours are set together so visited and active states
@@ -81,7 +82,7 @@ namespace Lorvarix.LinkExchange.UserControls
                     case "Column13":
                     case "Column14":
                     case "Column15":
-                        this.TabHahlLsd[columnIndex, rowIndex].Style.ForeColor = isUse ? DataGridViewColor.MustAuthSiteColor : (isAuth ? DataGridViewColor.LinkColor : DataGridViewColor.DisableSiteColor);
+                        this.dataGridView1[columnIndex, rowIndex].Style.ForeColor = isUse ? DataGridViewColor.MustAuthSiteColor : (isAuth ? DataGridViewColor.LinkColor : DataGridViewColor.DisableSiteColor);
                         break;
                 }
             }
@@ -102,18 +103,18 @@ namespace Lorvarix.LinkExchange.UserControls
             }
 
             // Only the last column acts as the action column; clicks elsewhere do nothing.
-            if (e.ColumnIndex != this.TabHahlLsd.ColumnCount - 1)
+            if (e.ColumnIndex != this.dataGridView1.ColumnCount - 1)
             {
                 return;
             }
 
-            Rectangle rectangle = this.TabHahlLsd.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            Rectangle rectangle = this.dataGridView1.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
             // The grid row index is used directly as the SiteList position, so row order must
             // match SiteList order.
-            LinkMySiteItem linkMySiteItem = d9qHbPTy8f.SiteList[e.RowIndex];
+            LinkMySiteItem linkMySiteItem = mySiteList.SiteList[e.RowIndex];
 
             // Locked sites ignore both edit and delete.
-            if (linkMySiteItem.IsLocked)
+            if (linkMySiteItem.IsRemoving)
             {
                 return;
             }
@@ -123,22 +124,22 @@ namespace Lorvarix.LinkExchange.UserControls
             if (e.X <= rectangle.Width / 2)
             {
                 MySiteAdd add = new MySiteAdd();
-                add.SiteId = linkMySiteItem.SiteId;
+                add.SiteUrl = linkMySiteItem.SiteUrl;
                 // The selected tab's name decides whether the dialog works in exchange mode; the
                 // delete prompt below uses the same test.
-                add.IsExchange = this.IMQHsWbd2x.SelectedTab.Name == "exchange/";
+                add.IsSitePage = IsCompactTabSelected;
                 add.ShowDialog();
 
                 // The list is only refreshed when the dialog reports a change.
                 if (add.IsUpdate)
                 {
-                    ut4HQWjqdv(false);
+                    LoadData(false);
                 }
                 return;
             }
 
             string message;
-            if (this.IMQHsWbd2x.SelectedTab.Name == "exchange/")
+            if (IsCompactTabSelected)
             {
                 message = "DeleteExchangeSiteConfirm";
             }
@@ -148,7 +149,7 @@ namespace Lorvarix.LinkExchange.UserControls
             }
 
             // Any answer other than No goes ahead with the delete.
-            if (MessageBoxHelper.ShowQuestion(message) != DialogResult.No)
+            if (MessageExUtil.ShowYesNoAndTips(message) != DialogResult.No)
             {
                 DeleteSite(linkMySiteItem);
             }
@@ -161,17 +162,17 @@ namespace Lorvarix.LinkExchange.UserControls
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsInvalidRow(int rowIndex)
         {
-            if (d9qHbPTy8f == null)
+            if (mySiteList == null)
             {
                 return true;
             }
 
-            if (d9qHbPTy8f.SiteList == null)
+            if (mySiteList.SiteList == null)
             {
                 return true;
             }
 
-            if (d9qHbPTy8f.SiteList.Length == 0)
+            if (mySiteList.SiteList.Count == 0)
             {
                 return true;
             }
@@ -183,7 +184,7 @@ namespace Lorvarix.LinkExchange.UserControls
 
             // Valid rows are 0 to Length - 1. This is checked before anything indexes SiteList,
             // and negative indexes come from header clicks.
-            return rowIndex >= d9qHbPTy8f.SiteList.Length;
+            return rowIndex >= mySiteList.SiteList.Count;
         }
 
         /// <summary>
@@ -195,13 +196,13 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             // The context object carries the site and the result fields that ey and ez share, so
             // no state is kept on this control.
-            MySite.af context = new MySite.af();
-            context.ex = this;
+            SiteDeletion context = new SiteDeletion();
+            context.owner = this;
             context.linkMySiteItem = linkMySiteItem;
             context.errMsg = string.Empty;
             context.delSucc = false;
 
-            new AsyncMethodInvokeHelper(new MethodInvoker(context.ey), new MethodInvoker(context.ez), this).Start();
+            new AsyncMethodInvokeHelper(new MethodInvoker(context.DeleteSite), new MethodInvoker(context.ShowDeleteResult), this).BeginInvoke();
         }
 
         #endregion
@@ -218,10 +219,10 @@ namespace Lorvarix.LinkExchange.UserControls
             // stopped before the thread is aborted.
             try
             {
-                this.T9IH1KVrrA.Stop();
-                if (this.WVjH40D01P != null)
+                this.seoController.Stop();
+                if (this.searchThread != null)
                 {
-                    this.WVjH40D01P.Abort();
+                    this.searchThread.Abort();
                 }
             }
             catch (System.Exception) { }
@@ -239,8 +240,8 @@ namespace Lorvarix.LinkExchange.UserControls
                 return;
 
             // IsInvalidRow above guarantees this index is within SiteList.
-            LinkMySiteItem linkMySiteItem = d9qHbPTy8f.SiteList[e.RowIndex];
-            SetLinkCellColor(e.RowIndex, e.ColumnIndex, linkMySiteItem.Verification, linkMySiteItem.IsDisableUse);
+            LinkMySiteItem linkMySiteItem = mySiteList.SiteList[e.RowIndex];
+            SetLinkCellColor(e.RowIndex, e.ColumnIndex, linkMySiteItem.AuthStatus, linkMySiteItem.MustSiteAuth);
         }
 
         /// <summary>
@@ -249,11 +250,11 @@ namespace Lorvarix.LinkExchange.UserControls
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void CommonMenuOpening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            bool enable = this.TabHahlLsd.SelectedRows.Count > 0;
+            bool enable = this.dataGridView1.SelectedRows.Count > 0;
 
-            foreach (ToolStripItem c in this.G7RHBE1n4B.Items)
+            foreach (ToolStripItem c in this.commonMenu1.Items)
             {
-                if (this.TabHahlLsd.Rows.Count > 0)
+                if (this.dataGridView1.Rows.Count > 0)
                 {
                     // When rows exist, only the item named KZwrwBqMjQS9yPAxJZ5 depends on a row
                     // being selected; every other item stays enabled. With no rows, every item is

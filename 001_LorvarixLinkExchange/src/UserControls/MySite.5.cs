@@ -1,9 +1,9 @@
 /*
  * Rebuilds the grid's columns whenever a tab is selected, choosing a shorter or a longer fixed,
  * ordered set of prebuilt columns based on the selected tab's name, and then reloads the list
- * through NKFG26PsRU(true). A keyword search triggers the same reload. GetUpdateLimited answers
+ * through LoadData(true). A keyword search triggers the same reload. GetUpdateLimited answers
  * either for the whole account (empty URL) or for one site URL by comparing values returned by
- * helper methods. Dispose calls JEpGpn1GGX and disposes ag6GghtueK only when managed resources are
+ * helper methods. Dispose calls ReleaseResources and disposes components only when managed resources are
  * being released.
  */
 using System.Collections.Generic;
@@ -13,6 +13,8 @@ using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using Lorvarix.LinkExchange.Common;
 using Lorvarix.LinkExchange.Controls;
 using Lorvarix.Utility;
+using Lorvarix.Utility.LinkExchange;
+using Lorvarix.Data.Model.User;
 using WinCommon.FormHelper;
 using DataGridViewColumn = System.Windows.Forms.DataGridViewColumn;
 using DataGridViewColumnHeaderCell = System.Windows.Forms.DataGridViewColumnHeaderCell;
@@ -37,7 +39,7 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             get
             {
-                return r0MGUw11h7.SelectedTab.Name == "";
+                return tabControlDisplay.SelectedTab.Name == SiteTabName.SitePage;
             }
         }
 
@@ -47,34 +49,34 @@ namespace Lorvarix.LinkExchange.UserControls
         private void tabControl_Selected(object sender, TabControlEventArgs e)
         {
             // With no grid there is nothing to rebuild, so the tab switch is ignored.
-            if (H4pGINf3FW == null)
+            if (dataGridView1 == null)
             {
                 return;
             }
 
-            yuvB2trAtS.Text = "";
+            filterBar1.Text = "";
             DataGridViewColumn[] columns;
             // Layout is suspended on both the page and the grid so that clearing and re-adding the
             // columns does not relayout after every change.
             e.TabPage.SuspendLayout();
-            H4pGINf3FW.SuspendLayout();
-            H4pGINf3FW.Columns.Clear();
-            id8Gj5Dngl = true;
+            dataGridView1.SuspendLayout();
+            dataGridView1.Columns.Clear();
+            checkAllSites = true;
             if (IsCompactTabSelected)
             {
-                s4gGZjx17H.Text = "";
-                MsFBkOaNOl.HeaderText = "";
+                btnRuleAdd.Text = "";
+                colPr.HeaderText = "";
                 // Fill weights are relative, so this column gets a larger weight in the ten-column
                 // set than in the fourteen-column set below.
-                MsFBkOaNOl.FillWeight = 11f;
-                columns = new DataGridViewColumn[] { SPgBGWXx2o, mduBBculWE, MsFBkOaNOl, RwFBQ9VWSa, XGvBu6cO3b, HypB8mrtO0, fF2BS0UXPL, KAGBfcGRfp, rvkBya7F1R, ihDBVKQGNV };
+                colPr.FillWeight = 11f;
+                columns = new DataGridViewColumn[] { colWeight, colPRank, colPr, colCt, colPSize, colHost, colIndexDate, colReferringSites, colHtml, colTitle };
             }
             else
             {
-                s4gGZjx17H.Text = "";
-                MsFBkOaNOl.HeaderText = "";
-                MsFBkOaNOl.FillWeight = 9.37f;
-                columns = new DataGridViewColumn[] { SPgBGWXx2o, mduBBculWE, MsFBkOaNOl, wtUBNunPgY, FQ3BYrl62G, JJFBHBXg26, RwFBQ9VWSa, XGvBu6cO3b, HypB8mrtO0, fF2BS0UXPL, gItBA93GkN, KAGBfcGRfp, rvkBya7F1R, ihDBVKQGNV };
+                btnRuleAdd.Text = "";
+                colPr.HeaderText = "";
+                colPr.FillWeight = 9.37f;
+                columns = new DataGridViewColumn[] { colWeight, colPRank, colPr, colConvertRate, colLaChain, colRLConvertRate, colCt, colPSize, colHost, colIndexDate, colKeyCount, colReferringSites, colHtml, colTitle };
             }
 
             // Each column's display position is reset to its array position, so the grid shows the
@@ -84,13 +86,13 @@ namespace Lorvarix.LinkExchange.UserControls
                 columns[index].DisplayIndex = index;
             }
 
-            H4pGINf3FW.Columns.AddRange(columns);
-            H4pGINf3FW.ResumeLayout(false);
-            // A control has only one parent, so adding TqcBdc8pBd here moves it from the previous
+            dataGridView1.Columns.AddRange(columns);
+            dataGridView1.ResumeLayout(false);
+            // A control has only one parent, so adding pnlTitleBottom here moves it from the previous
             // page onto the selected one.
-            e.TabPage.Controls.Add(TqcBdc8pBd);
+            e.TabPage.Controls.Add(pnlTitleBottom);
             e.TabPage.ResumeLayout(false);
-            NKFG26PsRU(true);
+            LoadData(true);
         }
 
         /// <summary>
@@ -98,7 +100,7 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private void filterBar_KeywordSearch(object sender, KeywordSearchEventArgs e)
         {
-            NKFG26PsRU(true);
+            LoadData(true);
         }
 
         #region IMainMenu 成员
@@ -115,21 +117,21 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 // A negative account value always gives false. Otherwise, if poQwk2Pm9eSJPjsiwZ8
                 // returns 5 and O1ROySP991UDlP59uo7 returns 3, then 5 >= 3 and the result is true.
-                if (O1ROySP991UDlP59uo7() < 0)
+                if (VIPLimit.MaxUpdateExchangeTimesPerDay < 0)
                 {
                     result = false;
                 }
                 else
                 {
-                    result = poQwk2Pm9eSJPjsiwZ8() >= O1ROySP991UDlP59uo7();
+                    result = linkSiteUpdateLimit.GetCurDateUpdateTimes() >= VIPLimit.MaxUpdateExchangeTimesPerDay;
                 }
             }
             else
             {
                 // With a limit of 10, a site value of 4 gives true, 12 gives false, and -1 gives
                 // false even though it is under the limit.
-                double value = A3NtPpPoHST0Ef7Vf1Z(siteUrl);
-                if (value <= uDQAeUPzXqHP03FFhR2())
+                double value = linkSiteUpdateLimit.GetUpdateInterval(siteUrl);
+                if (value <= VIPLimit.MaxUpdateExchangeTimesInterval)
                 {
                     result = value != -1d;
                 }
@@ -151,11 +153,11 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             if (disposing)
             {
-                // Runs only on explicit disposal, before ag6GghtueK is released.
-                JEpGpn1GGX();
-                if (ag6GghtueK != null)
+                // Runs only on explicit disposal, before components is released.
+                ReleaseResources();
+                if (components != null)
                 {
-                    ag6GghtueK.Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -7,19 +7,6 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        /// <summary> 
-        /// 释放所有正在使用的资源。
-        /// </summary>
-        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region 组件设计器生成的代码
 
         /// <summary> 
@@ -98,19 +85,14 @@ namespace Lorvarix.LinkExchange.UserControls
             this.filterBar1.AutoSize = true;
             this.filterBar1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.filterBar1.Dock = System.Windows.Forms.DockStyle.Right;
-            this.filterBar1.IsShowAdvanced = true;
-            this.filterBar1.IsShowSearch = true;
             this.filterBar1.Keyword = "";
             this.filterBar1.Location = new System.Drawing.Point(680, 2);
             this.filterBar1.Margin = new System.Windows.Forms.Padding(3, 1, 3, 3);
             this.filterBar1.Name = "filterBar1";
             this.filterBar1.Padding = new System.Windows.Forms.Padding(0, 0, 10, 0);
-            this.filterBar1.SelectedIndex = -1;
-            this.filterBar1.SelectedType = 0;
             this.filterBar1.Size = new System.Drawing.Size(206, 24);
             this.filterBar1.TabIndex = 4;
-            this.filterBar1.UcKeywordSearcher += new Lorvarix.LinkExchange.Controls.KeywordSearchHandler(this.FilterBar_UcKeywordSearcher);
-            this.filterBar1.Load += new System.EventHandler(this.filterBar1_Load);
+            this.filterBar1.KeywordSearch += new Lorvarix.LinkExchange.Controls.KeywordSearchHandler(this.filterBar_KeywordSearch);
             // 
             // btnRuleAdd
             // 
@@ -120,12 +102,12 @@ namespace Lorvarix.LinkExchange.UserControls
             this.btnRuleAdd.Location = new System.Drawing.Point(886, 2);
             this.btnRuleAdd.MouseBack = null;
             this.btnRuleAdd.Name = "btnRuleAdd";
-            this.btnRuleAdd.NormalBack = null;
+            this.btnRuleAdd.NormlBack = null;
             this.btnRuleAdd.Size = new System.Drawing.Size(75, 24);
             this.btnRuleAdd.TabIndex = 3;
             this.btnRuleAdd.Text = resources.GetString("btnRuleAdd.Text");
             this.btnRuleAdd.UseVisualStyleBackColor = true;
-            this.btnRuleAdd.Click += new System.EventHandler(this.btnRuleAdd_Click);
+            this.btnRuleAdd.Click += new System.EventHandler(this.AddSiteButton_Click);
             // 
             // ucPageControl1
             // 
@@ -133,13 +115,11 @@ namespace Lorvarix.LinkExchange.UserControls
             this.ucPageControl1.Location = new System.Drawing.Point(0, 532);
             this.ucPageControl1.Name = "ucPageControl1";
             this.ucPageControl1.PageCount = 0;
-            this.ucPageControl1.PageIndex = 1;
-            this.ucPageControl1.PageRecordCount = 0;
+            this.ucPageControl1.PageCurrent = 1;
             this.ucPageControl1.PageSize = 100;
-            this.ucPageControl1.RecordCount = 0;
             this.ucPageControl1.Size = new System.Drawing.Size(979, 30);
             this.ucPageControl1.TabIndex = 2;
-            this.ucPageControl1.EventPaging += new WinControlEx.EventPagingHandler(this.ucPageControl1_EventPaging);
+            this.ucPageControl1.EventPaging += new WinControlEx.EventPagingHandler(this.ClusterDirectoryUserControl_HandlerFaqPageCurrentPageEvent);
             // 
             // tabControlDisplay
             // 
@@ -153,13 +133,13 @@ namespace Lorvarix.LinkExchange.UserControls
             this.tabControlDisplay.Size = new System.Drawing.Size(979, 532);
             this.tabControlDisplay.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
             this.tabControlDisplay.TabIndex = 4;
-            this.tabControlDisplay.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabControlDisplay_Selected);
+            this.tabControlDisplay.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabControl_Selected);
             // 
             // tabpSiteList
             // 
             this.tabpSiteList.Controls.Add(this.pnlTitleBottom);
             this.tabpSiteList.Location = new System.Drawing.Point(4, 28);
-            this.tabpSiteList.Name = "tabpSiteList";
+            this.tabpSiteList.Name = SiteTabName.Site;
             this.tabpSiteList.Padding = new System.Windows.Forms.Padding(3);
             this.tabpSiteList.Size = new System.Drawing.Size(971, 500);
             this.tabpSiteList.TabIndex = 0;
@@ -211,23 +191,23 @@ namespace Lorvarix.LinkExchange.UserControls
             this.dataGridView1.Size = new System.Drawing.Size(965, 466);
             this.dataGridView1.TabIndex = 1;
             this.dataGridView1.VirtualMode = true;
-            this.dataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
-            this.dataGridView1.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridView1_CellFormatting);
-            this.dataGridView1.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridView1_CellMouseClick);
-            this.dataGridView1.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dataGridView1_CellValueNeeded);
+            this.dataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridView_CellClick);
+            this.dataGridView1.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.SiteGridCellFormatting);
+            this.dataGridView1.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.SiteGridCellMouseClick);
+            this.dataGridView1.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.SiteGridCellValueNeeded);
             // 
             // commonMenu1
             // 
             this.commonMenu1.Name = "commonMenu1";
-            this.commonMenu1.Functions = Lorvarix.LinkExchange.Common.FunctionEnum.SiteList;
+            this.commonMenu1.ShowMenuFor = Lorvarix.LinkExchange.Common.FunctionEnum.SiteList;
             this.commonMenu1.Size = new System.Drawing.Size(165, 70);
-            this.commonMenu1.Opening += new System.ComponentModel.CancelEventHandler(this.commonMenu1_Opening);
-            this.commonMenu1.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.commonMenu1_ItemClicked);
+            this.commonMenu1.Opening += new System.ComponentModel.CancelEventHandler(this.CommonMenuOpening);
+            this.commonMenu1.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.commonMenu_ItemClicked);
             // 
             // tabpOther
             // 
             this.tabpOther.Location = new System.Drawing.Point(4, 28);
-            this.tabpOther.Name = "tabpOther";
+            this.tabpOther.Name = SiteTabName.SitePage;
             this.tabpOther.Padding = new System.Windows.Forms.Padding(3);
             this.tabpOther.Size = new System.Drawing.Size(971, 500);
             this.tabpOther.TabIndex = 1;
@@ -243,7 +223,7 @@ namespace Lorvarix.LinkExchange.UserControls
             // colMagnet
             // 
             this.colMagnet.HeaderText = resources.GetString("colMagnet.HeaderText");
-            this.colMagnet.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
+            // (LinkBehavior is left at its default: on Mono setting it on a column outside a grid throws)
             this.colMagnet.Name = "colMagnet";
             this.colMagnet.Width = 77;
             // 
@@ -351,14 +331,16 @@ namespace Lorvarix.LinkExchange.UserControls
             // 
             this.colWeight.FillWeight = 8F;
             this.colWeight.HeaderText = resources.GetString("colWeight.HeaderText");
-            this.colWeight.Name = "colWeight";
+            this.colWeight.Name = MySiteColumnName.COLSITENAME;
+            this.colWeight.Tag = "Column11";
             this.colWeight.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // colPRank
             // 
             this.colPRank.FillWeight = 20F;
             this.colPRank.HeaderText = resources.GetString("colPRank.HeaderText");
-            this.colPRank.Name = "colPRank";
+            this.colPRank.Name = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8342);
+            this.colPRank.Tag = "Column12";
             this.colPRank.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // colPr
@@ -368,7 +350,8 @@ namespace Lorvarix.LinkExchange.UserControls
             this.colPr.HeaderText = resources.GetString("colPr.HeaderText");
             this.colPr.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.colPr.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(110)))), ((int)(((byte)(155)))));
-            this.colPr.Name = "colPr";
+            this.colPr.Name = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(2820);
+            this.colPr.Tag = "Column01";
             this.colPr.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.colPr.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.colPr.VisitedLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(110)))), ((int)(((byte)(155)))));
@@ -380,7 +363,8 @@ namespace Lorvarix.LinkExchange.UserControls
             this.colConvertRate.HeaderText = resources.GetString("colConvertRate.HeaderText");
             this.colConvertRate.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.colConvertRate.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(110)))), ((int)(((byte)(155)))));
-            this.colConvertRate.Name = "colConvertRate";
+            this.colConvertRate.Name = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(3012);
+            this.colConvertRate.Tag = "Column02";
             this.colConvertRate.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.colConvertRate.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.colConvertRate.TrackVisitedState = false;
@@ -393,7 +377,8 @@ namespace Lorvarix.LinkExchange.UserControls
             this.colLaChain.HeaderText = resources.GetString("colLaChain.HeaderText");
             this.colLaChain.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.colLaChain.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(110)))), ((int)(((byte)(155)))));
-            this.colLaChain.Name = "colLaChain";
+            this.colLaChain.Name = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(2964);
+            this.colLaChain.Tag = "Column03";
             this.colLaChain.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.colLaChain.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.colLaChain.VisitedLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(110)))), ((int)(((byte)(155)))));
@@ -405,7 +390,8 @@ namespace Lorvarix.LinkExchange.UserControls
             this.colRLConvertRate.HeaderText = resources.GetString("colRLConvertRate.HeaderText");
             this.colRLConvertRate.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.colRLConvertRate.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(110)))), ((int)(((byte)(155)))));
-            this.colRLConvertRate.Name = "colRLConvertRate";
+            this.colRLConvertRate.Name = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(2938);
+            this.colRLConvertRate.Tag = "Column04";
             this.colRLConvertRate.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.colRLConvertRate.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.colRLConvertRate.VisitedLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(110)))), ((int)(((byte)(155)))));
@@ -417,7 +403,8 @@ namespace Lorvarix.LinkExchange.UserControls
             this.colCt.HeaderText = resources.GetString("colCt.HeaderText");
             this.colCt.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.colCt.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(110)))), ((int)(((byte)(155)))));
-            this.colCt.Name = "colCt";
+            this.colCt.Name = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(2840);
+            this.colCt.Tag = "Column05";
             this.colCt.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.colCt.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.colCt.VisitedLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(110)))), ((int)(((byte)(155)))));
@@ -429,7 +416,8 @@ namespace Lorvarix.LinkExchange.UserControls
             this.colPSize.HeaderText = resources.GetString("colPSize.HeaderText");
             this.colPSize.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.colPSize.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(110)))), ((int)(((byte)(155)))));
-            this.colPSize.Name = "colPSize";
+            this.colPSize.Name = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8388);
+            this.colPSize.Tag = "Column06";
             this.colPSize.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.colPSize.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.colPSize.TrackVisitedState = false;
@@ -442,28 +430,32 @@ namespace Lorvarix.LinkExchange.UserControls
             this.colHost.HeaderText = resources.GetString("colHost.HeaderText");
             this.colHost.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
             this.colHost.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(110)))), ((int)(((byte)(155)))));
-            this.colHost.Name = "colHost";
+            this.colHost.Name = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8360);
+            this.colHost.Tag = "Column07";
             this.colHost.VisitedLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(2)))), ((int)(((byte)(110)))), ((int)(((byte)(155)))));
             // 
             // colIndexDate
             // 
             this.colIndexDate.FillWeight = 7F;
             this.colIndexDate.HeaderText = resources.GetString("colIndexDate.HeaderText");
-            this.colIndexDate.Name = "colIndexDate";
+            this.colIndexDate.Name = MySiteColumnName.COLBACKLINK;
+            this.colIndexDate.Tag = "Column13";
             this.colIndexDate.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // colKeyCount
             // 
             this.colKeyCount.FillWeight = 5F;
             this.colKeyCount.HeaderText = resources.GetString("colKeyCount.HeaderText");
-            this.colKeyCount.Name = "colKeyCount";
+            this.colKeyCount.Name = MySiteColumnName.COLLINKTYPE;
+            this.colKeyCount.Tag = "Column14";
             this.colKeyCount.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // colReferringSites
             // 
             this.colReferringSites.FillWeight = 8F;
             this.colReferringSites.HeaderText = resources.GetString("colReferringSites.HeaderText");
-            this.colReferringSites.Name = "colReferringSites";
+            this.colReferringSites.Name = MySiteColumnName.COLUPDATETIME;
+            this.colReferringSites.Tag = "Column15";
             this.colReferringSites.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // colHtml
@@ -475,7 +467,8 @@ namespace Lorvarix.LinkExchange.UserControls
             this.colHtml.HeaderText = resources.GetString("colHtml.HeaderText");
             this.colHtml.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.colHtml.LinkColor = System.Drawing.Color.Black;
-            this.colHtml.Name = "colHtml";
+            this.colHtml.Name = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(8414);
+            this.colHtml.Tag = "Column08";
             this.colHtml.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.colHtml.VisitedLinkColor = System.Drawing.Color.Black;
             // 
@@ -488,7 +481,8 @@ namespace Lorvarix.LinkExchange.UserControls
             this.colTitle.HeaderText = resources.GetString("colTitle.HeaderText");
             this.colTitle.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.colTitle.LinkColor = System.Drawing.Color.Black;
-            this.colTitle.Name = "colTitle";
+            this.colTitle.Name = MySiteColumnName.COLOPERATION;
+            this.colTitle.Tag = "Column09";
             this.colTitle.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.colTitle.VisitedLinkColor = System.Drawing.Color.Black;
             // 

@@ -17,8 +17,11 @@ using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using Lorvarix.LinkExchange.Common;
 using Lorvarix.LinkExchange.Controls;
 using Lorvarix.LinkExchange.Forms;
+using Lorvarix.Data.Model;
 using Lorvarix.Utility.LinkExchange;
+using Lorvarix.Utility.LinkExchange.Api;
 using WinControlEx;
+using WinCommon.Util;
 using CCWin.SkinControl;
 using WinCommon.CommonControl.DataGridView;
 using Lorvarix.SEO.CustomControl.DataGridView;
@@ -27,63 +30,20 @@ namespace Lorvarix.LinkExchange.UserControls
 {
     public partial class MySite : UserControl, IMainFunction
     {
-        private IContainer components;
-        private Panel panelTop;
-        private SkinButton addSiteButton;
-        private DataGridViewEx siteGrid;
-        private UcPageControl pageControl;
-        private DataGridViewLinkColumn linkColumn1;
-        private DataGridViewTextBoxColumn textColumn1;
-        private DataGridViewTextBoxColumn textColumn2;
-        private DataGridViewTextBoxColumn textColumn3;
-        private DataGridViewTextBoxColumn textColumn4;
-        private DataGridViewTextBoxColumn textColumn5;
-        private DataGridViewTextBoxColumn textColumn6;
-        private DataGridViewTextBoxColumn textColumn7;
-        private DataGridViewTextBoxColumn textColumn8;
-        private DataGridViewTextBoxColumn textColumn9;
-        private DataGridViewTextBoxColumn textColumn10;
-        private DataGridViewTextBoxColumn textColumn11;
-        private DataGridViewTextBoxColumn textColumn12;
-        private DataGridViewLinkColumn linkColumn2;
-        private DataGridViewLinkColumn linkColumn3;
-        private CommonMenu commonMenu;
-        private TabControl tabControl;
-        private TabPage firstTabPage;
-        private TabPage secondTabPage;
-        private Panel panelGrid;
-        private ImageList tabImageList;
-        private FilterBar filterBar;
-        private ToolStripMenuItem menuItem;
-        private DataGridViewTextBoxColumn textColumn13;
-        private DataGridViewTextBoxColumn textColumn14;
-        private CustomDataGridViewLinkColumn customLinkColumn1;
-        private CustomDataGridViewLinkColumn customLinkColumn2;
-        private CustomDataGridViewLinkColumn customLinkColumn3;
-        private CustomDataGridViewLinkColumn customLinkColumn4;
-        private CustomDataGridViewLinkColumn customLinkColumn5;
-        private CustomDataGridViewLinkColumn customLinkColumn6;
-        private CustomDataGridViewLinkColumn customLinkColumn7;
-        private DataGridViewTextBoxColumn textColumn15;
-        private DataGridViewTextBoxColumn textColumn16;
-        private DataGridViewTextBoxColumn textColumn17;
-        private CustomDataGridViewLinkColumn customLinkColumn8;
-        private CustomDataGridViewLinkColumn customLinkColumn9;
-
         public MySite()
         {
             InitializeComponent();
 
             // Skins the add button at construction so it is styled before the control is first
             // shown.
-            SkinHelper.SetButtonSkin(new SkinButton[] { addSiteButton });
+            SkinHelper.SetButtonSkin(new SkinButton[] { btnRuleAdd });
 
             // AddStrip cuts the one wide strip image into tiles of the ImageList's ImageSize
             // width, and the tab indices below pick tiles from that strip.
-            tabImageList.Images.AddStrip(Properties.Resources.TabIcons);
-            tabControl.ImageList = tabImageList;
-            firstTabPage.ImageIndex = 2;
-            secondTabPage.ImageIndex = 3;
+            ImgList.Images.AddStrip(Properties.Resources.TabIcons);
+            tabControlDisplay.ImageList = ImgList;
+            tabpSiteList.ImageIndex = 2;
+            tabpOther.ImageIndex = 3;
         }
 
         private ChangeMainFormTabHandler changeMainFormTab;
@@ -125,7 +85,7 @@ namespace Lorvarix.LinkExchange.UserControls
             MySiteAdd add = new MySiteAdd();
             // The dialog is told which kind of entry to add by comparing the selected tab's
             // caption with the purchase-records tab title.
-            add.IsBought = this.tabControl.SelectedTab.Text == "购买记录";
+            add.IsSitePage = this.IsCompactTabSelected;
             // ShowDialog is modal, so IsUpdate is read only after the dialog has closed.
             add.ShowDialog();
             if (add.IsUpdate)
@@ -133,7 +93,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 // Reloads from page 1 and then queues only the new URL for crawling, not the whole
                 // list.
                 this.LoadData(true);
-                this.AddNewJob(new string[] { add.MySiteUrl });
+                this.AddNewJob(new string[] { add.SiteUrl });
             }
         }
 
@@ -142,25 +102,25 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             if (resetPage)
             {
-                this.pageControl.PageNumber = 1;
+                this.ucPageControl1.PageCurrent = 1;
             }
             // Converts the 1-based page number to a row offset; for example, page 3 with a page
             // size of 20 gives (3 - 1) * 20 = 40.
-            int num = (this.pageControl.PageNumber - 1) * this.pageControl.PageSize;
-            this.siteGrid.ShowLoading = true;
+            int num = (this.ucPageControl1.PageCurrent - 1) * this.ucPageControl1.PageSize;
+            this.dataGridView1.Loading = true;
             LinkSiteRequestInfo sendData = new LinkSiteRequestInfo();
-            sendData.Cookie = this.filterBar.SelectedItem.ToString();
-            sendData.Limit = this.pageControl.PageSize;
-            sendData.Offset = num;
-            sendData.FilterString = string.Empty;
-            sendData.Token = LoginUser.Current.Token;
-            sendData.UseCookieFile = "1";
+            sendData.KeyWord = this.filterBar1.Keyword.Trim();
+            sendData.PageSize = this.ucPageControl1.PageSize;
+            sendData.StartIndex = num;
+            sendData.SiteUrl = string.Empty;
+            sendData.UserID = LoginInfo.CurrentUser.UserID;
+            sendData.RequestType = "normal";
             // The server flag is "1" for the purchase-records tab and "0" otherwise, matching the
             // test in AddSiteButton_Click.
-            sendData.IsBought = this.tabControl.SelectedTab.Text == "购买记录" ? "1" : "0";
+            sendData.IsSitePage = this.IsCompactTabSelected ? "true" : "false";
             // BeginInvoke runs LoadMySiteList on a thread-pool thread, so the UI stays responsive
             // while the loading indicator shows; no callback is passed.
-            new GetMySiteList(this.LoadMySiteList).BeginInvoke(sendData, null, null);
+            new SiteRequestHandler(this.LoadMySiteList).BeginInvoke(sendData, null, null);
         }
 
         /// <summary>
@@ -169,7 +129,7 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private void LoadMySiteList(LinkSiteRequestInfo request)
         {
-            LinkMySiteListResponseInfo info = (LinkMySiteListResponseInfo)LinkApiHelper.GetMySiteList(request);
+            LinkMySiteListResponseInfo info = LinkSiteApi.GetMySiteList(request);
             if (info == null)
             {
                 info = new LinkMySiteListResponseInfo();
@@ -189,7 +149,7 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             // When called from the pool thread, it re-enters itself on the UI thread through
             // Invoke and returns, so every control access below happens on the UI thread.
-            if (this.siteGrid.InvokeRequired)
+            if (this.dataGridView1.InvokeRequired)
             {
                 base.Invoke(new MethodInvoker(this.BindData));
                 return;
@@ -202,13 +162,12 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 // The grid gets only this page's row count, while the pager gets the server's
                 // Total so it can work out how many pages exist.
-                this.siteGrid.RowCount = this.mySiteList.SiteList.Count;
-                this.pageControl.RecordCount = this.mySiteList.Total;
-                this.pageControl.ShowLoading = false;
-                this.pageControl.Bind();
+                this.dataGridView1.RowCount = this.mySiteList.SiteList.Count;
+                this.ucPageControl1.NMax = this.mySiteList.TotalNum;
+                                this.ucPageControl1.Bind(false);
             }
-            this.siteGrid.Refresh();
-            this.siteGrid.ShowLoading = false;
+            this.dataGridView1.Refresh();
+            this.dataGridView1.Loading = false;
         }
 
 
@@ -235,14 +194,14 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             // Page sizes are set before LoadData so that PageSize has a value from the shared list
             // when the first offset is computed.
-            this.pageControl.ReSetPageSizeList(DataGridViewPageSize.PageSizeList);
+            this.ucPageControl1.ReSetPageSizeList(DataGridViewPageSize.PageSizeList);
             this.isLoaded = true;
             this.LoadData(true);
             // Handlers are attached before the crawler thread starts, so no crawl results are
             // raised with nobody listening.
-            this.seoController.OnCompleted += new Action<string>(OnSeoCompleted);
-            this.seoController.OnCrawledResult += new Action<LinkSiteSeoResponseInfo>(OnSeoCrawledResult);
-            this.seoController.PrintCrawlStatus += new Action<string>(OnPrintCrawlStatus);
+            this.seoController.OnCompleted += new Action<string>(RefreshRowBySiteUrl);
+            this.seoController.OnCrawledResult += new Action<LinkSiteSeoResponseInfo>(SetComunity);
+            this.seoController.PrintCrawlStatus += new Action<string>(SetRefreshStatus);
             MySite site = this;
             Thread thread = new Thread(new ThreadStart(this.seoController.BeginSearch));
             // As a background thread it does not keep the process alive after the main form
@@ -250,6 +209,7 @@ namespace Lorvarix.LinkExchange.UserControls
             thread.IsBackground = true;
             site.searchThread = thread;
             this.searchThread.Start();
+            this.StartRefreshSiteSeoLoop();
         }
 
         private void RefreshSiteSeoLoop()
@@ -265,26 +225,26 @@ namespace Lorvarix.LinkExchange.UserControls
                     {
                         DateTime time;
                         // An entry with an unparsable ModifyTime is always queued.
-                        if (!DateTime.TryParse(item.ModifyTime, out time))
+                        if (!DateTime.TryParse(item.LastUpdateTime, out time))
                         {
-                            others.Add(item.Url);
+                            others.Add(item.SiteUrl);
                             continue;
                         }
                         if (this.checkAllSites)
                         {
-                            others.Add(item.Url);
+                            others.Add(item.SiteUrl);
                             continue;
                         }
                         // Anything modified more than 15 minutes ago is queued; for example,
                         // ModifyTime 10:00 is queued at 10:20 but skipped at 10:10.
                         if (DateTime.Now > time.AddMinutes(15.0))
                         {
-                            others.Add(item.Url);
+                            others.Add(item.SiteUrl);
                             continue;
                         }
                         if (DateTime.Now > time.AddHours(1.0))
                         {
-                            others.Add(item.Url);
+                            others.Add(item.SiteUrl);
                         }
                     }
                     if (others.Count > 0)

@@ -8,5 +8,7 @@ namespace Lorvarix.Data.Model.LinkExchange.ApiResponse
         public int ID { get; set; }
 
         public string Name { get; set; }
+
+        public int Sort { get; set; }
     }
 }

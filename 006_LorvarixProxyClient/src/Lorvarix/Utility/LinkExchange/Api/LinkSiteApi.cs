@@ -58,5 +58,37 @@ namespace Lorvarix.Utility.LinkExchange.Api
         {
             return ApiClient.Post<bool>("LinkSiteApi/Add_DelBlackSite", request);
         }
+
+        /// <summary>Deletes an own site (or site page); errMsg tells why not.</summary>
+        public static bool DelSite(LinkSiteDelRequestInfo request, out string errMsg)
+        {
+            errMsg = "";
+            return ApiClient.Post<bool>("LinkSiteApi/DelSite", request, ref errMsg);
+        }
+
+        /// <summary>Asks the service to refresh the site's figures now.</summary>
+        public static bool SetFriendlinkUpdate(string siteUrl, bool updateLimited)
+        {
+            return ApiClient.Post<bool>("LinkSiteApi/SetFriendlinkUpdate", new { UserID = Lorvarix.Data.Model.LoginInfo.CurrentUser.UserID, SiteUrl = siteUrl, UpdateLimited = updateLimited });
+        }
+
+        /// <summary>The code that proves ownership when the site's home page carries it.</summary>
+        public static string SiteAuthCode(MySiteRequestInfo request, ref string errMsg)
+        {
+            return ApiClient.Post<string>("LinkSiteApi/SiteAuthCode", request, ref errMsg);
+        }
+
+        /// <summary>Has the service look for the code on the site; errMsg tells why it failed.</summary>
+        public static bool SiteAuth(MySiteRequestInfo request, ref string errMsg)
+        {
+            return ApiClient.Post<bool>("LinkSiteApi/SiteAuth", request, ref errMsg);
+        }
+
+        /// <summary>Has the service check the site and open it for exchanges; errMsg tells why not.</summary>
+        public static bool SiteStatus(LinkSiteStatusRequestInfo request, ref string errMsg)
+        {
+            request.UserID = Lorvarix.Data.Model.LoginInfo.CurrentUser.UserID;
+            return ApiClient.Post<bool>("LinkSiteApi/SiteStatus", request, ref errMsg);
+        }
     }
 }

@@ -1,0 +1,68 @@
+using System;
+using System.Configuration;
+using System.Text.RegularExpressions;
+using System.Threading;
+using WinCommon.Util;
+
+namespace Lorvarix.LinkExchange.Common
+{
+    /// <summary>Checks and background work the site dialogs share.</summary>
+    public static class PublicCommon
+    {
+        private static readonly Regex Domain = new Regex(@"^(https?://)?([\w-]+\.)+[\w-]+(:\d+)?(/.*)?$", RegexOptions.IgnoreCase);
+
+        public static bool IsDomain(string url)
+        {
+            return Domain.IsMatch(url ?? "");
+        }
+
+        /// <summary>The host of the address, without scheme or path.</summary>
+        public static string GetDomain(string url)
+        {
+            return DomainHelper.GetUrlHost(url);
+        }
+
+        public static bool IsNumber(string text)
+        {
+            return Validator.IsNum(text);
+        }
+
+        /// <summary>The channel the program was handed out through (setting "ChannelId").</summary>
+        public static string GetCurrentChannel()
+        {
+            return ConfigurationManager.AppSettings["ChannelId"] ?? "";
+        }
+
+        /// <summary>Runs task(state) on a pool thread; an exception is logged, not thrown.</summary>
+        public static void DoExceptionTask<T>(Action<T> task, T state, Action done, object unused)
+        {
+            ThreadPool.QueueUserWorkItem(_ =>
+            {
+                try
+                {
+                    task(state);
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Error("后台任务出错: " + ex);
+                }
+                done?.Invoke();
+            });
+        }
+    }
+
+    /// <summary>Number and text values of the form's boxes, with 0 and "" for blanks.</summary>
+    public static class SkyHelper
+    {
+        public static int GetIntValue(string text)
+        {
+            int value;
+            return int.TryParse((text ?? "").Trim(), out value) ? value : 0;
+        }
+
+        public static string GetStringValue(string text)
+        {
+            return (text ?? "").Trim();
+        }
+    }
+}
