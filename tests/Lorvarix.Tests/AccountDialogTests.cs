@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Lorvarix.Data.Model;
 using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.LinkExchange.Forms;
+using Lorvarix.Data.Model.LinkExchange;
 using Lorvarix.Utility.LinkExchange.Api;
 using WinControlEx;
 using Xunit;
@@ -173,6 +174,69 @@ namespace Lorvarix.Tests
             var saved = new Lorvarix.Data.DAL.ProxyConfigDAL().GetProxyConfigInfo(ref err);
             Assert.Equal(ProxyType.HttpProxy, saved.ProxyType);
             Assert.Equal("127.0.0.1", saved.ProxyServerAddress);
+        }
+
+        [Fact]
+        public void MemberInfoShowsTheVipExpiryAndLimitSavesTheQQAndSwitchesAccount()
+        {
+            LoginInfo.CurrentUser = new LoginInfo { UserID = "member-1", UserName = "member", UserQQ = "222", VipType = 2, LastVipType = 2, Vip_expire_date = 5, IsLogin = true };
+            using (var form = new frmMemberInfo())
+            {
+                form.Show();
+                var vip = TestEnv.Field<Label>(form, "lblVipType");
+                Assert.Contains("VIP到期：" + System.DateTime.Now.AddDays(5).ToString("yyyy-MM-dd"), vip.Text);
+                Assert.Equal(System.Drawing.Color.Red, vip.ForeColor);
+                Assert.Contains("每天提交10个友链申请", TestEnv.Field<Label>(form, "Label1").Text);
+                Ui.WaitUntil(() => TestEnv.Field<Label>(form, "lblIP").Text.Contains("127.0.0.1"));
+
+                var qq = TestEnv.Field<CCWin.SkinControl.SkinTextBox>(form, "txtQQNumber");
+                MethodInfo save = typeof(frmMemberInfo).GetMethod("Updateqq_click", BindingFlags.NonPublic | BindingFlags.Instance);
+                qq.SkinTxt.Text = " ";
+                Ui.AnswerNextDialog(DialogResult.OK);
+                save.Invoke(form, new object[] { qq, System.EventArgs.Empty });
+                Assert.Contains("请输入QQ号", Ui.LastDialogText);
+                qq.SkinTxt.Text = "556677";
+                save.Invoke(form, new object[] { qq, System.EventArgs.Empty });
+                Ui.WaitUntil(() => !qq.Visible && TestEnv.Field<Label>(form, "lblVipQQNumber").Text.Contains("556677"));
+
+                TestEnv.Field<Button>(form, "btnSwitchAccount").PerformClick();
+                Assert.Equal(DialogResult.Abort, form.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void MessageCenterListsTheMessagesAndDeletesOnlyTheTickedOne()
+        {
+            TestData.SignIn("2601");
+            TestData.AddSite(2601, "www.msg-a.example", "甲", "甲");
+            TestData.AddSite(2602, "www.msg-b.example", "乙", "乙");
+            TestData.AddSite(2602, "www.msg-c.example", "丙", "丙");
+            string err = "";
+            foreach (string from in new[] { "www.msg-b.example", "www.msg-c.example" })
+            {
+                Assert.True(LinkExchangeApi.PostLinkApply(new LinkApplyExchangeRequestInfo { UserID = "2602", SiteUrl = from, OtherSiteUrl = "www.msg-a.example", ApplyKeyWord = "乙" }, ref err), err);
+            }
+            foreach (var item in LinkExchangeApi.GetApplyingSiteList(new LinkSiteRequestInfo { UserID = "2601", RequestType = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6286) }).LinkList)
+            {
+                Assert.True(LinkExchangeApi.LinkExchangeAction(new LinkExchangeActionRequestInfo { ExchangeID = item.ExchangeID, UserID = "2601", ActionType = -3 }, ref err), err);
+            }
+            TestData.SignIn("2602");
+            using (var form = new frmMsgCenter())
+            {
+                form.Show();
+                var grid = TestEnv.Field<DataGridView>(form, "dataGrid");
+                Ui.WaitUntil(() => grid.RowCount == 2);
+
+                Ui.AnswerNextDialog(DialogResult.OK);
+                TestEnv.Field<Button>(form, "btnErase").PerformClick();
+                Assert.Contains("请选中要删除的消息", Ui.LastDialogText);
+
+                ClickCell(grid, "columnChk", 1);
+                Ui.AnswerNextDialog(DialogResult.OK);
+                TestEnv.Field<Button>(form, "btnErase").PerformClick();
+                Ui.WaitUntil(() => grid.RowCount == 1);
+                Assert.Single(LinkMsgApi.GetAllMsg("2602"));
+            }
         }
     }
 }
