@@ -151,5 +151,35 @@ namespace Lorvarix.Tests
                 Assert.Equal(LinkSiteCheckStatusEnum.NOLINK, SiteFriendLinkChecker.CheckLink(page, "www.other.example", ""));
             }
         }
+
+        [Fact]
+        public void TheApiCarriesAWholeExchangeBetweenTwoUsersAndRefusesTheErrorCases()
+        {
+            string err = "";
+            TestData.AddSite(2701, "www.api-a.example", "甲站", "甲词");
+            TestData.AddSite(2702, "www.api-b.example", "乙站", "乙词");
+
+            // B finds A's site in the hall and applies; an own site and a blank keyword are refused
+            var hall = new Lorvarix.Utility.ApiService().QueryLinkExchangeCenter(new LinkExchangeCenterRequestInfo { uid = "2702", start = 0, size = 1000 });
+            Assert.Contains(hall.SiteList, x => x.Url == "www.api-a.example" && x.UserID == "2701");
+            Assert.False(LinkExchangeApi.PostLinkApply(new LinkApplyExchangeRequestInfo { UserID = "2702", SiteUrl = "www.api-b.example", OtherSiteUrl = "www.api-b.example", ApplyKeyWord = "乙词" }, ref err));
+            Assert.Equal("不能申请与自己的网站交换", err);
+            Assert.False(LinkExchangeApi.PostLinkApply(new LinkApplyExchangeRequestInfo { UserID = "2702", SiteUrl = "www.api-b.example", OtherSiteUrl = "www.api-a.example", ApplyKeyWord = " " }, ref err));
+            Assert.Equal("请选择交换关键词", err);
+            Apply(2702, "www.api-b.example", "www.api-a.example", "乙词");
+
+            // A sees it and agrees with a keyword; both then wait for the links
+            var application = LinkExchangeApi.GetApplyingSiteList(new LinkSiteRequestInfo { UserID = "2701", RequestType = Key(6286) }).LinkList.Single(x => x.OtherSiteUrl == "www.api-b.example");
+            Assert.True(LinkExchangeApi.LinkExchangeAction(new LinkExchangeActionRequestInfo { ExchangeID = application.ExchangeID, UserID = "2701", ActionType = 1, KeyWord = "甲词" }, ref err), err);
+            Assert.True(Count("2701", 6298) + Count("2701", 6304) > 0);
+            Assert.True(Count("2702", 6298) + Count("2702", 6304) > 0);
+
+            // each link-up moves it on until it is finished for both
+            Assert.True(LinkExchangeApi.LinkExchangeAction(new LinkExchangeActionRequestInfo { ExchangeID = application.ExchangeID, ActionType = 2, SiteUrl = "www.api-a.example" }, ref err), err);
+            Assert.Empty(LinkExchangeApi.GetMyExchangeList(new LinkSiteRequestInfo { UserID = "2701" }).SiteList);
+            Assert.True(LinkExchangeApi.LinkExchangeAction(new LinkExchangeActionRequestInfo { ExchangeID = application.ExchangeID, ActionType = 2, SiteUrl = "www.api-b.example" }, ref err), err);
+            Assert.Equal(2, LinkExchangeApi.GetMyExchangeList(new LinkSiteRequestInfo { UserID = "2701" }).SiteList.Single().Status);
+            Assert.Equal(2, LinkExchangeApi.GetMyExchangeList(new LinkSiteRequestInfo { UserID = "2702" }).SiteList.Single().Status);
+        }
     }
 }
