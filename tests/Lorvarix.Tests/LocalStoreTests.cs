@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Lorvarix.Data.DAL.LinkExchange;
+using Lorvarix.Data.Model.LinkExchange;
+using Lorvarix.Data.Model.LinkExchange.ApiRequest;
+using Lorvarix.Data.Model.LinkExchange.DBModel;
+using Lorvarix.Utility.LinkExchange;
+using Xunit;
+
+namespace Lorvarix.Tests
+{
+    /// <summary>The local SQLite stores, on a real database file in the test folder.</summary>
+    public class LocalStoreTests
+    {
+        public LocalStoreTests()
+        {
+            TestEnv.Init();
+        }
+
+        [Fact]
+        public void TheApplyLimitCountsOnlyTodaysApplicationsOfTheSite()
+        {
+            TestData.SignIn("store-1");
+            var today = DateTime.Now;
+            Assert.True(LinkSiteApplyLimit.BatchInsertApplyInfo(new List<LinkSiteApplyLimitInfo>
+            {
+                new LinkSiteApplyLimitInfo { UserID = "store-1", SiteUrl = "www.s1.example", OtherSiteUrl = "www.o1.example", ApplyTime = today },
+                new LinkSiteApplyLimitInfo { UserID = "store-1", SiteUrl = "www.s1.example", OtherSiteUrl = "www.o2.example", ApplyTime = today, SuperApply = true },
+                new LinkSiteApplyLimitInfo { UserID = "store-1", SiteUrl = "www.s1.example", OtherSiteUrl = "www.o3.example", ApplyTime = today.AddDays(-1), SuperApply = true },
+                new LinkSiteApplyLimitInfo { UserID = "store-1", SiteUrl = "www.s2.example", OtherSiteUrl = "www.o4.example", ApplyTime = today }
+            }));
+            Assert.Equal(2, LinkSiteApplyLimit.GetCurDateApplyTimes("www.s1.example"));
+            Assert.Equal(1, LinkSiteApplyLimit.GetCurDateSuperApplyTimes());
+        }
+
+        [Fact]
+        public void MonitorGroupsAreSavedInTheirOrderAndReadBack()
+        {
+            var dal = new LinkMonitorGroupDAL();
+            var groups = new[] { "乙", "甲", "丙" }.Select((name, i) => new LinkMonitorGroupInfo { GroupCode = "g" + i, GroupName = name }).ToList();
+            Assert.True(dal.BatUpdate(groups));
+            Assert.Equal(new[] { "乙", "甲", "丙" }, dal.GetAllList().Select(g => g.GroupName));
+            groups.RemoveAt(0);
+            groups.Reverse();
+            Assert.True(dal.BatUpdate(groups));
+            Assert.Equal(new[] { "丙", "甲" }, dal.GetAllList().Select(g => g.GroupName));
+        }
+
+        [Fact]
+        public void MonitorSitesAreInsertedPagedFilteredUpdatedAndDeleted()
+        {
+            Assert.True(LinkMonitorSite.BatchInsertMonitorSite(Enumerable.Range(1, 5).Select(i => new LinkMonitorSiteInfo
+            {
+                UserID = "store-2", GroupCode = i % 2 == 0 ? "even" : "odd", MySite = "www.mine.example", MyKeyword = "词" + i, OtherSite = "www.p" + i + ".example", OtherKeyword = "对方", UpdateTime = DateTime.Now
+            }).ToList()));
+            int total = 0;
+            var page = LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "store-2", StartIndex = 2, PageSize = 2 }, ref total);
+            Assert.Equal(5, total);
+            Assert.Equal(new[] { "www.p3.example", "www.p4.example" }, page.Select(s => s.OtherSite));
+            Assert.Equal(2, LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "store-2", GroupCode = "even", PageSize = 10 }, ref total).Count);
+            Assert.Single(LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "store-2", OtherSite = "p5", PageSize = 10 }, ref total));
+
+            var site = page[0];
+            site.Status = "正常";
+            Assert.True(LinkMonitorSite.UpdateMonitorSite(site));
+            Assert.Equal("正常", LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "store-2", StartIndex = 2, PageSize = 1 }, ref total).Single().Status);
+            Assert.True(LinkMonitorSite.DelSite("store-2", page[1].ID + "," + site.ID));
+            var left = LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "store-2", PageSize = 10 }, ref total);
+            Assert.Equal(3, total);
+            Assert.DoesNotContain(left, s => s.ID == site.ID);
+        }
+    }
+}
