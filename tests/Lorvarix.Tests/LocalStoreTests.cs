@@ -70,5 +70,33 @@ namespace Lorvarix.Tests
             Assert.Equal(3, total);
             Assert.DoesNotContain(left, s => s.ID == site.ID);
         }
+
+        [Fact]
+        public void TheGroupDialogAddsGroupsAndSavesTheirNewOrder()
+        {
+            new LinkMonitorGroupDAL().BatUpdate(new List<LinkMonitorGroupInfo>());
+            using (var form = new Lorvarix.LinkExchange.Forms.LinkMonitorGroup())
+            {
+                form.Show();
+                foreach (string name in new[] { "甲组", "乙组" })
+                {
+                    Ui.OnNextDialog<Lorvarix.LinkExchange.Forms.LinkMonitorGroupAdd>(dialog =>
+                    {
+                        TestEnv.Field<System.Windows.Forms.TextBox>(dialog, "txtName").Text = name;
+                        TestEnv.Field<System.Windows.Forms.Button>(dialog, "btnOK").PerformClick();
+                    });
+                    TestEnv.Field<System.Windows.Forms.Button>(form, "BotNew").PerformClick();
+                }
+                var list = TestEnv.Field<System.Windows.Forms.ListView>(form, "listview");
+                Assert.Equal(2, list.Items.Count);
+                list.Items[1].Selected = true;
+                TestEnv.Field<System.Windows.Forms.Button>(form, "BotMoveUp").PerformClick();
+                Ui.AnswerNextDialog(System.Windows.Forms.DialogResult.OK);
+                TestEnv.Field<System.Windows.Forms.Button>(form, "BotSave").PerformClick();
+                Assert.True(form.IsSuccess);
+                Assert.Contains("保存分组成功", Ui.LastDialogText);
+            }
+            Assert.Equal(new[] { "乙组", "甲组" }, new LinkMonitorGroupDAL().GetAllList().Select(g => g.GroupName));
+        }
     }
 }

@@ -41,8 +41,6 @@ namespace Lorvarix.LinkExchange.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LinkMonitorGroupAdd()
         {
-            aWInBDdAaEkgSl4wMp6.cJ0Xb7dSyhLq9F1AlJo.ccBqK0fzHrwih();
-            mRTEGIMgOYCuUK5rKOu(this);
             // The skin calls below use btnOK and btnCancel, which stay null until
             // InitializeComponent creates them, so this order matters.
             InitializeComponent();
