@@ -98,5 +98,49 @@ namespace Lorvarix.Tests
             }
             Assert.Equal(new[] { "乙组", "甲组" }, new LinkMonitorGroupDAL().GetAllList().Select(g => g.GroupName));
         }
+
+        [Fact]
+        public void MonitoredLinksAreAddedOneByOneIntoOneNamedGroupAndInABatch()
+        {
+            new LinkMonitorGroupDAL().BatUpdate(new List<LinkMonitorGroupInfo>());
+            TestData.SignIn("monitor-1");
+            foreach (string partner in new[] { "www.pa.example", "www.pb.example" })
+            {
+                using (var form = new Lorvarix.LinkExchange.Forms.LinkMonitorSiteAdd())
+                {
+                    form.Show();
+                    TestEnv.Field<System.Windows.Forms.TextBox>(form, "textBox_MySite").Text = "www.mine.example";
+                    TestEnv.Field<System.Windows.Forms.TextBox>(form, "textBox_MyKeyword").Text = "我的词";
+                    TestEnv.Field<System.Windows.Forms.TextBox>(form, "textBox_Url").Text = partner;
+                    TestEnv.Field<System.Windows.Forms.TextBox>(form, "textBox_Word").Text = "对方词";
+                    var group = TestEnv.Field<System.Windows.Forms.ComboBox>(form, "comboBox_G");
+                    if (partner == "www.pa.example") group.Text = "友链组";
+                    else Ui.WaitUntil(() => group.Items.Count == 1 && group.Text == "友链组");
+                    Ui.AnswerNextDialog(System.Windows.Forms.DialogResult.OK);
+                    TestEnv.Field<System.Windows.Forms.Button>(form, "button_Save").PerformClick();
+                    Ui.WaitUntil(() => form.IsSuccess);
+                }
+            }
+            // the second add found the group by its name instead of making another
+            Assert.Equal(new[] { "友链组" }, new LinkMonitorGroupDAL().GetAllList().Select(g => g.GroupName));
+
+            using (var form = new Lorvarix.LinkExchange.Forms.LinkMonitorSiteBatAdd())
+            {
+                form.Show();
+                var lines = TestEnv.Field<System.Windows.Forms.TextBox>(form, "txt_anchorText");
+                TestEnv.Field<System.Windows.Forms.ComboBox>(form, "comboGroup").Text = "友链组";
+                lines.Text = "http://www.mine.example/,我的词,http://www.pc.example/,丙\r\nhttp://www.mine.example/,我的词,www.pd.example";
+                Ui.AnswerNextDialog(System.Windows.Forms.DialogResult.OK);
+                TestEnv.Field<System.Windows.Forms.Button>(form, "btnAdd").PerformClick();
+                Assert.Contains("第2行", Ui.LastDialogText);
+                lines.Text = "http://www.mine.example/,我的词,http://www.pc.example/,丙\r\nhttp://www.mine.example/,我的词,http://www.pd.example/,丁";
+                Ui.AnswerNextDialog(System.Windows.Forms.DialogResult.OK);
+                TestEnv.Field<System.Windows.Forms.Button>(form, "btnAdd").PerformClick();
+                Ui.WaitUntil(() => form.IsSuccess && !form.Visible);
+            }
+            int total = 0;
+            var sites = LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "monitor-1", PageSize = 10 }, ref total);
+            Assert.Equal(new[] { "www.pa.example", "www.pb.example", "www.pc.example", "www.pd.example" }, sites.Select(x => x.OtherSite));
+        }
     }
 }

@@ -105,7 +105,7 @@ namespace Lorvarix.LinkExchange.Forms
                     comboBox_G.Items.Clear();
                 }
 
-                BindControlHelper.BindComboxBox(comboBox_G, infoList, "GroupName", "GroupCode");
+                BindControlHelper.BindComboxBox(comboBox_G, infoList, "GroupCode", "GroupName");
 
                 // The group is selected here, after binding, because Load fills only the text
                 // boxes and the combo box is empty until this completes.

@@ -243,7 +243,7 @@ namespace Lorvarix.LinkExchange.Forms
                     model.OtherSite = DomainHelper.GetUrlHost(arrSite[2]) + urlPath;
                 }
                 model.OtherKeyword = arrSite[3];
-                model.ExportLink = "";
+                model.ExportLink = 0;
                 modelList.Add(model);
             }
 

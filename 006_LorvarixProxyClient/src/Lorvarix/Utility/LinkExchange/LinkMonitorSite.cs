@@ -134,7 +134,8 @@ UpdateTime DATETIME)");
         private static Parameters Values(LinkMonitorSiteInfo info)
         {
             return new Parameters()
-                .Add("@UserID", info.UserID)
+                // the dialogs leave the owner out: a link belongs to the signed-in user
+                .Add("@UserID", string.IsNullOrEmpty(info.UserID) ? Lorvarix.Data.Model.LoginInfo.CurrentUser.UserID : info.UserID)
                 .Add("@GroupCode", info.GroupCode ?? "")
                 .Add("@MySite", info.MySite ?? "")
                 .Add("@MyKeyword", info.MyKeyword ?? "")

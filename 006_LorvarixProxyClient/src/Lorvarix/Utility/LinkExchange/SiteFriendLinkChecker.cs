@@ -41,7 +41,26 @@ namespace Lorvarix.Utility.LinkExchange
             return LinkSiteCheckStatusEnum.SUCCESS;
         }
 
-        private static string WithScheme(string url)
+        /// <summary>
+        /// The text of the link to linkUrl's host on pageUrl, or "" when the page can't be read
+        /// or holds no such link.
+        /// </summary>
+        public static string CheckLinkAnchorName(string pageUrl, string linkUrl)
+        {
+            SpiderResponse response = new CustomSpider().Crawl(new SpiderRequest(WithScheme(pageUrl)));
+            if (response == null || response.HttpStatusCode != 200 || string.IsNullOrEmpty(response.HtmlCode))
+            {
+                return "";
+            }
+            string host = DomainHelper.GetUrlHost(WithScheme(linkUrl));
+            var document = new HtmlDocument();
+            document.LoadHtml(response.HtmlCode);
+            HtmlNode link = (document.DocumentNode.SelectNodes("//a[@href]") ?? Enumerable.Empty<HtmlNode>())
+                .FirstOrDefault(a => string.Equals(DomainHelper.GetUrlHost(WithScheme(a.GetAttributeValue("href", ""))), host, StringComparison.OrdinalIgnoreCase));
+            return link == null ? "" : HtmlEntity.DeEntitize(link.InnerText).Trim();
+        }
+
+        internal static string WithScheme(string url)
         {
             url = (url ?? "").Trim();
             return url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase) ? url : "http://" + url;
