@@ -20,5 +20,18 @@ namespace Lorvarix.Tests
             Assert.Same(view, controller.View);
             Assert.Same(controller, view.Controller);
         }
+
+        [Fact]
+        public void RobotsRulesForbidTheDisallowedPathsOfBothSpidersOnly()
+        {
+            string robots = "User-agent: Baiduspider\nAllow: /private/open*.html$\nDisallow: /private/\nUser-agent: Googlebot\nDisallow: /private/\n";
+            using (var site = new TinyProxy(path => path == "/robots.txt" ? robots : "<html></html>"))
+            {
+                string host = "127.0.0.1:" + site.Port;
+                Assert.False(WinCommon.Crawler.RobotHelper.IsAllowUrl(host, "/private/a.html"));
+                Assert.True(WinCommon.Crawler.RobotHelper.IsAllowUrl(host, "/private/open-1.html"));
+                Assert.True(WinCommon.Crawler.RobotHelper.IsAllowUrl(host, "/news/b.html"));
+            }
+        }
     }
 }
