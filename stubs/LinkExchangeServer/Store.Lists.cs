@@ -75,19 +75,19 @@ namespace LinkExchangeServer
                 OtherNum = ListFor(PairedKey(req.RequestType), req.UserID).Count(),
                 LinkList = PageOf(list, req.StartIndex, req.PageSize).Select(x =>
                 {
-                    bool applicant = x.ApplyUserID == req.UserID;
-                    SiteRecord other = AnySite(applicant ? x.OtherSiteUrl : x.ApplySiteUrl);
+                    // the exchange as this user sees it
+                    LinkMyExchangeItem mine = ExchangeItem(x, req.UserID);
                     return new LinkApplyingSiteItem
                     {
                         ID = x.ID,
                         ExchangeID = x.ExchangeID,
-                        SiteUrl = applicant ? x.ApplySiteUrl : x.OtherSiteUrl,
-                        MyKeyWord = applicant ? x.ApplyKeyWord : x.OtherKeyWord,
-                        OtherUserID = applicant ? x.OtherUserID : x.ApplyUserID,
-                        OtherSiteUrl = applicant ? x.OtherSiteUrl : x.ApplySiteUrl,
-                        OtherSiteName = other == null ? "" : other.SiteName,
-                        OtherKeyWord = applicant ? x.OtherKeyWord : x.ApplyKeyWord,
-                        ExchangeType = applicant ? "我方申请" : "对方申请",
+                        SiteUrl = mine.MyUrl,
+                        MyKeyWord = mine.MyKeyWord,
+                        OtherUserID = mine.OtherUserID,
+                        OtherSiteUrl = mine.OtherSiteUrl,
+                        OtherSiteName = mine.OtherSiteName,
+                        OtherKeyWord = mine.OtherKeyWord,
+                        ExchangeType = x.ApplyUserID == req.UserID ? "我方申请" : "对方申请",
                         UserCredit = 5,
                         ApplyTime = x.ApplyTime,
                         Status = "申请中"
@@ -105,21 +105,20 @@ namespace LinkExchangeServer
                 OtherNum = ListFor(PairedKey(req.RequestType), req.UserID).Count(),
                 LinkList = PageOf(list, req.StartIndex, req.PageSize).Select(x =>
                 {
-                    bool applicant = x.ApplyUserID == req.UserID;
-                    SiteRecord other = AnySite(applicant ? x.OtherSiteUrl : x.ApplySiteUrl);
+                    LinkMyExchangeItem mine = ExchangeItem(x, req.UserID);
                     return new LinkAgreeApplySiteItem
                     {
                         ID = x.ID,
                         ExchangeID = x.ExchangeID,
                         UserID = req.UserID,
-                        SiteUrl = applicant ? x.ApplySiteUrl : x.OtherSiteUrl,
-                        MyKeyWord = applicant ? x.ApplyKeyWord : x.OtherKeyWord,
-                        OtherUserID = applicant ? x.OtherUserID : x.ApplyUserID,
-                        OtherSiteUrl = applicant ? x.OtherSiteUrl : x.ApplySiteUrl,
-                        OtherSiteName = other == null ? "" : other.SiteName,
-                        OtherKeyWord = applicant ? x.OtherKeyWord : x.ApplyKeyWord,
-                        OtherQQ = User(applicant ? x.OtherUserID : x.ApplyUserID).UserQQ,
-                        ExchangeType = applicant ? "我方申请" : "对方申请",
+                        SiteUrl = mine.MyUrl,
+                        MyKeyWord = mine.MyKeyWord,
+                        OtherUserID = mine.OtherUserID,
+                        OtherSiteUrl = mine.OtherSiteUrl,
+                        OtherSiteName = mine.OtherSiteName,
+                        OtherKeyWord = mine.OtherKeyWord,
+                        OtherQQ = mine.OtherQQ,
+                        ExchangeType = x.ApplyUserID == req.UserID ? "我方申请" : "对方申请",
                         UpLinkStatus = (short)(MyLinkUp(x, req.UserID) ? 4 : 3),
                         OtherUpLinkStatus = (short)(OtherLinkUp(x, req.UserID) ? 4 : 3),
                         ApplyTime = x.ApplyTime,

@@ -1,32 +1,13 @@
 using System;
 using System.Configuration;
-using System.Text.RegularExpressions;
 using System.Threading;
 using WinCommon.Util;
 
 namespace Lorvarix.LinkExchange.Common
 {
-    /// <summary>Checks and background work the site dialogs share.</summary>
+    /// <summary>The channel setting and background work the site dialogs share.</summary>
     public static class PublicCommon
     {
-        private static readonly Regex Domain = new Regex(@"^(https?://)?([\w-]+\.)+[\w-]+(:\d+)?(/.*)?$", RegexOptions.IgnoreCase);
-
-        public static bool IsDomain(string url)
-        {
-            return Domain.IsMatch(url ?? "");
-        }
-
-        /// <summary>The host of the address, without scheme or path.</summary>
-        public static string GetDomain(string url)
-        {
-            return DomainHelper.GetUrlHost(url);
-        }
-
-        public static bool IsNumber(string text)
-        {
-            return Validator.IsNum(text);
-        }
-
         /// <summary>The channel the program was handed out through (setting "ChannelId").</summary>
         public static string GetCurrentChannel()
         {

@@ -4,6 +4,7 @@ using Lorvarix.LinkExchange.Common;
 using Lorvarix.LinkExchange.Controls;
 using Lorvarix.Utility.LinkExchange.Api;
 using System;
+using WinCommon.Util;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -96,12 +97,12 @@ namespace Lorvarix.LinkExchange.Forms
 				ShowErr("网站名称不能带有双引号“\"”或反斜杠“\\”");
 				return false;
 			}
-			if (!PublicCommon.IsDomain(txtSiteUrl.Text.Trim()))
+			if (!DomainHelper.IsWebUrl(txtSiteUrl.Text.Trim()))
 			{
 				ShowErr("网站域名格式错误");
 				return false;
 			}
-			strTime = PublicCommon.GetDomain(txtSiteUrl.Text.Trim());
+			strTime = DomainHelper.GetUrlHost(txtSiteUrl.Text.Trim());
 			if (IsSitePage)
 			{
 				if (strTime.Length == 0 || strTime == "www.")
@@ -129,7 +130,7 @@ namespace Lorvarix.LinkExchange.Forms
 		private bool CheckInt(TextBox txt, string txtName)
 		{
 			int Temp = 0;
-			if (!PublicCommon.IsNumber(txt.Text.Trim()))
+			if (!Validator.IsNum(txt.Text.Trim()))
 			{
 				ShowErr(txtName + "格式错误！只能为整数。");
 				return false;

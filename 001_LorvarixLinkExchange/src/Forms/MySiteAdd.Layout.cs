@@ -76,11 +76,6 @@ namespace Lorvarix.LinkExchange.Forms
             return box;
         }
 
-        private void ApplySkin()
-        {
-            this.SetSkin();
-        }
-
         private static Color GetSecondaryButtonBaseColor()
         {
             return Color.White;
@@ -89,26 +84,6 @@ namespace Lorvarix.LinkExchange.Forms
         private static Color GetSecondaryButtonBorderColor()
         {
             return Color.Black;
-        }
-
-        private void InitializeControls()
-        {
-            BindAllData();
-        }
-
-        private void BindCategoryList()
-        {
-            BeginLoadLinkSiteType();
-        }
-
-        private void BindTypeList()
-        {
-            BeginLoadSiteLevel();
-        }
-
-        private void ShowSiteInfo(LinkMySiteResponseInfo info, string error)
-        {
-            BindData(info, error);
         }
 
         /// <summary>An edited site keeps its address.</summary>

@@ -109,7 +109,7 @@ namespace Lorvarix.LinkExchange.Forms
         public MySiteAdd()
         {
             InitializeComponent();
-            ApplySkin();
+            this.SetSkin();
             SkinHelper.SetButtonSkin(new CCWin.SkinControl.SkinButton[] { btnSubmit, btnCheck, skinButton1, skinButton2, skinButton3 });
             SkinHelper.SetButtonSkin(GetSecondaryButtonBaseColor(), GetSecondaryButtonBorderColor(),
                                      new CCWin.SkinControl.SkinButton[] { skinButton4 });
@@ -139,9 +139,9 @@ namespace Lorvarix.LinkExchange.Forms
 
         private void MySiteAdd_Load(object e, EventArgs g)
         {
-            InitializeControls();
-            BindCategoryList();
-            BindTypeList();
+            BindAllData();
+            BeginLoadLinkSiteType();
+            BeginLoadSiteLevel();
 
             if (string.IsNullOrWhiteSpace(SiteUrl))
             {
@@ -220,7 +220,7 @@ namespace Lorvarix.LinkExchange.Forms
             {
                 return;
             }
-            ShowSiteInfo(siteResponse, error);
+            BindData(siteResponse, error);
         }
         #endregion
 

@@ -4,7 +4,6 @@
  * column's header, and the menu exports the list, opens the SEO lookup or updates all sites.
  */
 using System;
-using System.Threading;
 using System.Windows.Forms;
 using Lorvarix.Data.Model;
 using Lorvarix.Data.Model.LinkExchange;
@@ -68,12 +67,6 @@ namespace Lorvarix.LinkExchange.UserControls
                     new AsyncMethodInvokeHelper(new MethodInvoker(check.LoadUpdateLimited), new MethodInvoker(check.ShowUpdateLimit), this).BeginInvoke();
                     break;
             }
-        }
-
-        /// <summary>Starts the minute-by-minute re-crawl of stale sites, which nothing else starts.</summary>
-        private void StartRefreshSiteSeoLoop()
-        {
-            new Thread(RefreshSiteSeoLoop) { IsBackground = true }.Start();
         }
     }
 }

@@ -209,7 +209,8 @@ namespace Lorvarix.LinkExchange.UserControls
             thread.IsBackground = true;
             site.searchThread = thread;
             this.searchThread.Start();
-            this.StartRefreshSiteSeoLoop();
+            // the minute-by-minute re-crawl of stale sites, which nothing else starts
+            new Thread(this.RefreshSiteSeoLoop) { IsBackground = true }.Start();
         }
 
         private void RefreshSiteSeoLoop()

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using HtmlAgilityPack;
-using WinCommon.Crawler;
+using Lorvarix.Utility.LinkExchange;
 using WinCommon.Util;
 
 namespace Lorvarix.Utility.LinkChe
@@ -31,16 +31,14 @@ namespace Lorvarix.Utility.LinkChe
     {
         public static LinkChe_FriendLinkInfo GetFriendLink(LinkCheThreadInfo threadInfo)
         {
-            string url = Lorvarix.Utility.LinkExchange.SiteFriendLinkChecker.WithScheme(threadInfo.Url);
-            SpiderResponse response = new CustomSpider().Crawl(new SpiderRequest(url));
-            var info = new LinkChe_FriendLinkInfo { HttpStatusCode = response == null ? 0 : response.HttpStatusCode };
-            if (info.HttpStatusCode != 200 || string.IsNullOrEmpty(response.HtmlCode))
+            string url = SiteFriendLinkChecker.WithScheme(threadInfo.Url);
+            HtmlDocument document = SiteFriendLinkChecker.LoadPage(url);
+            var info = new LinkChe_FriendLinkInfo { HttpStatusCode = document == null ? 0 : 200 };
+            if (document == null)
             {
                 return info;
             }
             string host = DomainHelper.GetUrlHost(url);
-            var document = new HtmlDocument();
-            document.LoadHtml(response.HtmlCode);
             foreach (HtmlNode a in document.DocumentNode.SelectNodes("//a[@href]") ?? Enumerable.Empty<HtmlNode>())
             {
                 string href = a.GetAttributeValue("href", "");

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using HtmlAgilityPack;
 using Lorvarix.Data.Model.LinkExchange;
@@ -19,17 +20,12 @@ namespace Lorvarix.Utility.LinkExchange
         /// </summary>
         public static LinkSiteCheckStatusEnum CheckLink(string pageUrl, string linkUrl, string anchor)
         {
-            SpiderResponse response = new CustomSpider().Crawl(new SpiderRequest(WithScheme(pageUrl)));
-            if (response == null || response.HttpStatusCode != 200 || string.IsNullOrEmpty(response.HtmlCode))
+            HtmlDocument document = LoadPage(pageUrl);
+            if (document == null)
             {
                 return LinkSiteCheckStatusEnum.NETWORKERROR;
             }
-            string host = DomainHelper.GetUrlHost(WithScheme(linkUrl));
-            var document = new HtmlDocument();
-            document.LoadHtml(response.HtmlCode);
-            var links = (document.DocumentNode.SelectNodes("//a[@href]") ?? Enumerable.Empty<HtmlNode>())
-                .Where(a => string.Equals(DomainHelper.GetUrlHost(WithScheme(a.GetAttributeValue("href", ""))), host, StringComparison.OrdinalIgnoreCase))
-                .ToList();
+            var links = LinksTo(document, linkUrl);
             if (links.Count == 0)
             {
                 return LinkSiteCheckStatusEnum.NOLINK;
@@ -47,17 +43,30 @@ namespace Lorvarix.Utility.LinkExchange
         /// </summary>
         public static string CheckLinkAnchorName(string pageUrl, string linkUrl)
         {
+            HtmlDocument document = LoadPage(pageUrl);
+            HtmlNode link = document == null ? null : LinksTo(document, linkUrl).FirstOrDefault();
+            return link == null ? "" : HtmlEntity.DeEntitize(link.InnerText).Trim();
+        }
+
+        /// <summary>The page's HTML, or null when it can't be read (status other than 200).</summary>
+        internal static HtmlDocument LoadPage(string pageUrl)
+        {
             SpiderResponse response = new CustomSpider().Crawl(new SpiderRequest(WithScheme(pageUrl)));
             if (response == null || response.HttpStatusCode != 200 || string.IsNullOrEmpty(response.HtmlCode))
             {
-                return "";
+                return null;
             }
-            string host = DomainHelper.GetUrlHost(WithScheme(linkUrl));
             var document = new HtmlDocument();
             document.LoadHtml(response.HtmlCode);
-            HtmlNode link = (document.DocumentNode.SelectNodes("//a[@href]") ?? Enumerable.Empty<HtmlNode>())
-                .FirstOrDefault(a => string.Equals(DomainHelper.GetUrlHost(WithScheme(a.GetAttributeValue("href", ""))), host, StringComparison.OrdinalIgnoreCase));
-            return link == null ? "" : HtmlEntity.DeEntitize(link.InnerText).Trim();
+            return document;
+        }
+
+        private static List<HtmlNode> LinksTo(HtmlDocument document, string linkUrl)
+        {
+            string host = DomainHelper.GetUrlHost(WithScheme(linkUrl));
+            return (document.DocumentNode.SelectNodes("//a[@href]") ?? Enumerable.Empty<HtmlNode>())
+                .Where(a => string.Equals(DomainHelper.GetUrlHost(WithScheme(a.GetAttributeValue("href", ""))), host, StringComparison.OrdinalIgnoreCase))
+                .ToList();
         }
 
         internal static string WithScheme(string url)
