@@ -1,5 +1,5 @@
 /*
- * Handles the add and remove buttons of a form built on CSkin's skinned window. Each handler gets
+ * Handles the add and remove buttons of the skinned settings window. Each handler gets
  * a list of entries from a helper. If the list is empty it shows a message box and stops;
  * otherwise it passes the entries on. Removal finds the site record for each entry, drops it from
  * one collection and moves the entry text from one list control to another.
@@ -7,6 +7,8 @@
 using Lorvarix.Data.Model.LinkExchange;
 using Lorvarix.Utility;
 using CCWin;
+using WinCommon;
+using WinCommon.Util;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -21,9 +23,9 @@ namespace Lorvarix.LinkExchange.Forms
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && (this.RZX8JmgALL != null))
+			if (disposing && (this.components != null))
 			{
-				this.RZX8JmgALL.Dispose();
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -32,47 +34,45 @@ namespace Lorvarix.LinkExchange.Forms
 		{
 			foreach (string item in selecteds)
 			{
-				// An entry with a hyphen is matched as a Wechat site by its PC and mobile URLs,
-				// and one without a hyphen as a PC site by its PC URL alone; "a.com-m.a.com" gives
-				// PC URL "a.com" and mobile URL "m.a.com".
+				// An entry is "ID-Url": the site is found by the ID before the first hyphen.
 				var parms = item.Split('-');
-				var siteitem = this.Nh985SMba3.Find(p => parms.Length > 1 ? p.PcUrl == parms[0] && p.MobileUrl == parms[1] && p.Type == (int)LinkCollectionType.Wechat : p.PcUrl == parms[0] && p.Type == (int)LinkCollectionType.PC);
-				this.XlJ8O9kA7h.Remove(siteitem);
+				var siteitem = this.Sites.Find(p => p.ID == TypeCastHelper.ToInt32(parms[0]));
+				this.Sitesed.Remove(siteitem);
 				// The text moves between the list controls whether or not a record was found.
-				this.vGa8qGJqkJ.Items.Add(item);
-				this.BEL8mDYNdq.Items.Remove(item);
+				this.lbAllURLs.Items.Add(item);
+				this.lbAdded.Items.Remove(item);
 			}
 		}
 
 		private void btnAdd3_Click(object sender, EventArgs e)
 		{
-			List<string> selecteds = this.GetMulitSelects(false);
+			List<string> selecteds = this.GetSelUrl(false);
 			if (selecteds.Count == 0)
 			{
-				MessageManager.ShowMsgBox(SR.Seting000607);
+				MessageExUtil.ShowTips(SR.Seting000607);
 				return;
 			}
-			this.Add(selecteds);
+			this.SetRemoveAddUrls(selecteds);
 		}
 
 		private void btnAddAll3_Click(object sender, EventArgs e)
 		{
 			// The only difference from the add-selected handler is that true is passed here.
-			List<string> selecteds = this.GetMulitSelects(true);
+			List<string> selecteds = this.GetSelUrl(true);
 			if (selecteds.Count == 0)
 			{
-				MessageManager.ShowMsgBox(SR.Seting000620);
+				MessageExUtil.ShowTips(SR.Seting000620);
 				return;
 			}
-			this.Add(selecteds);
+			this.SetRemoveAddUrls(selecteds);
 		}
 
 		private void btnRemove3_Click(object sender, EventArgs e)
 		{
-			List<string> selecteds = this.GetCheckRangeSelects(false);
+			List<string> selecteds = this.GetSelAllAdded(false);
 			if (selecteds.Count == 0)
 			{
-				MessageManager.ShowMsgBox(SR.LinkMonitorSeting005346);
+				MessageExUtil.ShowTips(SR.LinkMonitorSeting005346);
 				return;
 			}
 			this.RemoveItems(selecteds);
@@ -81,10 +81,10 @@ namespace Lorvarix.LinkExchange.Forms
 		private void btnRemoveAll3_Click(object sender, EventArgs e)
 		{
 			// The only difference from the remove-selected handler is that true is passed here.
-			List<string> selecteds = this.GetCheckRangeSelects(true);
+			List<string> selecteds = this.GetSelAllAdded(true);
 			if (selecteds.Count == 0)
 			{
-				MessageManager.ShowMsgBox(SR.LinkMonitorSeting005347);
+				MessageExUtil.ShowTips(SR.LinkMonitorSeting005347);
 				return;
 			}
 			this.RemoveItems(selecteds);

@@ -1,4 +1,3 @@
-using Lorvarix.Data.BLL.KeyWord;
 using Lorvarix.LinkExchange.Common;
 using CCWin;
 using System.Windows.Forms;
@@ -20,7 +19,7 @@ namespace Lorvarix.LinkExchange.Forms
             LinkMonitorGroupDAL dal = new LinkMonitorGroupDAL();
             // Each call replaces the field's earlier value rather than merging, so a reload always
             // reflects the data store's current groups.
-            vvXqxsyJ98 = dal.GetAllList();            
+            groupInfos = dal.GetAllList();            
         }
     }
 }

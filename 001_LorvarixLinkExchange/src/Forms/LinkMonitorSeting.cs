@@ -19,6 +19,7 @@ using Lorvarix.Utility.LinkExchange;
 using System.Diagnostics;
 using WinCommon.FormHelper;
 using RunAsTool;
+using WinCommon;
 using WinCommon.Util;
 using Lorvarix.SEO.CustomControl;
 
@@ -137,7 +138,7 @@ namespace Lorvarix.LinkExchange.Forms
                 {
                     this.lbStatus.Text = "启用失败";
                     this.lbStatus.ForeColor = Color.Red;
-                    MessageAlert.Warning("启用执行计划失败");
+                    MessageExUtil.ShowWarning("启用执行计划失败");
                 }
             }
             else if (URL == "禁用执行计划")
@@ -156,7 +157,7 @@ namespace Lorvarix.LinkExchange.Forms
                 {
                     // When the disable command cannot be started, the error text from RunAsHelper
                     // is shown instead of a fixed message.
-                    MessageAlert.Error(errMsg);
+                    MessageExUtil.ShowError(errMsg);
                 }
             }
         }
@@ -227,7 +228,7 @@ namespace Lorvarix.LinkExchange.Forms
             }
             catch (Exception ex)
             {
-                MessageAlert.Error("获取计划任务状态出错:" + ex.ToString());
+                MessageExUtil.ShowError("获取计划任务状态出错:" + ex.ToString());
             }
         }
 
@@ -275,7 +276,7 @@ namespace Lorvarix.LinkExchange.Forms
                     // anything is written, and focus moves to the keyword box.
                     if (txbKeyword.Text.Trim() == "")
                     {
-                        MessageAlert.Warning("请填写提示内容");
+                        MessageExUtil.ShowWarning("请填写提示内容");
                         txbKeyword.Select();
                         return;
                     }
@@ -317,7 +318,7 @@ namespace Lorvarix.LinkExchange.Forms
             }
             catch (Exception ex)
             {
-                MessageAlert.Error("生成配置文件失败" + ex.ToString());
+                MessageExUtil.ShowError("生成配置文件失败" + ex.ToString());
             }
         }
 
@@ -342,7 +343,7 @@ namespace Lorvarix.LinkExchange.Forms
             }
             catch (Exception ex)
             {
-                MessageAlert.Error("读取配置信息出错:" + ex.ToString());
+                MessageExUtil.ShowError("读取配置信息出错:" + ex.ToString());
             }
         }
 
@@ -366,7 +367,7 @@ namespace Lorvarix.LinkExchange.Forms
             }
             catch (Exception ex)
             {
-                MessageAlert.Error("初始化参数出错:" + ex.ToString());
+                MessageExUtil.ShowError("初始化参数出错:" + ex.ToString());
             }
         }
 
@@ -392,9 +393,8 @@ namespace Lorvarix.LinkExchange.Forms
                     {
                         //针对某一分组
                         List<LinkMonitorSiteInfo> filterlist = new List<LinkMonitorSiteInfo>();
-                        // Group IDs are compared as strings against the combo box's SelectedValue
-                        // text.
-                        filterlist = Sites.FindAll(info => info.GroupID.ToString() == groupCode);
+                        // Group codes are compared against the combo box's SelectedValue text.
+                        filterlist = Sites.FindAll(info => info.GroupCode == groupCode);
                         foreach (LinkMonitorSiteInfo info in filterlist)
                         {
                             // An ID match with Sitesed puts the entry on the chosen side, so a
@@ -404,11 +404,11 @@ namespace Lorvarix.LinkExchange.Forms
 
                             if (HaveSite != null)
                             {
-                                lbAdded.Items.Add(info.ID + "-" + info.Url);
+                                lbAdded.Items.Add(info.ID + "-" + info.OtherSite);
                             }
                             else
                             {
-                                lbAllURLs.Items.Add(info.ID + "-" + info.Url);
+                                lbAllURLs.Items.Add(info.ID + "-" + info.OtherSite);
                             }
                         }
                     }
@@ -422,11 +422,11 @@ namespace Lorvarix.LinkExchange.Forms
 
                             if (HaveSite != null)
                             {
-                                lbAdded.Items.Add(info.ID + "-" + info.Url);
+                                lbAdded.Items.Add(info.ID + "-" + info.OtherSite);
                             }
                             else
                             {
-                                lbAllURLs.Items.Add(info.ID + "-" + info.Url);
+                                lbAllURLs.Items.Add(info.ID + "-" + info.OtherSite);
                             }
                         }
                     }
@@ -434,7 +434,7 @@ namespace Lorvarix.LinkExchange.Forms
             }
             catch (Exception ex)
             {
-                MessageAlert.Error("加载监控对象出错:" + ex.ToString());
+                MessageExUtil.ShowError("加载监控对象出错:" + ex.ToString());
             }
         }
 

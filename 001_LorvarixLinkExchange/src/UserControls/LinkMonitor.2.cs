@@ -1,8 +1,8 @@
 /*
- * Serves a virtual-mode grid whose cells are read from the CdABo9RLws list by row index, so grid
+ * Serves a virtual-mode grid whose cells are read from the monitorSiteList list by row index, so grid
  * rows and list items must stay in the same order and count. CellValueNeeded supplies each value
  * and sets per-cell colours. CellClick toggles the tick flag or opens an address. CellMouseClick
- * splits the last column into edit and delete halves and calls CpUBRfjKGE(false) after a
+ * splits the last column into edit and delete halves and calls DataBind(false) after a
  * successful change. IsInvalidIndex guards every cell handler against header or out-of-range
  * indexes, and the context menu enables its items when it opens.
  */
@@ -11,12 +11,12 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using Lorvarix.Data;
+using Lorvarix.Data.Model;
 using Lorvarix.Data.Model.LinkExchange;
 using Lorvarix.LinkExchange.Common;
 using Lorvarix.LinkExchange.Forms;
-using Lorvarix.Utility.Net;
-using Lorvarix.Utility.Text;
+using Lorvarix.SEO.ControlHelper;
+using Lorvarix.Utility.LinkExchange;
 using WinCommon.CommonControl.DataGridView;
 
 namespace Lorvarix.LinkExchange.UserControls
@@ -37,13 +37,13 @@ namespace Lorvarix.LinkExchange.UserControls
             if ( IsInvalidIndex( e.RowIndex ) )
                 return;
 
-            if ( e.ColumnIndex != x9NkipZxGv.ColumnCount - 1 )
+            if ( e.ColumnIndex != dataGridViewSite.ColumnCount - 1 )
                 return;
 
             // Only the cell width is used, because e.X is measured from the cell's left edge; for
             // a 120-pixel cell, a click at X 60 or less edits and one at 61 or more deletes.
-            var pos = x9NkipZxGv.GetCellDisplayRectangle( e.ColumnIndex, e.RowIndex, false );
-            LinkMonitorSiteInfo linkMonitorSiteInfo = CdABo9RLws[ e.RowIndex ];
+            var pos = dataGridViewSite.GetCellDisplayRectangle( e.ColumnIndex, e.RowIndex, false );
+            LinkMonitorSiteInfo linkMonitorSiteInfo = monitorSiteList[ e.RowIndex ];
 
             if ( e.X <= pos.Width/2 ) //modify info
             {
@@ -53,12 +53,12 @@ namespace Lorvarix.LinkExchange.UserControls
                         siteInfo = linkMonitorSiteInfo
                     };
                 // The dialog is modal, so IsSuccess is read only after it closes; a cancelled or
-                // failed edit returns without calling CpUBRfjKGE.
+                // failed edit returns without calling DataBind.
                 linkMonitorSiteAdd.ShowDialog();
                 if ( !linkMonitorSiteAdd.IsSuccess )
                     return;
 
-                CpUBRfjKGE( false );
+                DataBind( false );
             }
             else //delete
             {
@@ -66,10 +66,10 @@ namespace Lorvarix.LinkExchange.UserControls
                 if ( MessageBox.Show( "确定要删除吗？", "提示", MessageBoxButtons.YesNo ) == DialogResult.No )
                     return;
 
-                // CpUBRfjKGE is called only when Delete reports success; otherwise nothing more
+                // DataBind is called only when Delete reports success; otherwise nothing more
                 // happens here.
-                if ( DataProvider.Instance.LinkMonitorSite.Delete( Convert.ToInt32( (object)linkMonitorSiteInfo.Id ) ) )
-                    CpUBRfjKGE( false );
+                if ( LinkMonitorSite.DelSite( LoginInfo.CurrentUser.UserID, linkMonitorSiteInfo.ID.ToString() ) )
+                    DataBind( false );
             }
         }
 
@@ -81,25 +81,25 @@ namespace Lorvarix.LinkExchange.UserControls
             // The url stays empty unless an address column was clicked, so the tick column and all
             // other columns open no browser.
             string url = string.Empty;
-            LinkMonitorSiteInfo info = CdABo9RLws[ e.RowIndex ];
-            string columnName = x9NkipZxGv.Columns[ e.ColumnIndex ].Name;
-            if ( columnName.EqualEx( LinkMonitorCol.Check.ToString() ) )
+            LinkMonitorSiteInfo info = monitorSiteList[ e.RowIndex ];
+            string columnName = dataGridViewSite.Columns[ e.ColumnIndex ].Name;
+            if ( columnName == SiteListColumnName.colID )
             {
                 // The tick state is kept on the list item, not in the cell; CellValueNeeded reads
                 // it back whenever the grid asks for that cell's value.
-                info.IsChecked = !info.IsChecked;
+                info.IsCheck = !info.IsCheck;
             }
-            else if ( columnName.EqualEx( LinkMonitorCol.TargetUrl.ToString() ) )
+            else if ( columnName == SiteListColumnName.colOtherSite )
             {
-                url = info.TargetUrl;
+                url = info.OtherSite;
             }
-            else if ( columnName.EqualEx( LinkMonitorCol.Site.ToString() ) )
+            else if ( columnName == SiteListColumnName.colMySite )
             {
-                url = info.UserUrl;
+                url = info.MySite;
             }
 
             if ( url.Length > 0 )
-                Web.OpenLinkInDefaultBrowser( url );
+                OpenIE2Url.Nav2Url( url );
         }
 
 
@@ -112,54 +112,54 @@ namespace Lorvarix.LinkExchange.UserControls
                 if ( IsInvalidIndex( e.RowIndex ) )
                     return;
 
-                LinkMonitorSiteInfo info = CdABo9RLws[ e.RowIndex ];
-                string columnName = x9NkipZxGv.Columns[ e.ColumnIndex ].Name;
+                LinkMonitorSiteInfo info = monitorSiteList[ e.RowIndex ];
+                string columnName = dataGridViewSite.Columns[ e.ColumnIndex ].Name;
                 // Styles are set on the cell itself each time its value is requested, so the
                 // colours follow the row's current data.
-                DataGridViewCell cell = x9NkipZxGv.Rows[ e.RowIndex ].Cells[ e.ColumnIndex ];
-                if ( columnName.EqualEx( LinkMonitorCol.Site.ToString() ) )
+                DataGridViewCell cell = dataGridViewSite.Rows[ e.RowIndex ].Cells[ e.ColumnIndex ];
+                if ( columnName == SiteListColumnName.colMySite )
                 {
-                    e.Value = info.UserUrl;
+                    e.Value = info.MySite;
                     cell.Style.ForeColor = DataGridViewColor.LinkColor;
                 }
-                else if ( columnName.EqualEx( LinkMonitorCol.TargetUrl.ToString() ) )
+                else if ( columnName == SiteListColumnName.colOtherSite )
                 {
-                    e.Value = info.TargetUrl;
+                    e.Value = info.OtherSite;
                     cell.Style.ForeColor = DataGridViewColor.LinkColor;
                 }
-                else if ( columnName.EqualEx( LinkMonitorCol.Check.ToString() ) )
+                else if ( columnName == SiteListColumnName.colID )
                 {
-                    e.Value = info.IsChecked;
+                    e.Value = info.IsCheck;
                 }
-                else if ( columnName.EqualEx( LinkMonitorCol.LinkStatusCode.ToString() ) )
+                else if ( columnName == SiteListColumnName.colBR )
                 {
-                    e.Value = info.LinkStatus;
+                    e.Value = info.BR;
                 }
-                else if ( columnName.EqualEx( LinkMonitorCol.KeyWord.ToString() ) )
+                else if ( columnName == SiteListColumnName.colMyKeyword )
                 {
-                    e.Value = info.Keyword;
+                    e.Value = info.MyKeyword;
                 }
-                else if (columnName.EqualEx(LinkMonitorCol.Title.ToString()))
+                else if (columnName == SiteListColumnName.colOtherKeyword)
                 {
-                    e.Value = info.UserTitle;
+                    e.Value = info.OtherKeyword;
                 }
-                else if ( columnName.EqualEx( LinkMonitorCol.SiteTitle.ToString() ) )
+                else if ( columnName == SiteListColumnName.colExportLink )
                 {
-                    e.Value = info.PresentTitle;
+                    e.Value = info.ExportLink;
                 }
-                else if ( columnName.EqualEx( LinkMonitorCol.FollowStatus.ToString() ) )
+                else if ( columnName == SiteListColumnName.colUpdateTime )
                 {
-                    e.Value = Convert.ToString( info.FollowStatus );
+                    e.Value = Convert.ToString( info.UpdateTime );
                 }
-                else if ( columnName.EqualEx( LinkMonitorCol.Status.ToString() ) )
+                else if ( columnName == SiteListColumnName.colStatus )
                 {
-                    // A null or empty MonitorStatus leaves the value unset and the text black;
+                    // A null or empty Status leaves the value unset and the text black;
                     // "正常" is green, "异常" is red, and any other text is grey.
                     Color color = Color.Black;
-                    if ( !string.IsNullOrEmpty( info.MonitorStatus ) )
+                    if ( !string.IsNullOrEmpty( info.Status ) )
                     {
-                        e.Value = info.MonitorStatus;
-                        string status = info.MonitorStatus;
+                        e.Value = info.Status;
+                        string status = info.Status;
                         if ( status == "正常" )
                             color = Color.Green;
                         else if ( status == "异常" )
@@ -169,25 +169,25 @@ namespace Lorvarix.LinkExchange.UserControls
                     }
                     cell.Style.ForeColor = color;
                 }
-                else if ( columnName.EqualEx( LinkMonitorCol.Operate.ToString() ) )
+                else if ( columnName == SiteListColumnName.colOperation )
                 {
                     e.Value = "[修改] [删除]";
                     cell.Style.ForeColor = DataGridViewColor.LinkColor;
                 }
-                else if ( columnName.EqualEx( LinkMonitorCol.Group.ToString() ) )
+                else if ( columnName == SiteListColumnName.colGroupName )
                 {
                     // With one group or none, the cell shows the "[改分组]" prompt. With more groups,
                     // it shows the name of the group whose Id equals info.Group, and a missing
                     // match leaves the value unset.
-                    if ( tbcBq5ioB5.Count <= 1 )
+                    if ( siteGroupNameList.Count <= 1 )
                     {
                         e.Value = "[改分组]";
                     }
                     else
                     {
-                        LinkMonitorGroupInfo ginfo = tbcBq5ioB5.Find(m=>{return m.Id == info.Group;});
+                        LinkMonitorGroupInfo ginfo = siteGroupNameList.Find(m=>{return m.GroupCode == info.GroupCode;});
                         if ( ginfo != null )
-                            e.Value = ginfo.Name;
+                            e.Value = ginfo.GroupName;
                     }
                 }
             }
@@ -203,13 +203,13 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private bool IsInvalidIndex( int index )
         {
-            if ( CdABo9RLws == null || CdABo9RLws.Count == 0 )
+            if ( monitorSiteList == null || monitorSiteList.Count == 0 )
                 return true;
 
             if ( index < 0 )
                 return true;
 
-            return index >= CdABo9RLws.Count;
+            return index >= monitorSiteList.Count;
         }
         #endregion
 
@@ -219,11 +219,11 @@ namespace Lorvarix.LinkExchange.UserControls
             // Every item is disabled when the grid has no rows. Otherwise an item whose text
             // contains "选中" is enabled only while at least one row is selected, and all other
             // items stay enabled.
-            bool hasSelect = (x9NkipZxGv.SelectedRows.Count > 0);
+            bool hasSelect = (dataGridViewSite.SelectedRows.Count > 0);
 
-            foreach ( ToolStripItem item in TQhkwuxDtI.Items )
+            foreach ( ToolStripItem item in commonMenu.Items )
             {
-                if ( x9NkipZxGv.Rows.Count <= 0 )
+                if ( dataGridViewSite.Rows.Count <= 0 )
                     item.Enabled = false;
                 else
                     item.Enabled = (hasSelect || !item.Text.Contains("选中"));

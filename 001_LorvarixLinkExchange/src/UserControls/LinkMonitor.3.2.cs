@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using WinCommon;
-using WinCommon.CommonControl.Forms;
 using Lorvarix.Utility.LinkExchange;
+using Lorvarix.Data.Model;
 using Lorvarix.Data.Model.LinkExchange;
+using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Utility.Shoulu;
-using Lorvarix.Utility.Seo;
 using System.Threading;
 using Lorvarix.LinkExchange.Common;
 using Lorvarix.LinkExchange.Forms;
@@ -16,60 +16,62 @@ namespace Lorvarix.LinkExchange.UserControls
     public partial class LinkMonitor : UserControl, IMainFunction
     {
         /// <summary>
-        /// The menu item Tag picks the action: export the list to Excel, recheck all sites, or
-        /// recheck the selected site. All of them do nothing when the grid is empty.
+        /// The menu item Name picks the action: export the list, recheck all sites, or recheck the
+        /// selected site. All of them do nothing when the grid is empty.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void contextMenu_ItemClicked(object o, ToolStripItemClickedEventArgs e)
         {
-            if (n7K65S7PF3.Rows.Count == 0)
+            if (dataGridViewSite.Rows.Count == 0)
                 return;
             List<LinkMonitorRequestInfo> requests = new List<LinkMonitorRequestInfo>();
-            string st = (string)e.ClickedItem.Tag;
-            if (st == "eWqIitOlOW")
+            string st = e.ClickedItem.Name;
+            if (st == "exportMonitorToHtmlMenuItem")
             {
                 LinkSiteExportParam export = new LinkSiteExportParam();
-                export.LinkSiteList = euBtoWNGUk;
-                export.SetExportType(LinkSiteExportType.Excel);
-                WriteExportFile(export);
+                export.UserID = LoginInfo.CurrentUser.UserID;
+                export.ExportType = LinkSiteExportType.MONITORLIST;
+                CommonMenuItemMethod.OpenExportForm(export);
                 return;
             }
             //排查情况
-            if (st == "txvzc8xljK")
+            if (st == "confirmExcludeMenuItem")
             {
-                foreach (LinkMonitorSiteInfo s in euBtoWNGUk)
+                foreach (LinkMonitorSiteInfo s in monitorSiteList)
                 {
                     s.Status = LinkMonitorStatus.RequestChecking;
                     LinkMonitorRequestInfo request = new LinkMonitorRequestInfo();
-                    request.Domain = s.Domain;
-                    request.Link = s.Link;
-                    request.TargetSite = s.TargetSite;
-                    request.KeyID = s.KeyID;
-                    request.Keyword = s.Keyword;
+                    request.ID = s.ID;
+                    request.UserID = s.UserID;
+                    request.MySite = s.MySite;
+                    request.MyKeyword = s.MyKeyword;
+                    request.OtherSite = s.OtherSite;
+                    request.OtherKeyword = s.OtherKeyword;
                     requests.Add(request);
                 }
-                this.n7K65S7PF3.Refresh();
-                fPNt0tUywg.AddNewRequest(requests);
+                this.dataGridViewSite.Refresh();
+                controller.AddNewRequest(requests);
                 synStartNewTask();
                 return;
             }
-            if (st == "T5vc5n09IN")
+            if (st == "selectCheckedRowMenuItem")
             {
-                if (this.n7K65S7PF3.SelectedRows.Count <= 0)
+                if (this.dataGridViewSite.SelectedRows.Count <= 0)
                     return;
                 // The selected row index is used as the index into the site list, so grid rows
                 // must stay in the same order as the list.
-                LinkMonitorSiteInfo linkMonitorSite = euBtoWNGUk[this.n7K65S7PF3.SelectedRows[0].Index];
+                LinkMonitorSiteInfo linkMonitorSite = monitorSiteList[this.dataGridViewSite.SelectedRows[0].Index];
                 linkMonitorSite.Status = LinkMonitorStatus.RequestChecking;
                 LinkMonitorRequestInfo request1 = new LinkMonitorRequestInfo();
-                request1.Domain = linkMonitorSite.Domain;
-                request1.Link = linkMonitorSite.Link;
-                request1.TargetSite = linkMonitorSite.TargetSite;
-                request1.KeyID = linkMonitorSite.KeyID;
-                request1.Keyword = linkMonitorSite.Keyword;
+                request1.ID = linkMonitorSite.ID;
+                request1.UserID = linkMonitorSite.UserID;
+                request1.MySite = linkMonitorSite.MySite;
+                request1.MyKeyword = linkMonitorSite.MyKeyword;
+                request1.OtherSite = linkMonitorSite.OtherSite;
+                request1.OtherKeyword = linkMonitorSite.OtherKeyword;
                 requests.Add(request1);
-                this.n7K65S7PF3.Refresh();
-                fPNt0tUywg.AddNewRequest(requests);
+                this.dataGridViewSite.Refresh();
+                controller.AddNewRequest(requests);
                 synStartNewTask();
             }
         }
@@ -79,19 +81,19 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             // Clears the search text and resets the selector to its first entry before reloading,
             // so the full list is shown.
-            TPltlEm7jN = false;
-            Awy6TwHWtP.Text = "";
-            T7xtzidVVO.SelectedIndex = 0;
-            sOStvkUPpg();
-            LoadData(true);
+            isLoadOccurs = false;
+            textBoxSiteUrl.Text = "";
+            comboBoxGroup.SelectedIndex = 0;
+            FillMonitorGroupList();
+            DataBind(true);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OnDataReload(object e, EventArgs g)
         {
-            if (TPltlEm7jN)
+            if (isLoadOccurs)
             {
-                LoadData(false);
+                DataBind(false);
             }
         }
 
@@ -104,10 +106,10 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 // After a successful add the list is reloaded first, so StartMonitor sees the new
                 // sites and can queue those that are due.
-                TPltlEm7jN = false;
-                T7xtzidVVO.SelectedIndex = 0;
-                sOStvkUPpg();
-                LoadData(true);
+                isLoadOccurs = false;
+                comboBoxGroup.SelectedIndex = 0;
+                FillMonitorGroupList();
+                DataBind(true);
                 StartMonitor();
             }
         }
@@ -120,10 +122,10 @@ namespace Lorvarix.LinkExchange.UserControls
             f.ShowDialog();
             if (f.IsSuccess)
             {
-                TPltlEm7jN = false;
-                T7xtzidVVO.SelectedIndex =0;
-                sOStvkUPpg();
-                LoadData(true);
+                isLoadOccurs = false;
+                comboBoxGroup.SelectedIndex =0;
+                FillMonitorGroupList();
+                DataBind(true);
                 StartMonitor();
             }
         }
@@ -139,25 +141,25 @@ namespace Lorvarix.LinkExchange.UserControls
                 // The comment says the monitor list has no content unless this wait happens after
                 // the thread starts; the one-second sleep blocks the calling thread.
                 Thread.Sleep(1000);//线程开启后要等待，否则监控列表无内容。
-                // Picks only sites that are not already queued and whose next check time has
-                // passed, so a site already marked RequestChecking is never queued twice by this
-                // method.
-                infoList = euBtoWNGUk.FindAll(s => s.Status != LinkMonitorStatus.RequestChecking && s.NextCheckDateTime < Time.Clock.Now);
+                // Picks only sites that are not already queued and were not checked today, so a site
+                // already marked RequestChecking is never queued twice by this method.
+                infoList = monitorSiteList.FindAll(s => s.Status != LinkMonitorStatus.RequestChecking && s.UpdateTime < DateTime.Today);
                 if (infoList.Count > 0)
                 {
                     foreach (LinkMonitorSiteInfo info in infoList)
                     {
                         info.Status = LinkMonitorStatus.RequestChecking;
                         LinkMonitorRequestInfo request = new LinkMonitorRequestInfo();
-                        request.Domain = info.Domain;
-                        request.Link = info.Link;
-                        request.TargetSite = info.TargetSite;
-                        request.KeyID = info.KeyID;
-                        request.Keyword = info.Keyword;
+                        request.ID = info.ID;
+                        request.UserID = info.UserID;
+                        request.MySite = info.MySite;
+                        request.MyKeyword = info.MyKeyword;
+                        request.OtherSite = info.OtherSite;
+                        request.OtherKeyword = info.OtherKeyword;
                         requestList.Add(request);
                     }
-                    n7K65S7PF3.Refresh();
-                    fPNt0tUywg.AddNewRequest(requestList);
+                    dataGridViewSite.Refresh();
+                    controller.AddNewRequest(requestList);
                     synStartNewTask();
                 }
             }
@@ -172,16 +174,17 @@ namespace Lorvarix.LinkExchange.UserControls
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void synStartNewTask()
         {
-            // Handlers are added on every call and never removed here, so after N calls each
-            // result reaches Controller_OnCrawledResult N times. Repeated updates only overwrite
-            // the same fields, but each one also refreshes the grid.
-            fPNt0tUywg.OnCrawledResult += new OnCrawledResult_LinkMonitor(Controller_OnCrawledResult);
-            fPNt0tUywg.OnFinished += new TaskDelegate.PrintCrawlStatus(Controller_PrintCrawlStatus);
+            // The running checker takes the new requests from its queue; handlers and thread are
+            // added once.
+            if (downLoadThread != null && downLoadThread.IsAlive)
+                return;
+            controller.OnCrawledResult += new OnCrawledResult_LinkMonitor(Controller_OnCrawledResult);
+            controller.OnFinished += new TaskDelegate.PrintCrawlStatus(Controller_PrintCrawlStatus);
             // A new background thread is started for each batch; IsBackground lets the process
             // exit without waiting for a crawl in progress.
-            iRntuorjAB = new Thread(fPNt0tUywg.BeginSearch);
-            iRntuorjAB.IsBackground = true;
-            iRntuorjAB.Start();
+            downLoadThread = new Thread(controller.BeginSearch);
+            downLoadThread.IsBackground = true;
+            downLoadThread.Start();
 
         }
 
@@ -197,23 +200,24 @@ namespace Lorvarix.LinkExchange.UserControls
             while (true)
             {
                 requestList = new List<LinkMonitorRequestInfo>();
-                foreach (LinkMonitorSiteInfo info in euBtoWNGUk)
+                foreach (LinkMonitorSiteInfo info in monitorSiteList)
                 {
                     // Unlike StartMonitor, every site is queued here whatever its status or next
                     // check time.
                     info.Status = LinkMonitorStatus.RequestChecking;
                     LinkMonitorRequestInfo request = new LinkMonitorRequestInfo();
-                    request.Domain = info.Domain;
-                    request.Link = info.Link;
-                    request.TargetSite = info.TargetSite;
-                    request.KeyID = info.KeyID;
-                    request.Keyword = info.Keyword;
+                    request.ID = info.ID;
+                    request.UserID = info.UserID;
+                    request.MySite = info.MySite;
+                    request.MyKeyword = info.MyKeyword;
+                    request.OtherSite = info.OtherSite;
+                    request.OtherKeyword = info.OtherKeyword;
                     requestList.Add(request);
                 }
                 if (requestList != null && requestList.Count > 0)
                 {
-                    n7K65S7PF3.Refresh();
-                    fPNt0tUywg.AddNewRequest(requestList);
+                    dataGridViewSite.Refresh();
+                    controller.AddNewRequest(requestList);
                     Thread.Sleep(second);
                 }
                 else
@@ -234,20 +238,19 @@ namespace Lorvarix.LinkExchange.UserControls
             LinkMonitorSiteInfo linkInfo = null;
             try
             {
-                if (euBtoWNGUk == null)
+                if (monitorSiteList == null)
                 {
                     return;
                 }
-                // A result is matched by both KeyID and Link; if no row matches, for example after
-                // the list was reloaded, the result is dropped without error.
-                linkInfo = euBtoWNGUk.Find(s => s.KeyID == info.KeyID && s.Link == info.Link);
+                // A result is matched by ID; if no row matches, for example after the list was
+                // reloaded, the result is dropped without error.
+                linkInfo = monitorSiteList.Find(s => s.ID == info.ID);
                 if (linkInfo != null)
                 {
-                    linkInfo.NextCheckDateTime = info.NextCheckDateTime;
+                    linkInfo.UpdateTime = info.UpdateTime;
                     linkInfo.Status = info.Status;
-                    linkInfo.SnapshotFileName = info.SnapshotFileName;
-                    linkInfo.IsRelOk = info.IsRelOk;
-                    n7K65S7PF3.Refresh();
+                    linkInfo.ExportLink = info.ExportLink;
+                    dataGridViewSite.Refresh();
                 }
             }
             catch (System.Exception ex)
@@ -282,8 +285,8 @@ namespace Lorvarix.LinkExchange.UserControls
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         void OnChangeMainFormTab(ChangeMainFormTabEventArgs e)
         {
-            if (geLtedXegl != null)
-                geLtedXegl(this, e);
+            if (ChangeMainFormTab != null)
+                ChangeMainFormTab(this, e);
         }
 
 

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Lorvarix.Data;
+using Lorvarix.Data.Model;
+using Lorvarix.Utility.LinkExchange;
 using Lorvarix.Data.Model.LinkExchange;
 using Lorvarix.LinkExchange.Common;
 
@@ -15,14 +16,14 @@ namespace Lorvarix.LinkExchange.UserControls
         private void btnDelete_Click(object sender, EventArgs e)
         {
             string builder = "";
-            foreach (LinkMonitorSiteInfo item in euBtoWNGUk)
+            foreach (LinkMonitorSiteInfo item in monitorSiteList)
             {
-                if (!item.Checked)
+                if (!item.IsCheck)
                     continue;
 
                 // Each id is prefixed with a comma, so two ticked sites 5 and 9 give ",5,9"; the
                 // leading comma is dropped before the delete call.
-                builder += "," + item.SiteId;
+                builder += "," + item.ID;
             }
 
             // An empty string here means no site is ticked, so the user is told to choose one
@@ -37,31 +38,31 @@ namespace Lorvarix.LinkExchange.UserControls
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
 
-            if (!DataProvider.Instance.LinkMonitorSiteInfo.Delete(builder.Substring(1)))
+            if (!LinkMonitorSite.DelSite(LoginInfo.CurrentUser.UserID, builder.Substring(1)))
             {
                 MessageBox.Show("删除网址失败。");
                 return;
             }
 
             // Reloads only after a successful delete; a failed delete leaves the list as it was.
-            LoadSiteList(false);
+            DataBind(false);
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            LoadSiteList(true);
+            DataBind(true);
         }
 
         private void txtSite_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
-                LoadSiteList(true);
+                DataBind(true);
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && naxt81yTLQ != null)
-                naxt81yTLQ.Dispose();
+            if (disposing && components != null)
+                components.Dispose();
 
             base.Dispose(disposing);
         }

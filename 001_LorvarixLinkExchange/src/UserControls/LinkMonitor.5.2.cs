@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel;
-using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 using Lorvarix.LinkExchange.Common;
 using Lorvarix.Data.DAL.LinkExchange;
 using Lorvarix.Data.Model.LinkExchange;
+using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Utility.LinkExchange;
 using WinCommon;
 using WinCommon.CommonControl.DataGridView;
@@ -50,7 +50,7 @@ namespace Lorvarix.LinkExchange.UserControls
             try
             {
                 LinkMonitorGroupDAL dal = new LinkMonitorGroupDAL();
-                RgstI8AgGN = dal.GetAllList();
+                siteGroupNameList = dal.GetAllList();
             }
             catch (Exception ex)
             {
@@ -62,22 +62,22 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 MessageExUtil.ShowError(errMsg);
             }
-            if (RgstI8AgGN == null)
+            if (siteGroupNameList == null)
             {
                 return;
             }
             // Clear the old binding before rebinding, so a repeated fill does not stack items or
             // fight the old DataSource.
-            if (T7xtzidVVO.Items.Count > 0)
+            if (comboBoxGroup.Items.Count > 0)
             {
-                T7xtzidVVO.DataSource = null;
-                T7xtzidVVO.Items.Clear();
+                comboBoxGroup.DataSource = null;
+                comboBoxGroup.Items.Clear();
             }
             // The blank GroupCode entry goes in at index 0, so the "全部" (all) choice is always
             // listed first, ahead of the loaded groups.
-            RgstI8AgGN.Insert(0, new LinkMonitorGroupInfo { GroupCode = "", GroupName = "全部", GroupDescription = "" });
-            BindControlHelper.BindComboxBox<LinkMonitorGroupInfo>(this.T7xtzidVVO, RgstI8AgGN, "GroupCode", "GroupName");
-            TPltlEm7jN = true;
+            siteGroupNameList.Insert(0, new LinkMonitorGroupInfo { GroupCode = "", GroupName = "全部", GroupDescription = "" });
+            BindControlHelper.BindComboxBox<LinkMonitorGroupInfo>(this.comboBoxGroup, siteGroupNameList, "GroupCode", "GroupName");
+            isLoadOccurs = true;
         }
         /// <summary>
         /// 填充监控网站列表
@@ -89,30 +89,30 @@ namespace Lorvarix.LinkExchange.UserControls
             int curPageNum = 0;
             // totalNum is an out value from the call, the total count across all pages. The
             // returned list holds only the current page.
-            this.euBtoWNGUk = LinkMonitorSite.GetMonitorSiteList(requestInfo, ref totalNum);
+            this.monitorSiteList = LinkMonitorSite.GetMonitorSiteList(requestInfo, ref totalNum);
 
             // With no list, the total is forced to 0, so the grid and pager reset to empty and do
             // not show a stale count.
-            if (this.euBtoWNGUk == null)
+            if (this.monitorSiteList == null)
             {
                 totalNum = 0;
             }
             else
             {
-                curPageNum = this.euBtoWNGUk.Count;
+                curPageNum = this.monitorSiteList.Count;
             }
             if (totalNum >= 0)
             {
                 // Setting RowCount alone fills rows on demand from the page list. For example, a
                 // page of 20 out of 135 gives 20 rows and NMax 135.
-                this.n7K65S7PF3.RowCount = curPageNum;
-                this.pUdtW5K4XU.NMax = totalNum;
-                this.pUdtW5K4XU.Bind(false);
-                this.pUdtW5K4XU.Invalidate();
+                this.dataGridViewSite.RowCount = curPageNum;
+                this.pageControl.NMax = totalNum;
+                this.pageControl.Bind(false);
+                this.pageControl.Invalidate();
             }
-            this.n7K65S7PF3.ClearSelection();
+            this.dataGridViewSite.ClearSelection();
             // Loading is cleared on every path that returns normally.
-            this.n7K65S7PF3.Loading = false;
+            this.dataGridViewSite.Loading = false;
         }
     }
 }

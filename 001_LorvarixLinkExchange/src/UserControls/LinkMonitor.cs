@@ -10,7 +10,9 @@ using Lorvarix.LinkExchange.Common;
 using Lorvarix.LinkExchange.Controls;
 using Lorvarix.LinkExchange.Controls.DataGridView;
 using Lorvarix.Utility.LinkExchange;
+using Lorvarix.Data.Model;
 using Lorvarix.Data.Model.LinkExchange;
+using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.SEO.CustomControl.DataGridView;
 using System;
 using System.Collections.Generic;
@@ -21,6 +23,7 @@ using System.Windows.Forms;
 using CCWin.SkinControl;
 using WinCommon.CommonControl.DataGridView;
 using WinCommon.FormHelper;
+using WinCommon.Util;
 using WinControlEx;
 
 namespace Lorvarix.LinkExchange.UserControls
@@ -42,7 +45,7 @@ namespace Lorvarix.LinkExchange.UserControls
         Thread downLoadThread;
         Thread getFriendLinksThread;
         /// <summary>
-        /// Walked by the header checkbox to set IsSelected on every site it holds.
+        /// Walked by the header checkbox to set IsCheck on every site it holds.
         /// </summary>
         List<LinkMonitorSiteInfo> monitorSiteList = new List<LinkMonitorSiteInfo>();
         List<LinkMonitorGroupInfo> siteGroupNameList = new List<Lorvarix.Data.Model.LinkExchange.LinkMonitorGroupInfo>();
@@ -85,9 +88,9 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             InitializeComponent();
             SkinHelper.SetButtonSkin(new SkinButton[] { skinButton1, skinButton2, skinButton3, skinButton4, skinButton5 });
-            imageListTab.Images.AddRange(Properties.Resources.LinkMonitor);
+            imageListTab.Images.AddStrip(SkinResource.LinkExchange.linktab);
             tabControlMain.ImageList = imageListTab;
-            // Index 5 refers to the sixth image added from the LinkMonitor resource array above.
+            // Index 5 refers to the sixth image cut from the linktab strip above.
             tabPageMonitor.ImageIndex = 5;
             ImageList imageList = new ImageList() { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new System.Drawing.Size(24, 24), TransparentColor = Color.Transparent };
 
@@ -95,8 +98,8 @@ namespace Lorvarix.LinkExchange.UserControls
             // reading them throws.
             try
             {
-                imageList.Images.AddRange(Properties.Resources.LinkMonitorButton);
-                // Images 0, 1 and 2 of the button resource become the normal, hover and pressed
+                imageList.Images.AddStrip(SkinResource.LinkExchange.refresh);
+                // Images 0, 1 and 2 of the refresh strip become the normal, hover and pressed
                 // backgrounds.
                 btnMenu.NormlBack = imageList.Images[0];
                 btnMenu.MouseBack = imageList.Images[1];
@@ -117,7 +120,7 @@ namespace Lorvarix.LinkExchange.UserControls
             // the select-all box works from the first bind.
             DataGridViewCheckBoxHeaderCell headerCell = new DataGridViewCheckBoxHeaderCell();
             dataGridViewSite.Columns[0].HeaderCell = headerCell;
-            headerCell.OnCheckBoxClicked += new CheckBoxClickedHandler(HeaderCheckBox_Clicked);
+            headerCell.DataGridViewCheckBoxHeaderCellClicked += new CheckBoxClickedHandler(HeaderCheckBox_Clicked);
             // Runs in the background, so the first DataBind below does not wait for it.
             LoadFriendLinks();
             pageControl.ReSetPageSizeList(DataGridViewPageSize.PageSizeList);
@@ -130,7 +133,7 @@ namespace Lorvarix.LinkExchange.UserControls
             // Selection changes every site in monitorSiteList, not just those on the current page.
             foreach (LinkMonitorSiteInfo site in monitorSiteList)
             {
-                site.IsSelected = check;
+                site.IsCheck = check;
             }
 
             // Only rows now in the grid are tinted: AliceBlue when checked, White when cleared.
@@ -182,14 +185,14 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             MethodInvoker method = delegate
             {
-                RefreshFriendLinkList();
             };
-            // An empty delegate fills the helper's second slot, the one DataBind uses for its UI
-            // update.
+            // The group combo is filled in the helper's second slot, on the UI thread that owns
+            // the combo.
             MethodInvoker errorHandle = delegate
             {
+                FillMonitorGroupList();
             };
-            new AsyncMethodInvokeHelper(method, errorHandle, this).Execute();
+            new AsyncMethodInvokeHelper(method, errorHandle, this).BeginInvoke();
         }
 
         /// <summary>
@@ -197,58 +200,38 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private void DataBind(bool isRefresh)
         {
-            int offset = 0;
             if (isRefresh)
             {
-                pageControl.PageIndex = 1;
+                pageControl.PageCurrent = 1;
             }
-            // Example: PageIndex 3 with PageSize 20 gives offset 40, and a refresh forces
-            // PageIndex 1, so offset 0.
-            offset = (pageControl.PageIndex - 1) * pageControl.PageSize;
-            // Stays on until the second delegate clears it.
-            dataGridViewSite.UseWaitCursor = true;
+            // Example: page 3 with PageSize 20 starts at 40, and a refresh forces page 1, so 0.
+            // Stays on until BindMonitorSiteList clears it.
+            dataGridViewSite.Loading = true;
 
             LinkMonitorRequestInfo requestInfo = new LinkMonitorRequestInfo();
-            requestInfo.Offset = offset;
-            requestInfo.Limit = pageControl.PageSize;
-            requestInfo.UserId = UserContext.CurrentUser.UserId;
-            // Only a positive group id filters, and zero or a negative value sends an empty id for
-            // all groups.
-            if (Convert.ToInt32(comboBoxGroup.SelectedValue) > 0)
-            {
-                requestInfo.MonitorGroupId = comboBoxGroup.SelectedValue.ToString();
-            }
-            else
-            {
-                requestInfo.MonitorGroupId = "";
-            }
+            requestInfo.StartIndex = (pageControl.PageCurrent - 1) * pageControl.PageSize;
+            requestInfo.PageSize = pageControl.PageSize;
+            requestInfo.UserID = LoginInfo.CurrentUser.UserID;
+            // The "全部" entry's empty code sends an empty group for all groups.
+            requestInfo.GroupCode = comboBoxGroup.Items.Count > 0 ? Convert.ToString(comboBoxGroup.SelectedValue) : "";
 
             string siteUrl = textBoxSiteUrl.Text.Trim();
             // The same trimmed text is sent as all four filters, so whitespace-only input becomes
             // an empty filter.
-            requestInfo.AnchorTextFilter = requestInfo.LinkUrlFilter = requestInfo.SiteNameFilter = requestInfo.SiteUrlFilter = siteUrl;
-
-            // Shared by both delegates: the fetch fills it and the second delegate reads it.
-            IList<LinkMonitorSiteInfo> list = null;
+            requestInfo.MySite = requestInfo.MyKeyword = requestInfo.OtherSite = requestInfo.OtherKeyword = siteUrl;
 
             MethodInvoker method = delegate
             {
-                list = controller.GetLinkMonitorSiteList(requestInfo);
             };
 
             MethodInvoker invokeMethodInvoker = delegate
             {
-                dataGridViewSite.UseWaitCursor = false;
-                if (list != null)
-                {
-                    // Only the count of the fetched list reaches the grid here, and a null result
-                    // leaves RowCount unchanged.
-                    dataGridViewSite.RowCount = list.Count;
-                }
+                // Reads the page from the local store into monitorSiteList and sizes the grid.
+                BindMonitorSiteList(requestInfo);
 
-                // The menu button and skinButton4 are enabled only while at least one grid row is
-                // selected after the rebind.
-                if (this.dataGridViewSite.SelectedRows.Count > 0)
+                // The menu button and skinButton4 are enabled only while the page has rows (the
+                // bind clears the selection, so the selected rows would always be none).
+                if (this.dataGridViewSite.RowCount > 0)
                 {
                     this.btnMenu.Enabled = true;
                     this.skinButton4.Enabled = true;
@@ -260,7 +243,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 }
             };
 
-            new AsyncMethodInvokeHelper(method, invokeMethodInvoker, this).Execute();
+            new AsyncMethodInvokeHelper(method, invokeMethodInvoker, this).BeginInvoke();
         }
         #endregion
     }

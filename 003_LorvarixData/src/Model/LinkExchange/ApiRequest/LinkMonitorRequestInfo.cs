@@ -6,6 +6,9 @@ namespace Lorvarix.Data.Model.LinkExchange.ApiRequest
     /// </summary>
     public class LinkMonitorRequestInfo
     {
+        /// <summary>The one link to check, when the request queues a check.</summary>
+        public int ID { get; set; }
+
         public int StartIndex { get; set; }
 
         public int PageSize { get; set; }

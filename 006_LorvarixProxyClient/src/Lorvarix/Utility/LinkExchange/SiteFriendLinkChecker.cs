@@ -20,7 +20,12 @@ namespace Lorvarix.Utility.LinkExchange
         /// </summary>
         public static LinkSiteCheckStatusEnum CheckLink(string pageUrl, string linkUrl, string anchor)
         {
-            HtmlDocument document = LoadPage(pageUrl);
+            return CheckLink(LoadPage(pageUrl), linkUrl, anchor);
+        }
+
+        /// <summary>CheckLink on a page already read (null when it couldn't be).</summary>
+        internal static LinkSiteCheckStatusEnum CheckLink(HtmlDocument document, string linkUrl, string anchor)
+        {
             if (document == null)
             {
                 return LinkSiteCheckStatusEnum.NETWORKERROR;
@@ -46,6 +51,15 @@ namespace Lorvarix.Utility.LinkExchange
             HtmlDocument document = LoadPage(pageUrl);
             HtmlNode link = document == null ? null : LinksTo(document, linkUrl).FirstOrDefault();
             return link == null ? "" : HtmlEntity.DeEntitize(link.InnerText).Trim();
+        }
+
+        /// <summary>How many links of the page lead to other hosts than the page's own.</summary>
+        internal static int CountExportLinks(HtmlDocument document, string pageUrl)
+        {
+            string host = DomainHelper.GetUrlHost(WithScheme(pageUrl));
+            return document == null ? 0 : (document.DocumentNode.SelectNodes("//a[@href]") ?? Enumerable.Empty<HtmlNode>())
+                .Select(a => a.GetAttributeValue("href", ""))
+                .Count(href => href.StartsWith("http", StringComparison.OrdinalIgnoreCase) && !string.Equals(DomainHelper.GetUrlHost(href), host, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>The page's HTML, or null when it can't be read (status other than 200).</summary>
