@@ -2,7 +2,7 @@
  * Runs the main window's login-dependent behaviour: logging in, showing the account header,
  * polling for notices, refreshing session data, and handling the menus, the tray icon and
  * switching users. LoginForm is the entry point: it shows the login dialog when needed, then fills
- * the header, starts a background service-line refresh and opens "Home" through HscIN6WVK.
+ * the header, starts a background service-line refresh and opens "Home" through SwitchFunctionTab.
  * CheckMessageThread runs off the UI thread and marshals each notice to TipsResult with Invoke.
  * Clicking a notice opens its target page. SwitchUser logs out and runs LoginForm again.
  */
@@ -18,7 +18,10 @@ using Lorvarix.LinkExchange.Forms;
 using Lorvarix.Data.Model;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using Lorvarix.SEO.UserForm.Common;
+using Lorvarix.Utility.LinkExchange.Api;
+using WinCommon;
 using WinCommon.FormHelper;
+using WinCommon.Util;
 
 
 namespace Lorvarix.LinkExchange
@@ -31,15 +34,15 @@ namespace Lorvarix.LinkExchange
         /// </summary>
         private bool LoginForm(bool isFirstLoad)
         {
-            if (LinkDataAccess.Default.IsLogin == false)
+            if (LoginInfo.CurrentUser.IsLogin == false)
             {
                 Lorvarix.LinkExchange.Forms.LoginForm loginForm = new Lorvarix.LinkExchange.Forms.LoginForm();
                 loginForm.IsFirstLoad = isFirstLoad;
                 loginForm.ShowDialog(this);
                 if (loginForm.IsLoginSuccess == false)
                 {
-                    // Sets FiKz2Q8A4 before Close, the same sequence the tray Exit item uses.
-                    FiKz2Q8A4 = true;
+                    // Sets IsLogined before Close, the same sequence the tray Exit item uses.
+                    IsLogined = true;
                     this.Close();
                     return false;
                 }
@@ -49,29 +52,29 @@ namespace Lorvarix.LinkExchange
             this.SetTitleText();
             this.RefreshServiceLine();
             Config.SetValue("login.succeeded", true);
-            HscIN6WVK("Home", FunctionEnum.None, true);
+            SwitchFunctionTab("Home", FunctionEnum.None, true);
             return true;
         }
 
         private void SetTitleText()
         {
-            string str = LinkDataAccess.Default.UserName;
-            using (Graphics graphics = this.ya2dGRlr6c.CreateGraphics())
+            string str = LoginInfo.CurrentUser.UserName;
+            using (Graphics graphics = this.lblTitle.CreateGraphics())
             {
-                SizeF sizeF = graphics.MeasureString(str, this.ya2dGRlr6c.Font);
+                SizeF sizeF = graphics.MeasureString(str, this.lblTitle.Font);
                 Size size = sizeF.ToSize();
                 // When the name is too wide, prefixes are tried from full length downward in steps
                 // of two. For example, a 10-character name whose 8-character prefix fits first
                 // shows 6 characters plus "..". If no prefix fits, the name is left as it was.
-                if (size.Width > this.ya2dGRlr6c.Width)
+                if (size.Width > this.lblTitle.Width)
                 {
                     int count = str.Length;
                     while (count > 0)
                     {
                         string part = str.Substring(0, count);
-                        sizeF = graphics.MeasureString(part, this.ya2dGRlr6c.Font);
+                        sizeF = graphics.MeasureString(part, this.lblTitle.Font);
                         size = sizeF.ToSize();
-                        if (size.Width < this.ya2dGRlr6c.Width)
+                        if (size.Width < this.lblTitle.Width)
                         {
                             str = part.Substring(0, count - 2) + "..";
                             break;
@@ -82,31 +85,31 @@ namespace Lorvarix.LinkExchange
             }
 
             // The width check above measured the name alone, without this level suffix.
-            this.ya2dGRlr6c.Text = string.Format("{0}({1})", str, LinkDataAccess.Default.Level);
+            this.lblTitle.Text = string.Format("{0}({1})", str, LoginInfo.CurrentUser.VipTypeName);
 
-            this.L2bdBObZie.Image = Properties.Resources.user_head;
+            this.picLogo.Image = Properties.Resources.user_head;
             // Visibility is reset before the switch so a link hidden for an earlier user does not
             // stay hidden. User types not listed below keep whatever text was set before.
-            this.cXWdNEgsVr.Visible = true;
-            switch (LinkDataAccess.Default.UserType)
+            this.lnkUser.Visible = true;
+            switch ((UserTypeEnum)LoginInfo.CurrentUser.VipType)
             {
-                case UserTypeEnum.Normal:
+                case UserTypeEnum.Free:
                 case UserTypeEnum.Vip:
-                    this.cXWdNEgsVr.Text = "link.open";
+                    this.lnkUser.Text = "link.open";
                     break;
-                case UserTypeEnum.加盟商:
-                    this.cXWdNEgsVr.Text = "link.renew";
+                case UserTypeEnum.SiteVip:
+                    this.lnkUser.Text = "link.renew";
                     break;
-                case UserTypeEnum.服务商:
+                case UserTypeEnum.SuperUser:
                     // A VipLevel of 10 or more hides the link; anything lower shows the upgrade
                     // text.
-                    if (LinkDataAccess.Default.VipLevel >= 10)
-                        this.cXWdNEgsVr.Visible = false;
+                    if (LoginInfo.CurrentUser.VipType >= 10)
+                        this.lnkUser.Visible = false;
                     else
-                        this.cXWdNEgsVr.Text = "link.upgrade";
+                        this.lnkUser.Text = "link.upgrade";
                     break;
-                case UserTypeEnum.子账号:
-                    this.cXWdNEgsVr.Visible = false;
+                case UserTypeEnum.Student:
+                    this.lnkUser.Visible = false;
                     break;
             }
         }
@@ -118,11 +121,11 @@ namespace Lorvarix.LinkExchange
             // so a new notice can show up to 20 seconds late.
             while (this.IsDisposed == false)
             {
-                if (LinkDataAccess.Default.IsLogin)
+                if (LoginInfo.CurrentUser.IsLogin)
                 {
-                    // The lock on ndH7VPG4L serialises this check with any other code that holds
+                    // The lock on syncRoot serialises this check with any other code that holds
                     // the same lock.
-                    lock (ndH7VPG4L)
+                    lock (syncRoot)
                     {
                         this.LoginTestUserResult();
                     }
@@ -133,15 +136,14 @@ namespace Lorvarix.LinkExchange
 
         private void LoginTestUserResult()
         {
-            LinkMsgResponseInfo linkMsgResponseInfo = LinkMsgHelper.GetNewMsg(LinkDataAccess.Default.UserName);
-            // Replies that are null or have an empty Code are skipped and not marked read, so they
-            // are requested again on the next poll.
-            if (this.IsDisposed || linkMsgResponseInfo == null || string.IsNullOrEmpty(linkMsgResponseInfo.Code))
+            LinkMsgResponseInfo linkMsgResponseInfo = LinkMsgApi.GetNewMsg(LoginInfo.CurrentUser.UserID);
+            // With no unread notice there is nothing to show or mark read.
+            if (this.IsDisposed || linkMsgResponseInfo == null)
                 return;
             // Invoke blocks until the popup is shown on the UI thread. SetRead then runs even if
             // TipsResult caught an error, so that notice is not returned again.
             this.Invoke(new Action<LinkMsgResponseInfo>(TipsResult), new object[] { linkMsgResponseInfo });
-            LinkMsgHelper.SetRead(linkMsgResponseInfo.Id);
+            LinkMsgApi.SetRead(linkMsgResponseInfo.ID);
         }
 
         /// <summary>
@@ -151,27 +153,26 @@ namespace Lorvarix.LinkExchange
         {
             try
             {
-                jnpdJbcHYb.HasMessage = true;
+                messageTips.HasNew = true;
                 // The popup is modeless and owned by this form, so polling and the main window
                 // keep working while it is open.
-                FrmInformation form = new FrmInformation(linkMsgResponseInfo.Title, linkMsgResponseInfo.Content, (int)linkMsgResponseInfo.Type);
+                FrmInformation form = new FrmInformation(linkMsgResponseInfo.MsgTitle, linkMsgResponseInfo.MsgContent, (int)linkMsgResponseInfo.MsgType);
                 form.TipsClicked += new TipsClickedHandler(form_TipsClicked);
                 form.Owner = this;
                 form.Show();
             }
             catch (Exception ex)
             {
-                MsgBox.Warning("提醒信息读取时出现问题: " + ex.Message);
+                MessageExUtil.ShowWarning("提醒信息读取时出现问题: " + ex.Message);
             }
         }
 
         private void form_TipsClicked(object sender, TipsClickedEventArgs args)
         {
-            jnpdJbcHYb.HasMessage = false;
-            // The clicked notice's Data is cast to a string and used as the same kind of target
-            // name as "Home".
-            HscIN6WVK((string)args.Data, FunctionEnum.None, true);
-            mIJnn8WJK();
+            messageTips.HasNew = false;
+            // The clicked notice's FunctionName is used as the same kind of target name as "Home".
+            SwitchFunctionTab(args.FunctionName, FunctionEnum.None, true);
+            ShowMedi();
         }
 
         private void RefreshServiceLine()
@@ -185,34 +186,34 @@ namespace Lorvarix.LinkExchange
         {
             try
             {
-                LinkUserResponseInfo userInfo = LinkUserHelper.GetUserInfo(LinkDataAccess.Default.UserName, LinkDataAccess.Default.Password);
-                // A null user record is ignored silently. An empty ServiceLine runs G4ZddRRNhx on
+                LinkUserResponseInfo userInfo = LinkUserApi.GetUserInfo(LoginInfo.CurrentUser.UserName, LoginInfo.CurrentUser.Password);
+                // A null user record is ignored silently. An empty ServiceLine runs ExitMethod on
                 // the UI thread instead of storing a value.
                 if (userInfo == null)
                     return;
                 if (string.IsNullOrEmpty(userInfo.ServiceLine))
-                    this.Invoke(G4ZddRRNhx);
+                    this.Invoke(ExitMethod);
                 else
-                    LinkDataAccess.Default.ServiceLine = userInfo.ServiceLine;
+                    LoginInfo.CurrentUser.ServiceLine = userInfo.ServiceLine;
             }
             catch (Exception exp)
             {
-                MsgBox.Error("刷新数据时出现异常: " + exp.Message);
+                MessageExUtil.ShowError("刷新数据时出现异常: " + exp.Message);
             }
         }
 
         private void ShowMyQQ()
         {
-            LogHelper.WriteLog("MyQQ");
+            LogHelper.Info("MyQQ");
             new MyQQ().Show();
         }
 
         private void HideFunctionPanels(object sender, EventArgs e)
         {
             // Panels are hidden only when logged out; a logged-in user keeps the current view.
-            if (LinkDataAccess.Default.IsLogin)
+            if (LoginInfo.CurrentUser.IsLogin)
                 return;
-            foreach (Control control in Wbgd4WoVFF.Controls)
+            foreach (Control control in pnlContent.Controls)
                 control.Hide();
         }
 
@@ -231,10 +232,10 @@ namespace Lorvarix.LinkExchange
         private void SwitchUser(object sender, EventArgs e)
         {
             this.Hide();
-            LinkDataAccess.Logout();
+            LoginInfo.CurrentUser = null;
             // Passes false here, where login passes true, when returning to "Home" before the user
             // logs in again.
-            HscIN6WVK("Home", FunctionEnum.None, false);
+            SwitchFunctionTab("Home", FunctionEnum.None, false);
             // If the new login fails, LoginForm has already started closing the form, so it is not
             // shown again.
             if (this.LoginForm(true) == false)
@@ -256,14 +257,14 @@ namespace Lorvarix.LinkExchange
                 // Checked buttons are 147 wide and unchecked ones 143. Only the checked button
                 // loads the panel named by its Tag.
                 btn.Width = 147;
-                btn.ForeColor = WdFrF3rgC;
+                btn.ForeColor = UpperBackColor;
                 btn.BackgroundImage = Properties.Resources.menu_checked;
-                GEq6afmyA((string)btn.Tag, qiidwxmHEq);
+                SelectTab((string)btn.Tag, CurrentFunctionEnum);
             }
             else
             {
                 btn.Width = 143;
-                btn.ForeColor = QemhUikDd;
+                btn.ForeColor = LowerBackColor;
                 btn.BackgroundImage = null;
             }
             // ResumeLayout(false) skips an immediate layout pass after the size and style changes.
@@ -272,16 +273,16 @@ namespace Lorvarix.LinkExchange
 
         private void cmsNotify_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            // Items are matched by Name; any other item is ignored.
+            // Items are matched by Name (show, exit); any other item is ignored.
             string name = e.ClickedItem.Name;
-            if (name == "tsmiShow")
+            if (name == mnuShow.Name)
             {
-                mIJnn8WJK();
+                ShowMedi();
                 return;
             }
-            if (name == "tsmiExit")
+            if (name == mnuExit.Name)
             {
-                FiKz2Q8A4 = true;
+                IsLogined = true;
                 this.Close();
             }
         }
@@ -289,12 +290,12 @@ namespace Lorvarix.LinkExchange
         private void cmsHelp_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             string name = e.ClickedItem.Name;
-            if (name == "tsmiMsgCenter")
+            if (name == mnuMain1.Name)
             {
                 new frmMsgCenter().ShowDialog(this);
                 return;
             }
-            if (name == "tsmiSetting")
+            if (name == mnuMain2.Name)
             {
                 // The settings window reuses Min_Close, with its Tag set to "setting" and a
                 // settings title.
@@ -305,7 +306,7 @@ namespace Lorvarix.LinkExchange
                 form.ShowDialog(this);
                 return;
             }
-            if (name == "tsmiAbout")
+            if (name == mnuMain3.Name)
                 new AboutUs().ShowDialog(this);
         }
 
@@ -313,7 +314,7 @@ namespace Lorvarix.LinkExchange
         {
             // Only a left click restores the window; other buttons are left to the tray menu.
             if (e.Button == MouseButtons.Left)
-                mIJnn8WJK();
+                ShowMedi();
         }
     }
 }

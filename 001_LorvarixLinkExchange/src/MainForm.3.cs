@@ -21,17 +21,10 @@ using Lorvarix.SEO.CustomControl;
 using Lorvarix.Utility;
 using Lorvarix.Data.BLL;
 using Lorvarix.Data.DAL;
-using Lorvarix.SEO.CustomClass;
 using System.IO;
 using System.Runtime.CompilerServices;
 using Lorvarix.Data.Model;
-using Lorvarix.MiscellaneousUtility;
-using Lorvarix.LinkExchange.Controller;
-using Lorvarix.LinkExchange.Controller.Widget;
-using Lorvarix.LinkExchange.Controller.Setting;
 using Lorvarix.Data;
-using Lorvarix.LinkExchange.MiscellaneousUtility;
-using Lorvarix.LinkExchange.Business;
 using System.Linq;
 
 
@@ -97,7 +90,7 @@ namespace Lorvarix.LinkExchange
         {
             // Lets other screens choose both the tab and the function it should start with;
             // SuffixKeyWord is compared against the same ConstKey tab values the shortcuts use.
-            SwitchFunctionTab(e.SuffixKeyWord, e.FunctionEnumDefault, true);
+            SwitchFunctionTab(e.TabName, e.SubTabName, true);
         }
 
         /// <summary>
@@ -108,39 +101,39 @@ namespace Lorvarix.LinkExchange
         {
             // The function is stored before any Checked change, so code reacting to that change
             // can already read it.
-            qiidwxmHEq = function;
+            CurrentFunctionEnum = function;
 
             // Plain string equality against the constants; a key that matches none of the six goes
             // to the final branch.
             if (tabKey == ConstKey.FUNCTION_TAB_1)
             {
-                lcMdQB89dV.Checked = isChecked;
+                rboTab1.Checked = isChecked;
             }
             else if (tabKey == ConstKey.FUNCTION_TAB_2)
             {
-                nZVdu5jNnr.Checked = isChecked;
+                rboTab2.Checked = isChecked;
             }
             else if (tabKey == ConstKey.FUNCTION_TAB_3)
             {
-                jHTd81BIhx.Checked = isChecked;
+                rboTab3.Checked = isChecked;
             }
             else if (tabKey == ConstKey.FUNCTION_TAB_4)
             {
-                eRpdSY5wov.Checked = isChecked;
+                rboTab4.Checked = isChecked;
             }
             else if (tabKey == ConstKey.FUNCTION_TAB_5)
             {
-                x1LdA1Hl8h.Checked = isChecked;
+                rboTab5.Checked = isChecked;
             }
             else if (tabKey == ConstKey.FUNCTION_TAB_6)
             {
-                kiwdfc6Jse.Checked = isChecked;
+                rboTab6.Checked = isChecked;
             }
             else
             {
                 // An unknown or null key falls back to the first tab, so a caller always lands on
                 // some tab.
-                lcMdQB89dV.Checked = isChecked;
+                rboTab1.Checked = isChecked;
             }
         }
 
@@ -165,10 +158,10 @@ namespace Lorvarix.LinkExchange
                 // Shifts the popup so its right edge lines up with the button's right edge and its
                 // top sits just under the button. Example: a button at (600, 0) sized 30×24 with a
                 // 150-wide menu gives (600 - 150 + 30, 24) = (480, 24).
-                menuLocation.Offset(-qsEdpASSvC.Width + sysButton.Size.Width, sysButton.Size.Height);
+                menuLocation.Offset(-mainMenu.Width + sysButton.Size.Width, sysButton.Size.Height);
                 // Showing the menu relative to this form keeps the point in form coordinates,
                 // matching the button location it came from.
-                qsEdpASSvC.Show(this, menuLocation);
+                mainMenu.Show(this, menuLocation);
             }
         }
 
@@ -180,9 +173,9 @@ namespace Lorvarix.LinkExchange
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Runs once the form has closed; only juqdnZ0Uhl's icon is cleared here, while
-            // kh6d2X8iWr is released in Dispose.
-            juqdnZ0Uhl.Icon = null;
+            // Runs once the form has closed; only notifyIcon's icon is cleared here, while
+            // components is released in Dispose.
+            notifyIcon.Icon = null;
         }
 
         /// <summary>
@@ -203,11 +196,11 @@ namespace Lorvarix.LinkExchange
         private void AboutMenuItem_Click(object sender, EventArgs e)
         {
 
-            // Calls the tools menu click handler with pS9dO3w69A wrapped as the clicked item, so
+            // Calls the tools menu click handler with mnuMain1 wrapped as the clicked item, so
             // the about action runs through that one handler.
-            XStoolsMenuChildItem_Click(sender, new ToolStripItemClickedEventArgs(pS9dO3w69A));
-            // jnpdJbcHYb is hidden only after that handler has returned.
-            this.jnpdJbcHYb.Visible = false;
+            XStoolsMenuChildItem_Click(sender, new ToolStripItemClickedEventArgs(mnuMain1));
+            // messageTips is hidden only after that handler has returned.
+            this.messageTips.Visible = false;
 
         }
 
@@ -221,9 +214,9 @@ namespace Lorvarix.LinkExchange
         {
             // The stored URL is opened only when it parses as absolute http or https; otherwise
             // the click does nothing.
-            if (IsWebUrl(RLIdipgHXs))
+            if (IsWebUrl(adUrl))
             {
-                System.Diagnostics.Process.Start(RLIdipgHXs);
+                System.Diagnostics.Process.Start(adUrl);
             }
         }
         /// <summary>
@@ -239,7 +232,7 @@ namespace Lorvarix.LinkExchange
                 List<ClientAdInfo> clientAdList = ClientAdHelper.GetClientAdList(ConstKey.ARTICLE_CLIENT_AD);
 
                 // Text ads are handled before image ads; both methods add controls to the same
-                // akSdXEm2sj container.
+                // pnlTop container.
                 ShowTextLinkAd(clientAdList);
 
                 List<ClientAdInfo> bottomAd = ClientAdHelper.GetClientAdList(ConstKey.ARTICLE_BOTTOM_AD);
@@ -251,7 +244,7 @@ namespace Lorvarix.LinkExchange
             {
                 // Concatenating the exception uses its ToString, so the log line includes type,
                 // message and stack trace.
-                TxtLogHelper.WriteError(String.Concat(ConstKey.ERROR_MSG_OF_CLIENTAD, ex));
+                WinCommon.Util.LogHelper.Error(String.Concat(ConstKey.ERROR_MSG_OF_CLIENTAD, ex));
             }
         }
 
@@ -288,7 +281,7 @@ namespace Lorvarix.LinkExchange
                 label1.Location = new Point(2, 5);
                 label1.Size = new Size(180, 18);
                 label1.LinkClicked += new LinkLabelLinkClickedEventHandler(OpenAd);
-                akSdXEm2sj.Controls.Add(label1);
+                pnlTop.Controls.Add(label1);
             }
             if (clientAdList.Count > 1)
             {
@@ -298,7 +291,7 @@ namespace Lorvarix.LinkExchange
                 label2.Location = new Point(185, 5);
                 label2.Size = new Size(180, 18);
                 label2.LinkClicked += new LinkLabelLinkClickedEventHandler(OpenAd);
-                akSdXEm2sj.Controls.Add(label2);
+                pnlTop.Controls.Add(label2);
             }
             if (clientAdList.Count > 2)
             {
@@ -308,7 +301,7 @@ namespace Lorvarix.LinkExchange
                 label3.Location = new Point(368, 5);
                 label3.Size = new Size(180, 18);
                 label3.LinkClicked += new LinkLabelLinkClickedEventHandler(OpenAd);
-                akSdXEm2sj.Controls.Add(label3);
+                pnlTop.Controls.Add(label3);
             }
 
             if (clientAdList.Count > 3)
@@ -319,7 +312,7 @@ namespace Lorvarix.LinkExchange
                 label4.Location = new Point(2, 28);
                 label4.Size = new Size(180, 18);
                 label4.LinkClicked += new LinkLabelLinkClickedEventHandler(OpenAd);
-                akSdXEm2sj.Controls.Add(label4);
+                pnlTop.Controls.Add(label4);
             }
             if (clientAdList.Count > 4)
             {
@@ -329,7 +322,7 @@ namespace Lorvarix.LinkExchange
                 label5.Location = new Point(185, 28);
                 label5.Size = new Size(180, 18);
                 label5.LinkClicked += new LinkLabelLinkClickedEventHandler(OpenAd);
-                akSdXEm2sj.Controls.Add(label5);
+                pnlTop.Controls.Add(label5);
             }
             if (clientAdList.Count > 5)
             {
@@ -339,7 +332,7 @@ namespace Lorvarix.LinkExchange
                 label6.Location = new Point(368, 28);
                 label6.Size = new Size(180, 18);
                 label6.LinkClicked += new LinkLabelLinkClickedEventHandler(OpenAd);
-                akSdXEm2sj.Controls.Add(label6);
+                pnlTop.Controls.Add(label6);
             }
             if (clientAdList.Count > 6)
             {
@@ -349,7 +342,7 @@ namespace Lorvarix.LinkExchange
                 label4.Location = new Point(2, 51);
                 label4.Size = new Size(180, 18);
                 label4.LinkClicked += new LinkLabelLinkClickedEventHandler(OpenAd);
-                akSdXEm2sj.Controls.Add(label4);
+                pnlTop.Controls.Add(label4);
             }
             if (clientAdList.Count > 7)
             {
@@ -359,7 +352,7 @@ namespace Lorvarix.LinkExchange
                 label5.Location = new Point(185, 51);
                 label5.Size = new Size(180, 18);
                 label5.LinkClicked += new LinkLabelLinkClickedEventHandler(OpenAd);
-                akSdXEm2sj.Controls.Add(label5);
+                pnlTop.Controls.Add(label5);
             }
             if (clientAdList.Count > 8)
             {
@@ -369,7 +362,7 @@ namespace Lorvarix.LinkExchange
                 label6.Location = new Point(368, 51);
                 label6.Size = new Size(180, 18);
                 label6.LinkClicked += new LinkLabelLinkClickedEventHandler(OpenAd);
-                akSdXEm2sj.Controls.Add(label6);
+                pnlTop.Controls.Add(label6);
             }
 
         }
@@ -417,7 +410,7 @@ namespace Lorvarix.LinkExchange
                         }
                         pic1.Cursor = Cursors.Hand;
                         pic1.Click += new EventHandler(OpenImageAd);
-                        akSdXEm2sj.Controls.Add(pic1);
+                        pnlTop.Controls.Add(pic1);
                     }
                 }
             }
@@ -436,7 +429,7 @@ namespace Lorvarix.LinkExchange
                         pic2.Size = new Size(250, 60);
                         pic2.Click += new EventHandler(OpenImageAd);
                         pic2.Cursor = Cursors.Hand;
-                        akSdXEm2sj.Controls.Add(pic2);
+                        pnlTop.Controls.Add(pic2);
                     }
                 }
             }
@@ -514,11 +507,11 @@ namespace Lorvarix.LinkExchange
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            // kh6d2X8iWr is released only when disposing is true, meaning the call came from
+            // components is released only when disposing is true, meaning the call came from
             // Dispose rather than a finalizer; the base class then disposes the form itself.
-            if (disposing && (kh6d2X8iWr != null))
+            if (disposing && (components != null))
             {
-                kh6d2X8iWr.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -21,7 +21,7 @@ namespace Lorvarix.LinkExchange
 {
     public partial class MainForm : CCWin.CCSkinMain
     {
-        private static object syncRoot;
+        private static object syncRoot = new object();
         /// <summary>
         /// Of these four colours, only UpperBorderColor is used here, for the border drawn in
         /// OnPaintBackground.
@@ -84,8 +84,8 @@ namespace Lorvarix.LinkExchange
             this.UpdateStyles();
 
             // Each entry must match a tab button's Name in tabPanel and a content page's Name in
-            // SelectTab, so these strings tie the two together.
-            string[] buttons = new string[] { "skinLinkLabel5si", "skinLinkLabel3si", "skinLinkLabel4si", "skinLinkLabel1si", "skinLinkLabel2si", "skinLinkLabel6si" };
+            // SelectTab, so these names tie the two together.
+            string[] buttons = new string[] { ConstKey.FUNCTION_TAB_1, ConstKey.FUNCTION_TAB_2, ConstKey.FUNCTION_TAB_3, ConstKey.FUNCTION_TAB_4, ConstKey.FUNCTION_TAB_5, ConstKey.FUNCTION_TAB_6 };
             imgTabs.Images.AddStrip(Properties.Resources.TabImages);
             int count = 0, length = buttons.Length;
             string imgName;
@@ -99,6 +99,8 @@ namespace Lorvarix.LinkExchange
                 if (imgCtrls.Length == 0)
                     continue;
                 CCWin.SkinControl.SkinRadioButton imgCtrl = (CCWin.SkinControl.SkinRadioButton)imgCtrls[0];
+                // rbFunction_CheckedChanged opens the page named by the button's Tag.
+                imgCtrl.Tag = imgName;
                 imgCtrl.NormlBack = imgTabs.Images[count];
                 imgCtrl.MouseBack = imgTabs.Images[count];
                 imgCtrl.DownBack = imgTabs.Images[count++];
@@ -238,31 +240,31 @@ namespace Lorvarix.LinkExchange
 				c1.Visible = true;
 				// The cast follows the tab name, so a control of a different type under one of
 				// these names would throw InvalidCastException.
-				if (tabName == "skinLinkLabel6si")
+				if (tabName == ConstKey.FUNCTION_TAB_6)
 					Ui = (LinkMonitor)c1;
-				else if (tabName == "skinLinkLabel2si")
+				else if (tabName == ConstKey.FUNCTION_TAB_5)
 					Ui = (MySite)c1;
-				else if (tabName == "skinLinkLabel3si" || tabName == "skinLinkLabel4si" || tabName == "skinLinkLabel1si")
+				else if (tabName == ConstKey.FUNCTION_TAB_2 || tabName == ConstKey.FUNCTION_TAB_3 || tabName == ConstKey.FUNCTION_TAB_4)
 					Ui = (LnkList)c1;
 				else
 					Ui = (HallTab)c1;
 				// A reused page runs tabFunc and then refreshes its data.
-				Ui.DoFunction(tabFunc);
-				Ui.RefreshData();
+				Ui.SetSubTab(tabFunc);
+				Ui.ReloadData();
 				pnlContent.ResumeLayout(true);
 				return;
 			}
 
-			if (tabName == "skinLinkLabel3si" || tabName == "skinLinkLabel4si" || tabName == "skinLinkLabel1si")
+			if (tabName == ConstKey.FUNCTION_TAB_2 || tabName == ConstKey.FUNCTION_TAB_3 || tabName == ConstKey.FUNCTION_TAB_4)
 			{
 				c1 = new LnkList();
 				(c1 as LnkList).TabName = tabName;
 			}
-			else if (tabName == "skinLinkLabel2si")
+			else if (tabName == ConstKey.FUNCTION_TAB_5)
 			{
 				c1 = new MySite();
 			}
-			else if (tabName == "skinLinkLabel6si")
+			else if (tabName == ConstKey.FUNCTION_TAB_6)
 			{
 				c1 = new LinkMonitor();
 			}
@@ -275,11 +277,11 @@ namespace Lorvarix.LinkExchange
 			Ui = (IMainFunction)c1;
             // The tab-change handler is attached only when a page is created, so reusing a page
             // does not attach it again.
-            Ui.ChangeMainFormTabEvent += new ChangeMainFormTabHandler(ChangeMainTab);
+            Ui.ChangeMainFormTab += new ChangeMainFormTabHandler(OnChangeMainFormTab);
             pnlContent.Controls.Add(c1);
 			// A new page runs CurrentFunctionEnum rather than tabFunc, and RefreshData is not
 			// called for it.
-			Ui.DoFunction(CurrentFunctionEnum);
+			Ui.SetSubTab(CurrentFunctionEnum);
 			pnlContent.ResumeLayout(true);
 		}
 	}

@@ -8,6 +8,8 @@ using Lorvarix.Data.Model;
 using System.Diagnostics;
 using System.Threading;
 using System.Runtime.CompilerServices;
+using CCWin.Win32;
+using DataUtil = Lorvarix.Data.DataUtil;
 
 namespace Lorvarix.LinkExchange
 {

@@ -72,6 +72,12 @@ namespace LinkExchangeServer
                         return AddDelBlackSite(body.ToObject<LinkBlackSiteAddRequestInfo>());
                     case "LinkMsgApi/GetAllMsg":
                         return GetAllMsg((string)body["UserID"]);
+                    case "LinkMsgApi/GetNewMsg":
+                        return GetAllMsg((string)body["UserID"]).LastOrDefault(m => m.Readed == 0);
+                    case "LinkMsgApi/SetRead":
+                        return Messages.Where(m => m.ID == body.ToObject<int>()).Select(m => m.Readed = 1).Any();
+                    case "LinkUserApi/GetUserInfo":
+                        return GetUserInfo((string)body["UserName"], (string)body["Password"]);
                     case "LinkMsgApi/EraseMessage":
                         return EraseMessage(body.ToObject<List<int>>());
                     case "LinkSiteApi/AddEditSite":
@@ -174,6 +180,25 @@ namespace LinkExchangeServer
                 Users.Add(user);
             }
             return user;
+        }
+
+        /// <summary>
+        /// The sign-in stand-in: any name with a password signs in; a name not yet known becomes a
+        /// new free user. Every user is served by line 1.
+        /// </summary>
+        private object GetUserInfo(string userName, string password)
+        {
+            if (string.IsNullOrWhiteSpace(userName) || string.IsNullOrEmpty(password))
+            {
+                throw new ApiException("请输入用户名和密码");
+            }
+            UserRecord user = Users.FirstOrDefault(u => u.UserName == userName);
+            if (user == null)
+            {
+                user = new UserRecord { UserID = (Users.Select(u => int.TryParse(u.UserID, out int id) ? id : 0).DefaultIfEmpty(1000).Max() + 1).ToString(), UserName = userName };
+                Users.Add(user);
+            }
+            return new { user.UserID, user.UserName, user.VipType, Vip_expire_date = user.VipExpireDays, user.UserQQ, user.Email, ServiceLine = "1" };
         }
 
         private bool PostUserQQ(string userId, string qq)

@@ -91,5 +91,29 @@ namespace Lorvarix.LinkExchange.Properties {
                 return (global::System.Drawing.Bitmap)ResourceManager.GetObject("TabIcons", resourceCulture);
             }
         }
+
+        internal static global::System.Drawing.Bitmap TabImages {
+            get {
+                return (global::System.Drawing.Bitmap)ResourceManager.GetObject("TabImages", resourceCulture);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap Banner {
+            get {
+                return (global::System.Drawing.Bitmap)ResourceManager.GetObject("Banner", resourceCulture);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap user_head {
+            get {
+                return (global::System.Drawing.Bitmap)ResourceManager.GetObject("user_head", resourceCulture);
+            }
+        }
+
+        internal static global::System.Drawing.Bitmap menu_checked {
+            get {
+                return (global::System.Drawing.Bitmap)ResourceManager.GetObject("menu_checked", resourceCulture);
+            }
+        }
     }
 }

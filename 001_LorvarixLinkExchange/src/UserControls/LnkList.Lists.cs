@@ -24,6 +24,19 @@ namespace Lorvarix.LinkExchange.UserControls
     /// </summary>
     public partial class LnkList
     {
+        private string tabName;
+
+        /// <summary>The main window's tab this list serves; keeps only that tab's pages.</summary>
+        public string TabName
+        {
+            get { return tabName; }
+            set
+            {
+                tabName = value;
+                FunSelect(value);
+            }
+        }
+
         private static string Key(int index)
         {
             return R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(index);

@@ -44,6 +44,12 @@ namespace Lorvarix.Data.Model
 
         public bool IsLogin { get; set; }
 
+        /// <summary>Kept for the session refresh, which signs in again.</summary>
+        public string Password { get; set; }
+
+        /// <summary>The service line the sign-in assigned.</summary>
+        public string ServiceLine { get; set; }
+
         public DateTime LoginTime { get; set; }
 
         public string VipTypeName

@@ -70,6 +70,12 @@ namespace Lorvarix.SEO.UserForm.Common
 			this.pnlIcon.BackgroundImageLayout = ImageLayout.Center;
 		}
 
+		/// <summary>A notice: its text, and the tab its type opens when viewed.</summary>
+		public FrmInformation(string text, string functionName, int cType) : this()
+		{
+			this.SetMessage(text, functionName, cType);
+		}
+
 		/// <summary>
 		/// Every time the window handle is created, this ORs one extra flag into the extended
 		/// window style.
@@ -93,17 +99,17 @@ namespace Lorvarix.SEO.UserForm.Common
 			LinkExchangeMsgEnum linkExchangeMsgEnum = (LinkExchangeMsgEnum)(short)cType;
 			switch (linkExchangeMsgEnum)
 			{
-			case LinkExchangeMsgEnum.AcceptInvitatie:
-			case LinkExchangeMsgEnum.TipExchangeWeightIsok:
-			case LinkExchangeMsgEnum.UpdateReplyMsgComment:
+			case LinkExchangeMsgEnum.WaitForUplink:
+			case LinkExchangeMsgEnum.CompleteUplink:
+			case LinkExchangeMsgEnum.DownLink:
 				this.clickFunctionName = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(22);
 				break;
-			case LinkExchangeMsgEnum.HaveNewBonus:
+			case LinkExchangeMsgEnum.StopLink:
 				this.clickFunctionName = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(44);
 				break;
-			case LinkExchangeMsgEnum.NewMsg:
-			case LinkExchangeMsgEnum.TipRefuseExchangeTips:
-			case LinkExchangeMsgEnum.IllegalNewbuild:
+			case LinkExchangeMsgEnum.WaitForAgree:
+			case LinkExchangeMsgEnum.RefuseApplyLink:
+			case LinkExchangeMsgEnum.CancelApply:
 				this.clickFunctionName = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(0);
 				break;
 			}

@@ -14,6 +14,17 @@ namespace Lorvarix.Utility.LinkExchange.Api
             return ApiClient.Post<List<LinkMsgResponseInfo>>("LinkMsgApi/GetAllMsg", new LinkMsgRequestInfo { UserID = userId });
         }
 
+        /// <summary>The user's oldest unread notice, or null when none is unread.</summary>
+        public static LinkMsgResponseInfo GetNewMsg(string userId)
+        {
+            return ApiClient.Post<LinkMsgResponseInfo>("LinkMsgApi/GetNewMsg", new LinkMsgRequestInfo { UserID = userId });
+        }
+
+        public static bool SetRead(int id)
+        {
+            return ApiClient.Post<bool>("LinkMsgApi/SetRead", id);
+        }
+
         public static bool EraseMessage(IList<int> ids)
         {
             return ApiClient.Post<bool>("LinkMsgApi/EraseMessage", ids);
