@@ -3,7 +3,6 @@ using WinCommon.Util;
 using Lorvarix.BLL;
 using WinCommon.Crawler;
 using Lorvarix.Data;
-using WinCommon.Data;
 using System;
 
 namespace Lorvarix.Plugin

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net.Cache;
-using WinCommon.Data;
 using System.Text.RegularExpressions;
 using WinCommon.Util;
 using Lorvarix.BLL;
@@ -212,7 +211,7 @@ namespace Lorvarix.Plugin
             }
             if (retUrl.Length <= 0)
             {
-                retUrl = RegexHelper.GetValue(FriendLinkRule.TripHtml(value).Trim(), @"(?<=aladdin_click=')[^']+(?=')");
+                retUrl = RegexHelper.GetValue(HtmlHelper.TripHtml(value).Trim(), @"(?<=aladdin_click=')[^']+(?=')");
             }
             // For a redirect link, the target is read from its url= parameter; an empty string
             // comes back when that parameter is missing.

@@ -21,7 +21,7 @@ namespace Lorvarix.Plugin
             string vv = "";
             string vvMain = "";
 
-            value = CleanUrlTail(System.Web.HttpUtility.UrlDecode(WinCommon.Util.FriendLinkRule.TripHtml(value)));
+            value = CleanUrlTail(System.Web.HttpUtility.UrlDecode(WinCommon.Util.HtmlHelper.TripHtml(value)));
             vv = WinCommon.Util.DomainHelper.GetUrlPath(value);
             if (vv.Equals(CryptoHelper.DecodeResourceString(296)))
             {
@@ -69,7 +69,7 @@ namespace Lorvarix.Plugin
             string vvMain = "";
             string vvMainDomain = "";
 
-            string url = CleanUrlTail(System.Web.HttpUtility.UrlDecode(WinCommon.Util.FriendLinkRule.TripHtml(value)));
+            string url = CleanUrlTail(System.Web.HttpUtility.UrlDecode(WinCommon.Util.HtmlHelper.TripHtml(value)));
             vv = WinCommon.Util.DomainHelper.GetUrlPath(url);
             // When the raw value lacks this marker, vv is forced non-empty, so the truncated-host
             // check further down always returns false.
@@ -130,18 +130,18 @@ namespace Lorvarix.Plugin
 
             if (value.IndexOf(CryptoHelper.DecodeResourceString(672)) != -1)
             {
-                return UrlRankEum.NotCur;
+                return UrlRankEum.NOT;
             }
             if (value.IndexOf(CryptoHelper.DecodeResourceString(698)) != -1)
             {
-                return UrlRankEum.NotCur;
+                return UrlRankEum.NOT;
             }
             if (WinCommon.Util.HtmlHelper.TripHtml(value).IndexOf(CryptoHelper.DecodeResourceString(726)) == -1)
             {
-                return UrlRankEum.NotCur;
+                return UrlRankEum.NOT;
             }
 
-            vv = System.Web.HttpUtility.HtmlDecode(WinCommon.Util.FriendLinkRule.TripHtml(value));
+            vv = System.Web.HttpUtility.HtmlDecode(WinCommon.Util.HtmlHelper.TripHtml(value));
             vvHost = string.Empty;
             searchUrl = WinCommon.Util.DomainHelper.TripHttp_s(searchUrl);
             vv = CleanUrlTail(vv).ToLower();
@@ -159,7 +159,7 @@ namespace Lorvarix.Plugin
             // no path.
             if (fuzzyQuery && vvHost.EndsWith(domain) && searhUrlPath.Length == 0)
             {
-                return UrlRankEum.Maybe;
+                return UrlRankEum.YES;
             }
 
             //搜索结果域名
@@ -167,13 +167,13 @@ namespace Lorvarix.Plugin
             {
                 if (searhUrlPath.Length == 0)
                 {
-                    return UrlRankEum.Maybe;
+                    return UrlRankEum.YES;
                 }
             }
 
             if (vv.StartsWith(searchUrl))
             {
-                return UrlRankEum.Maybe;
+                return UrlRankEum.YES;
             }
 
             if (!vvHost.Equals(domain))
@@ -186,11 +186,11 @@ namespace Lorvarix.Plugin
                 }
                 else if (domain.IndexOf(vvHost) == -1)
                 {
-                    return UrlRankEum.None;
+                    return UrlRankEum.MAYBE;
                 }
                 else
                 {
-                    return UrlRankEum.NotCur;
+                    return UrlRankEum.NOT;
                 }
             }
 
@@ -201,28 +201,28 @@ namespace Lorvarix.Plugin
             {
                 if (searchEngine.Equals(CryptoHelper.DecodeResourceString(732)))
                 {
-                    return UrlRankEum.NotCur;
+                    return UrlRankEum.NOT;
                 }
                 if (vv.StartsWith(searchUrl))
                 {
-                    return UrlRankEum.Maybe;
+                    return UrlRankEum.YES;
                 }
-                return UrlRankEum.None;
+                return UrlRankEum.MAYBE;
             }
             vv = vv.Substring(0, index);
 
             urlPath = WinCommon.Util.DomainHelper.GetUrlPath(vv);
             if (vv.StartsWith(searchUrl))
             {
-                return UrlRankEum.Maybe;
+                return UrlRankEum.YES;
             }
             // A searched path that begins with the link's path is a parent page, not the searched
             // URL, so it is ruled out.
             if (searhUrlPath.StartsWith(urlPath, StringComparison.OrdinalIgnoreCase))
             {
-                return UrlRankEum.NotCur;
+                return UrlRankEum.NOT;
             }
-            return UrlRankEum.None;
+            return UrlRankEum.MAYBE;
         }
 
         private static string CleanUrlTail(string url)

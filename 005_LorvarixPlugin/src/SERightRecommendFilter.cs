@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using WinCommon.Util;
 using Lorvarix.BLL;
-using WinCommon.Data;
 using Lorvarix.Data.BLL;
 namespace Lorvarix.Plugin
 {

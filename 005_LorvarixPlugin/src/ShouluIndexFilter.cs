@@ -4,7 +4,6 @@ using Lorvarix.Plugin;
 using System.Data.SqlClient;
 using WinCommon.Util;
 using Lorvarix.BLL;
-using Lorvarix.Common.Util;
 using Lorvarix.Data.Model.Proxy;
 
 namespace Lorvarix.Plugin

@@ -3,7 +3,6 @@ using Lorvarix.Plugin;
 using System.Data.SqlClient;
 using WinCommon.Util;
 using Lorvarix.BLL;
-using Lorvarix.Common.Util;
 
 namespace Lorvarix.Plugin
 {

@@ -110,7 +110,7 @@ namespace Lorvarix.Plugin
                     // continues.
                     if (targetPosition > 0 && index == targetPosition)
                     {
-                        string date = ParseDate(rule, WinCommon.Util.FriendLinkRule.TripHtml(value));
+                        string date = ParseDate(rule, WinCommon.Util.HtmlHelper.TripHtml(value));
                         if (date.Length > 0)
                         {
                             if (showPos)
@@ -154,7 +154,7 @@ namespace Lorvarix.Plugin
         private static bool MatchSite(string mainDomain, bool isMainDomain, string item, string text, string extensionInfo, Seo_regruleInfo rule, ref string snapshot)
         {
             string targetHost = WinCommon.Util.DomainHelper.GetUrlHost(extensionInfo);
-            string cleanText = WinCommon.Util.FriendLinkRule.TripHtml(text);
+            string cleanText = WinCommon.Util.HtmlHelper.TripHtml(text);
             string path = WinCommon.Util.DomainHelper.GetUrlPath(cleanText);
             // Text without this marker is given the marker as its path, so the path-empty test
             // below can only pass when the marker is present.

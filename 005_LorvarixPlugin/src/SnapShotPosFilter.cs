@@ -16,7 +16,7 @@ namespace Lorvarix.Plugin
             // Passing true asks the helper for the position-over-time curve rather than only the
             // snapshot date; every call from this filter takes that path.
             bool showPos = true;
-            return YysDealLocationHistory.SnapShotHelper.ParseHtml(showPos, searchengineCode, url, extensionInfo, htmlCode);
+            return SnapShotHelper.ParseHtml(showPos, searchengineCode, url, extensionInfo, htmlCode);
         }
     }
 }

@@ -114,7 +114,7 @@ namespace Lorvarix.Plugin
 
         private string TripHtml(Seo_regruleInfo rule, string tempContent)
         {
-            tempContent = FriendLinkRule.TripHtml(tempContent);
+            tempContent = HtmlHelper.TripHtml(tempContent);
 
             if (tempContent.IndexOf("://") > -1)
             {

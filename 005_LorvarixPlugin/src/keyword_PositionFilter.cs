@@ -254,14 +254,14 @@ namespace Lorvarix.Plugin
 								UrlRankEum matchType = SEResultDomainCompare.MaybeCurUrl(searchengineCode, domain, url, path, result, true, ref isImage2);
 								switch (matchType)
 								{
-									case UrlRankEum.Unknown: break;
+									case UrlRankEum.NOT: break;
 									// A main-domain match ends the search immediately with this
 									// position.
-									case UrlRankEum.MainDomainUrl:
+									case UrlRankEum.YES:
 										return rank.ToString();
 									// A partial match only records the row's redirect url and
 									// position in rankList, and the search continues.
-									case UrlRankEum.Url:
+									case UrlRankEum.MAYBE:
 										if (ruleForRedirectURL != null && !string.IsNullOrEmpty(ruleForRedirectURL.RowRegPatternList))
 										{
 											isImage2 = ExtractRowUrl(ruleForRedirectURL, r);
@@ -283,10 +283,10 @@ namespace Lorvarix.Plugin
 					#region 不使用正则表达式
 					switch (SEResultDomainCompare.MaybeCurUrl(searchengineCode, domain, url, path, r, true, ref isImage2))
 					{
-						case UrlRankEum.Unknown: break;
-						case UrlRankEum.MainDomainUrl:
+						case UrlRankEum.NOT: break;
+						case UrlRankEum.YES:
 							return rank.ToString();
-						case UrlRankEum.Url:
+						case UrlRankEum.MAYBE:
 							if (ruleForRedirectURL != null && !string.IsNullOrEmpty(ruleForRedirectURL.RowRegPatternList))
 							{
 								isImage2 = ExtractRowUrl(ruleForRedirectURL, r);
@@ -473,8 +473,8 @@ namespace Lorvarix.Plugin
 										UrlRankEum matchType = (SEResultDomainCompare.MaybeCurUrl(searchengineCode, u.Host, u.Url, u.UrlPath, result, true, ref isImage2));
 										switch (matchType)
 										{
-											case UrlRankEum.Unknown: break;
-											case UrlRankEum.MainDomainUrl:
+											case UrlRankEum.NOT: break;
+											case UrlRankEum.YES:
 
 												valuesIndexs.Add(u.Url, rank);
 												if (crawlRealUrl)
@@ -498,7 +498,7 @@ namespace Lorvarix.Plugin
 												// This continue moves to the next requested URL, not
 												// the next row.
 												continue;
-											case UrlRankEum.Url:
+											case UrlRankEum.MAYBE:
 												if (ri2 != null && !string.IsNullOrEmpty(ri2.RowRegPatternList))
 												{
 													isImage2 = WinCommon.Util.UrlHelper.DecodeURL(ExtractRowUrl(ri2, r));
@@ -533,8 +533,8 @@ namespace Lorvarix.Plugin
 						{
 							switch (SEResultDomainCompare.MaybeCurUrl(searchengineCode, u.Host, u.Url, u.UrlPath, r, true, ref isImage2))
 							{
-								case UrlRankEum.Unknown: break;
-								case UrlRankEum.MainDomainUrl:
+								case UrlRankEum.NOT: break;
+								case UrlRankEum.YES:
 									valuesIndexs.Add(u.Url, rank);
 									if (crawlRealUrl)
 									{
@@ -548,7 +548,7 @@ namespace Lorvarix.Plugin
 										}
 									}
 									continue;
-								case UrlRankEum.Url:
+								case UrlRankEum.MAYBE:
 									if (ri2 != null && !string.IsNullOrEmpty(ri2.RowRegPatternList))
 									{
 

@@ -81,10 +81,20 @@ namespace LinkExchangeServer
             return true;
         }
 
-        /// <summary>A result page of an engine's site: lookup: how many pages it holds of the site.</summary>
+        /// <summary>
+        /// A result page of an engine: for "site:" how many pages it holds of the site; for a
+        /// keyword, the sites with that keyword as result rows, the higher weight first.
+        /// </summary>
         private string Search(NameValueCollection query)
         {
             string q = query["q"] ?? "";
+            if (!q.StartsWith("site:") && !q.Contains("."))
+            {
+                var rows = Sites.Where(s => s.KeyWords != null && s.KeyWords.Contains(q)).OrderByDescending(s => s.BaiduRank)
+                    .Select(s => "<div class=\"result\"><h3 class=\"t\"><a href=\"http://" + Host(s.SiteUrl) + "/\">" + WebUtility.HtmlEncode(s.SiteName) + "</a></h3></div>");
+                return rows.Any() ? "<html><body>" + string.Concat(rows) + "</body></html>"
+                    : "<html><body><div class=\"nors\">没有找到与 " + WebUtility.HtmlEncode(q) + " 相关的网页</div></body></html>";
+            }
             string host = Host(q.StartsWith("site:") ? q.Substring(5) : q);
             SiteRecord site = Sites.FirstOrDefault(s => Host(s.SiteUrl) == host);
             int count = site == null ? 0 : query["engine"] == "google" ? site.GoogleIndex : query["engine"] == "so360" ? site.So360Index : site.BaiduIndex;

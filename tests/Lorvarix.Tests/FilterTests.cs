@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+using Lorvarix.Plugin;
+using Xunit;
+
+namespace Lorvarix.Tests
+{
+    /// <summary>The result-page filters of 005 on pages the tests build, with the shipped rules.</summary>
+    public class FilterTests
+    {
+        private const string Empty = "<html><body><div class=\"nors\">没有找到相关的网页</div></body></html>";
+
+        private static string Rows(params string[] hosts)
+        {
+            string html = "<html><body>";
+            foreach (string host in hosts)
+            {
+                html += "<div class=\"result\"><h3 class=\"t\"><a href=\"http://" + host + "/\">" + host + "</a></h3></div>";
+            }
+            return html + "</body></html>";
+        }
+
+        [Fact]
+        public void TheKeywordPositionIsTheRowOfTheSiteOr1000()
+        {
+            var filter = new KeyWord_PositionFilter();
+            string page = Rows("www.a.example", "www.b.example", "www.c.example");
+            Assert.Equal("2", filter.ParseHtml("baidu", "natural", "www.b.example", page));
+            Assert.Equal("1000", filter.ParseHtml("baidu", "natural", "www.d.example", page));
+            Assert.Equal("1000", filter.ParseHtml("baidu", "natural", "www.b.example", Empty));
+        }
+
+        [Fact]
+        public void CountsAndWordsAreReadByTheEnginesRules()
+        {
+            string counted = "<html><body><div class=\"nums\">找到相关结果约1,234个</div></body></html>";
+            Assert.Equal("1234", new ShouluFilter().ParseHtml("baidu", "", "", counted));
+            Assert.Equal("0", new ShouluFilter().ParseHtml("baidu", "", "", Empty));
+            Assert.Equal("找到相关结果约1,234个", new ShouluIndexFilter().ParseHtml("baidu", "", "", counted));
+            Assert.Equal("1,234", new BackLinkFilter().ParseHtml("baidu", "", "", counted));
+            Assert.Equal("2", new BiddingNumFilter().ParseHtml("baidu", "", "", "<div class=\"ec_ad\">x</div><div class=\"ec_ad\">y</div>"));
+            Assert.Equal("甲词，乙词", new RelatedWordsFilter().ParseHtml("baidu", "", "", "<div id=\"rs\"><a href=\"#\">甲词</a><a href=\"#\"><b>乙词</b></a></div>"));
+            string err = "";
+            Assert.Equal(new List<string> { "/s?pn=10", "/s?pn=20" }, PagingURLFilter.ParseHtml("baidu", "<div id=\"page\"><a href=\"/s?pn=10\">2</a><a href=\"/s?pn=20\">3</a></div>", ref err));
+            // an engine without rules is refused with -3
+            Assert.Equal("-3", new ShouluFilter().ParseHtml("google", "", "", counted));
+        }
+    }
+}
