@@ -131,7 +131,7 @@ namespace Lorvarix.Tests
             // Mono's ConfigurationManager, first read from a worker thread, stays empty for every
             // thread of this AppDomain; the program reads it first on its main thread too.
             Lorvarix.Data.BLL.LorvarixHttpApiConfigManager.GetApiConfig();
-            System.Configuration.ConfigurationManager.AppSettings.Get("SearchEngineUrl");
+            Lorvarix.Data.Model.Proxy.UrlSet.GetUrl("", 0, "", 0);
             string dir = Path.Combine(Path.GetTempPath(), "lorvarix-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             WinCommon.SQLiteDataAccess.DBHelper.DataDirectory = dir;

@@ -20,12 +20,18 @@ namespace Lorvarix.Data.Model.Proxy
         /// <summary>The page's snapshot.</summary>
         public const int SnapShot = 4;
 
+        /// <summary>
+        /// Read once: Mono's configuration can answer empty when several threads read it first
+        /// at the same time.
+        /// </summary>
+        private static readonly string SearchEngineUrl = ConfigurationManager.AppSettings["SearchEngineUrl"];
+
         public static string GetUrl(string engineKey, int selector, string url, int count)
         {
             string engine = (engineKey ?? "").IndexOf("Google", StringComparison.OrdinalIgnoreCase) >= 0 ? "google"
                 : (engineKey ?? "").IndexOf("360", StringComparison.Ordinal) >= 0 ? "so360" : "baidu";
             string query = selector == SiteRecord ? "site:" + url : url;
-            string setting = ConfigurationManager.AppSettings["SearchEngineUrl"];
+            string setting = SearchEngineUrl;
             if (!string.IsNullOrEmpty(setting))
             {
                 return string.Format("{0}?engine={1}&type={2}&q={3}&rn={4}", setting, engine, selector, HttpUtility.UrlEncode(query), count);

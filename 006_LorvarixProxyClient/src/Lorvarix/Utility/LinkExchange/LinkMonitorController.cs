@@ -87,13 +87,21 @@ namespace Lorvarix.Utility.LinkExchange
                 .ToList();
         }
 
-        /// <summary>Checks queued links, on MaxThreadNum threads, until Stop.</summary>
+        /// <summary>Checks queued links, on MaxThreadNum threads, until Stop (or this thread is aborted).</summary>
         public void BeginSearch()
         {
             int threads = Math.Max(1, config.MaxThreadNum);
             var workers = Enumerable.Range(0, threads).Select(i => new Thread(Work) { IsBackground = true }).ToList();
             workers.ForEach(t => t.Start());
-            workers.ForEach(t => t.Join());
+            try
+            {
+                workers.ForEach(t => t.Join());
+            }
+            catch (ThreadAbortException)
+            {
+                // the service stops its threads by aborting them: the workers end with this one
+                Stop();
+            }
         }
 
         private void Work()
