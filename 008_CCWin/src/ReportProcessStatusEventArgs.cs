@@ -10,3 +10,6 @@ public class ReportProcessStatusEventArgs : EventArgs
     /// </summary>
     public int Percent { get; set; }
 }
+
+/// <summary>Receives the progress of an installation step.</summary>
+public delegate void ReportProcessStatusHandler(object sender, ReportProcessStatusEventArgs e);

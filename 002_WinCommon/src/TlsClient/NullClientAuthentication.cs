@@ -19,7 +19,6 @@ namespace TlsClient
 		public NullClientAuthentication()
 		{
 			InitializeDependencies();
-			InitializeInstance(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,7 +36,6 @@ namespace TlsClient
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeDependencies()
 		{
-			StartupHelper.Initialize();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -49,7 +47,6 @@ namespace TlsClient
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeStatics()
 		{
-			SharedRegistry.Initialize();
 		}
 	}
 }

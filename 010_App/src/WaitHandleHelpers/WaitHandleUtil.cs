@@ -68,7 +68,6 @@ namespace WaitHandleHelpers
 
         internal static void InitializeHandles()
         {
-            EmbeddedResources.EmbeddedResourceLoader.EnsureInitialized();
         }
     }
 }

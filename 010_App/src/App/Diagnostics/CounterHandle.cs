@@ -20,7 +20,6 @@ namespace App.Diagnostics
         )]
         protected CounterHandle()
         {
-            InitializeBase(this);
             disposed = false;
         }
         [System.Runtime.CompilerServices.MethodImpl
