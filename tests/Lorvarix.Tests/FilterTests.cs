@@ -7,6 +7,11 @@ namespace Lorvarix.Tests
     /// <summary>The result-page filters of 005 on pages the tests build, with the shipped rules.</summary>
     public class FilterTests
     {
+        public FilterTests()
+        {
+            TestEnv.Init();
+        }
+
         private const string Empty = "<html><body><div class=\"nors\">没有找到相关的网页</div></body></html>";
 
         private static string Rows(params string[] hosts)

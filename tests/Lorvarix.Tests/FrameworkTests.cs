@@ -7,6 +7,11 @@ namespace Lorvarix.Tests
 {
     public class FrameworkTests
     {
+        public FrameworkTests()
+        {
+            TestEnv.Init();
+        }
+
         private class SiteController : Controller
         {
             public SiteController(IView view) : base(view) { }

@@ -43,15 +43,20 @@ namespace Lorvarix.Tests
                 object service = Activator.CreateInstance(type, true);
                 BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
                 type.GetMethod("OnStart", flags).Invoke(service, new object[] { new string[0] });
-                int total = 0;
-                Ui.WaitUntil(() => keywords.GetDueList(DateTime.Now.AddHours(-1)).Count == 0
-                    && new SiteMonitorDAL().GetIndex("www.partner-edu.example") == 8800
-                    && LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "svc-1" }, ref total).All(s => s.Status == LinkMonitorStatus.Normal),
-                    () => string.Join(";", keywords.GetDueList(DateTime.Now.AddHours(-1)).Select(k => k.ID + "/" + k.KeyWord + "/" + k.BaiduRank + "/" + k.UpdateTime.ToString("o"))) + " " + new SiteMonitorDAL().GetIndex("www.partner-edu.example") + " " + string.Join(",", LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "svc-1" }, ref total).Select(x => x.Status)), 30000);
-                // the site with the keyword is the first row; the history keeps this round only
-                Assert.Equal(new[] { 1 }, keywords.GetHistory(job.ID).Select(h => h.BaiduRank));
-
-                type.GetMethod("OnStop", flags).Invoke(service, null);
+                try
+                {
+                    int total = 0;
+                    Ui.WaitUntil(() => keywords.GetDueList(DateTime.Now.AddHours(-1)).Count == 0
+                        && keywords.GetHistory(job.ID).All(h => h.CrawlTime > DateTime.Now.AddDays(-90))
+                        && new SiteMonitorDAL().GetIndex("www.partner-edu.example") == 8800
+                        && LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "svc-1" }, ref total).All(s => s.Status == LinkMonitorStatus.Normal), 30000);
+                    // the site with the keyword is the first row; the history keeps this round only
+                    Assert.Equal(new[] { 1 }, keywords.GetHistory(job.ID).Select(h => h.BaiduRank));
+                }
+                finally
+                {
+                    type.GetMethod("OnStop", flags).Invoke(service, null);
+                }
                 var threads = (List<Thread>)type.GetField("threads", flags).GetValue(service);
                 Assert.Equal(7, threads.Count);
                 Assert.All(threads, t => Assert.True(t.Join(5000)));

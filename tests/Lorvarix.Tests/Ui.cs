@@ -132,6 +132,7 @@ namespace Lorvarix.Tests
             // thread of this AppDomain; the program reads it first on its main thread too.
             Lorvarix.Data.BLL.LorvarixHttpApiConfigManager.GetApiConfig();
             Lorvarix.Data.Model.Proxy.UrlSet.GetUrl("", 0, "", 0);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WinCommon.Util.UpdateChecker).TypeHandle);
             string dir = Path.Combine(Path.GetTempPath(), "lorvarix-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             WinCommon.SQLiteDataAccess.DBHelper.DataDirectory = dir;

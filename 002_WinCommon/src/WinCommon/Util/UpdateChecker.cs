@@ -13,6 +13,9 @@ namespace WinCommon.Util
     /// </summary>
     public static class UpdateChecker
     {
+        /// <summary>Read once, as UrlSet does (Mono's configuration and concurrent first reads).</summary>
+        private static readonly string UpdateCheckUrl = ConfigurationManager.AppSettings["UpdateCheckUrl"];
+
         public static void CheckUpdate(string url, bool silent)
         {
             string page;
@@ -21,7 +24,7 @@ namespace WinCommon.Util
                 using (var client = new WebClient { Timeout = 10000 })
                 {
                     client.Encoding = System.Text.Encoding.UTF8;
-                    page = client.DownloadString(ConfigurationManager.AppSettings["UpdateCheckUrl"] ?? url);
+                    page = client.DownloadString(UpdateCheckUrl ?? url);
                 }
             }
             catch (System.Net.WebException ex)
