@@ -49,5 +49,18 @@ namespace Lorvarix.Tests
             // an engine without rules is refused with -3
             Assert.Equal("-3", new ShouluFilter().ParseHtml("google", "", "", counted));
         }
+
+        [Fact]
+        public void ResultListsAreReadByTheEnginesRules()
+        {
+            string rows = "<html><body><div class=\"result\"><h3><a href=\"#\">甲</a></h3><span class=\"c-showurl\">www.a.example/news/</span></div>"
+                + "<div class=\"result\"><h3><a href=\"#\">乙</a></h3><div class=\"op-img\"></div><span class=\"c-showurl\">www.b.example/</span></div></body></html>";
+            Assert.Equal("www.a.example<>\r\nwww.b.example", new URLFilter().ParseHtml("baidu", "", "", rows));
+            Assert.Equal("2MAGICSplit1", new ChuTuFilter().ParseHtml("baidu", "", "", rows));
+            Assert.Equal(new List<string> { "甲词", "乙词" }, new SEGuessYouLikeFilter().ParseHtml("baidu",
+                "<a class=\"guess\" href=\"#\">甲词</a><a class=\"guess\" href=\"#\">乙词</a><a class=\"guess\" href=\"#\">甲词</a>"));
+            var recommended = new SERightRecommendFilter().ParseHtml("baidu", "<div class=\"cr-content\"><h2>相关人物</h2><a href=\"#\">张三</a><a href=\"#\">李四</a></div>");
+            Assert.Equal(new List<string> { "张三", "李四" }, recommended["相关人物"]);
+        }
     }
 }
