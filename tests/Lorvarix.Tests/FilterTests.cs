@@ -57,6 +57,8 @@ namespace Lorvarix.Tests
                 + "<div class=\"result\"><h3><a href=\"#\">乙</a></h3><div class=\"op-img\"></div><span class=\"c-showurl\">www.b.example/</span></div></body></html>";
             Assert.Equal("www.a.example<>\r\nwww.b.example", new URLFilter().ParseHtml("baidu", "", "", rows));
             Assert.Equal("2MAGICSplit1", new ChuTuFilter().ParseHtml("baidu", "", "", rows));
+            Assert.Equal("2", new PageIsShouluFilter().ParseHtml("baidu", "", "www.a.example/news/", rows));
+            Assert.Equal("0", new PageIsShouluFilter().ParseHtml("baidu", "", "www.a.example/news/", Empty));
             Assert.Equal(new List<string> { "甲词", "乙词" }, new SEGuessYouLikeFilter().ParseHtml("baidu",
                 "<a class=\"guess\" href=\"#\">甲词</a><a class=\"guess\" href=\"#\">乙词</a><a class=\"guess\" href=\"#\">甲词</a>"));
             var recommended = new SERightRecommendFilter().ParseHtml("baidu", "<div class=\"cr-content\"><h2>相关人物</h2><a href=\"#\">张三</a><a href=\"#\">李四</a></div>");
