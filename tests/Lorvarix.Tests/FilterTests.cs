@@ -61,6 +61,8 @@ namespace Lorvarix.Tests
             Assert.Equal("0", new PageIsShouluFilter().ParseHtml("baidu", "", "www.a.example/news/", Empty));
             Assert.Equal(new List<string> { "甲词", "乙词" }, new SEGuessYouLikeFilter().ParseHtml("baidu",
                 "<a class=\"guess\" href=\"#\">甲词</a><a class=\"guess\" href=\"#\">乙词</a><a class=\"guess\" href=\"#\">甲词</a>"));
+            Assert.Equal(new List<string> { "http://www.a.example/$$$甲站", "http://www.b.example/x y$$$乙站" }, ResultURLFilter.ParseHtml("baidu", "", "",
+                "<p><a href=\"http://www.a.example/\"><b>甲站</b></a> <a href=\"http://www.b.example/x%20y\">乙站</a></p>", true));
             var recommended = new SERightRecommendFilter().ParseHtml("baidu", "<div class=\"cr-content\"><h2>相关人物</h2><a href=\"#\">张三</a><a href=\"#\">李四</a></div>");
             Assert.Equal(new List<string> { "张三", "李四" }, recommended["相关人物"]);
         }
