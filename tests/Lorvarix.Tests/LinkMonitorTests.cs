@@ -80,7 +80,7 @@ namespace Lorvarix.Tests
         public void TheSettingsAreSavedReadBackAndTheTaskIsSwitched()
         {
             TestData.SignIn("monitor-3");
-            System.IO.File.Delete(Lorvarix.Data.DataUtil.FileDB.SaveDirectory + "LinkMonitorConfig.xml");
+            System.IO.File.Delete(Lorvarix.Data.DataUtil.FileDB.SaveDirectory + "LinkMonitorConfig.json");
             AddLinks("monitor-3", "www.s1.example", "www.s2.example");
             using (var dialog = new LinkMonitorSeting())
             {

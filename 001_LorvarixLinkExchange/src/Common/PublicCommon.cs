@@ -37,8 +37,7 @@ namespace Lorvarix.LinkExchange.Common
     {
         public static int GetIntValue(string text)
         {
-            int value;
-            return int.TryParse((text ?? "").Trim(), out value) ? value : 0;
+            return WinCommon.Util.TypeCastHelper.ToInt32(text);
         }
 
         public static string GetStringValue(string text)

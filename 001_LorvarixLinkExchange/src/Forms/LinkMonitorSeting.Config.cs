@@ -14,11 +14,12 @@ namespace Lorvarix.LinkExchange.Forms
     /// </summary>
     public partial class LinkMonitorSeting
     {
-        private int planTaskStatus;
-
+        /// <summary>
+        /// The background half of the status refresh: the task's state is a file read by
+        /// setMonitoringPlanStatus on the UI thread, so nothing has to be fetched first.
+        /// </summary>
         private void checkPlanTaskStatus()
         {
-            planTaskStatus = MonitorLink.ExecPlanTask.GetPlanTaskStatus();
         }
 
         private void bindConfigData(LinkMonitorConfigInfo config)

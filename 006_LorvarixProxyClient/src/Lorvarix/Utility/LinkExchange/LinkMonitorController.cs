@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using System.Xml.Serialization;
 using Lorvarix.Data.DataUtil;
 using Lorvarix.Data.Model;
 using Lorvarix.Data.Model.LinkExchange;
 using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Utility.Shoulu;
+using WinCommon.Util;
 
 namespace Lorvarix.Utility.LinkExchange
 {
@@ -37,7 +37,7 @@ namespace Lorvarix.Utility.LinkExchange
     /// </summary>
     public class LinkMonitorController
     {
-        private static readonly string ConfigFile = "LinkMonitorConfig.xml";
+        private static readonly string ConfigFile = "LinkMonitorConfig.json";
         private static readonly object ConfigLock = new object();
         private readonly Queue<LinkMonitorRequestInfo> requests = new Queue<LinkMonitorRequestInfo>();
         private volatile bool stopped;
@@ -183,10 +183,7 @@ namespace Lorvarix.Utility.LinkExchange
             }
             lock (ConfigLock)
             {
-                using (var stream = File.OpenRead(path))
-                {
-                    return (LinkMonitorConfigInfo)new XmlSerializer(typeof(LinkMonitorConfigInfo)).Deserialize(stream);
-                }
+                return JsonHelper.JsonDeserialize<LinkMonitorConfigInfo>(File.ReadAllText(path));
             }
         }
 
@@ -204,10 +201,7 @@ namespace Lorvarix.Utility.LinkExchange
             };
             lock (ConfigLock)
             {
-                using (var stream = File.Create(FileDB.SaveDirectory + ConfigFile))
-                {
-                    new XmlSerializer(typeof(LinkMonitorConfigInfo)).Serialize(stream, info);
-                }
+                File.WriteAllText(FileDB.SaveDirectory + ConfigFile, JsonHelper.JsonSerializer(info));
             }
             return true;
         }
