@@ -29,7 +29,7 @@ namespace Lorvarix.Plugin
 <li\s+class=""result\s+layout""\s>\n
 .+?\n
 <h3\s+class=""c-title\s+t""><a data-click=""\{&quot;p1&quot;:\d+}""\s+(?<url>.+?)\s+target=""_blank\.+?>
-(?<title>.+?))\n
+(?<title>.+?)\n
 (<em>(?<key>.+?)</em>)
 (?<title2>.+?)</a>&nbsp;&nbsp;
 .+?</li>\n

@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
+using Crypto.Support;
+using Lorvarix.Data.Model.KeyWordDetection;
 using Lorvarix.Plugin;
+using WinCommon.Util;
 using Xunit;
 
 namespace Lorvarix.Tests
@@ -65,6 +69,35 @@ namespace Lorvarix.Tests
                 "<p><a href=\"http://www.a.example/\"><b>甲站</b></a> <a href=\"http://www.b.example/x%20y\">乙站</a></p>", true));
             var recommended = new SERightRecommendFilter().ParseHtml("baidu", "<div class=\"cr-content\"><h2>相关人物</h2><a href=\"#\">张三</a><a href=\"#\">李四</a></div>");
             Assert.Equal(new List<string> { "张三", "李四" }, recommended["相关人物"]);
+        }
+
+        [Fact]
+        public void SnapshotFiltersFindTheRowOfTheSite()
+        {
+            // the date is read by a group name behind the string table, so a found row gives an empty date
+            string page = Rows("www.a.example", "www.b.example", "www.c.example");
+            string notFound = CryptoHelper.DecodeResourceString(1150), joint = CryptoHelper.DecodeResourceString(20);
+            Assert.Equal(joint + "2", new SnapShotPosFilter().ParseHtml("baidu", "", "www.b.example", page));
+            Assert.Equal(notFound + joint + "0", new SnapShotPosFilter().ParseHtml("baidu", "", "www.d.example", page));
+            Assert.Equal("", new SnapShotFilter().ParseHtml("baidu", "", "www.c.example", page));
+            Assert.Equal(notFound, new SnapShotFilter().ParseHtml("baidu", "", "www.c.example", Empty));
+            Assert.Equal("-3", new SnapShotFilter().ParseHtml("google", "", "www.c.example", page));
+            Assert.Equal("127.0.0.1", BaiduIPHelper.GetBaiduIP());
+        }
+
+        [Fact]
+        public void KeywordDetectionFollowsTheFirstHopOfTheHighlightedResult()
+        {
+            // a row as the filter's pattern reads it: the address bare, a dot after "_blank"
+            using (var site = new TinyProxy(path => "HTTP/1.1 302 Found\r\nLocation: http://www.target.example" + path + "\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"))
+            {
+                string page = "<ul><li class=\"result layout\" >\n<span>1</span>\n<h3 class=\"c-title t\"><a data-click=\"{&quot;p1&quot;:1}\" http://127.0.0.1:"
+                    + site.Port + "/page target=\"_blank.>标题\n<em>甲词</em>尾</a>&nbsp;&nbsp;<span>x</span></li>\n</ul>";
+                Func<string, string, string> detect = (word, url) => new KeyWordDetectionFilter().ParseHtml("baidu", "", JsonHelper.JsonSerializer(new KeywordDetectionRequestInfo("baidu", word, url)), page);
+                Assert.Equal("Success", detect("甲词", "http://www.target.example/page"));
+                Assert.Equal("Fail", detect("甲词", "www.other.example/page"));
+                Assert.Equal("Fail", detect("乙词", "www.target.example/page"));
+            }
         }
     }
 }

@@ -38,5 +38,18 @@ namespace Lorvarix.Tests
                 Assert.True(WinCommon.Crawler.RobotHelper.IsAllowUrl(host, "/news/b.html"));
             }
         }
+
+        [Fact]
+        public void TheCookieCrawlerReadsThePageAndItsCookies()
+        {
+            using (var site = new TinyProxy(path => "HTTP/1.1 200 OK\r\nSet-Cookie: sid=42; path=/\r\nContent-Length: 2\r\nConnection: close\r\n\r\nok"))
+            {
+                var response = new WinCommon.Crawler.CookieCrawler().Crawl(new WinCommon.Crawler.SpiderRequest("http://127.0.0.1:" + site.Port + "/"));
+                Assert.Equal("ok", response.HtmlCode);
+                Assert.StartsWith("sid=42", response.Cookie);
+            }
+            var refused = new WinCommon.Crawler.CookieCrawler().Crawl(new WinCommon.Crawler.SpiderRequest("http://127.0.0.1:1/"));
+            Assert.Equal((short)System.Net.WebExceptionStatus.ConnectFailure, refused.HttpStatusCode);
+        }
     }
 }

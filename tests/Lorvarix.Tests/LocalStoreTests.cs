@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Lorvarix.Data.DAL.DemandMap;
 using Lorvarix.Data.DAL.LinkExchange;
+using Lorvarix.Data.Model.DemandMap;
 using Lorvarix.Data.Model.LinkExchange;
 using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Data.Model.LinkExchange.DBModel;
@@ -141,6 +143,20 @@ namespace Lorvarix.Tests
             int total = 0;
             var sites = LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "monitor-1", PageSize = 10 }, ref total);
             Assert.Equal(new[] { "www.pa.example", "www.pb.example", "www.pc.example", "www.pd.example" }, sites.Select(x => x.OtherSite));
+        }
+
+        [Fact]
+        public void DemandMapSettingsAreClampedOnReloadAndWordListsKeptTrimmed()
+        {
+            string err = "";
+            Assert.True(DMapSystemConfigHelper.UpdateSystemconfig(new BaiduRelateInfo { MaxWorkerThreads = 0, SleepTime = 500 }, ref err));
+            Assert.Equal(3, DMapSystemConfigHelper.Thread_ProxyConfigInfo.MaxWorkerThreads);
+            Assert.Equal(500, DMapSystemConfigHelper.Thread_ProxyConfigInfo.SleepTime);
+            Assert.Equal(new List<DemandMapSearchItem> { DemandMapSearchItem.BaiduSE }, DMapSystemConfigHelper.SearchItemList);
+            var words = new FilterDemandMapWords_ExCludeDAL();
+            words.Save(new List<string> { " 鞋 ", " ", "帽" });
+            Assert.Equal(new List<string> { "鞋", "帽" }, words.GetFilterWordList(ref err));
+            Assert.Empty(new FilterDemandMapWords_InCludeDAL().GetFilterWordList(ref err));
         }
     }
 }

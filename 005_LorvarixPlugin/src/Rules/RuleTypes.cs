@@ -36,10 +36,10 @@ namespace Lorvarix.Plugin
 
     public static class Extension
     {
-        /// <summary>The matches of a pattern written over several lines (layout whitespace ignored).</summary>
+        /// <summary>The matches of a pattern written over several lines (its line breaks are layout; \n stands for one).</summary>
         public static IEnumerable<Match> Matches(string input, string pattern)
         {
-            return Regex.Matches(input, pattern, RegexOptions.IgnorePatternWhitespace | RegexOptions.IgnoreCase).Cast<Match>();
+            return Regex.Matches(input, pattern.Replace("\r", "").Replace("\n", ""), RegexOptions.IgnoreCase).Cast<Match>();
         }
     }
 }
