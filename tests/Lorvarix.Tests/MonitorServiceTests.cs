@@ -9,6 +9,7 @@ using Lorvarix.Data.Model.KeyWord_New;
 using Lorvarix.Data.Model.LinkExchange;
 using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Utility.LinkExchange;
+using Lorvarix.Utility.Proxy;
 using Xunit;
 
 namespace Lorvarix.Tests
@@ -49,7 +50,8 @@ namespace Lorvarix.Tests
                     Ui.WaitUntil(() => keywords.GetDueList(DateTime.Now.AddHours(-1)).Count == 0
                         && keywords.GetHistory(job.ID).All(h => h.CrawlTime > DateTime.Now.AddDays(-90))
                         && new SiteMonitorDAL().GetIndex("www.partner-edu.example") == 8800
-                        && LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "svc-1" }, ref total).All(s => s.Status == LinkMonitorStatus.Normal), 30000);
+                        && LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "svc-1" }, ref total).All(s => s.Status == LinkMonitorStatus.Normal)
+                        && SynDataTimer.Current?.IpAddress == "127.0.0.1", 30000);
                     // the site with the keyword is the first row; the history keeps this round only
                     Assert.Equal(new[] { 1 }, keywords.GetHistory(job.ID).Select(h => h.BaiduRank));
                 }
