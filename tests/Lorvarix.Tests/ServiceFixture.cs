@@ -25,7 +25,9 @@ namespace Lorvarix.Tests
             {
                 WorkingDirectory = dir,
                 UseShellExecute = false,
-                RedirectStandardOutput = true
+                // both streams are the test's, so a test run that dies leaves CI's output pipe closed
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
             });
             for (int i = 0; i < 100; i++)
             {
