@@ -9,7 +9,7 @@ namespace Lorvarix.Tests
     /// <summary>
     /// An HTTP server for the tests: answers every request it is handed with 200 "proxied" (a
     /// proxy), or with the page that page gives for the request's path; a page that starts with
-    /// "HTTP/" is the whole answer (status, headers and body, one byte a char).
+    /// "HTTP/" is the whole answer (status, headers and body).
     /// </summary>
     public sealed class TinyProxy : IDisposable
     {
@@ -31,15 +31,11 @@ namespace Lorvarix.Tests
                             int read = stream.Read(buffer, 0, buffer.Length);
                             string path = Encoding.ASCII.GetString(buffer, 0, read).Split(' ')[1];
                             string text = page == null ? "proxied" : page(path);
-                            byte[] body = Encoding.UTF8.GetBytes(text);
-                            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/html; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
-                            byte[] answer = new byte[head.Length + body.Length];
-                            head.CopyTo(answer, 0);
-                            body.CopyTo(answer, head.Length);
-                            if (text.StartsWith("HTTP/"))
+                            if (!text.StartsWith("HTTP/"))
                             {
-                                answer = Encoding.GetEncoding("ISO-8859-1").GetBytes(text);
+                                text = "HTTP/1.1 200 OK\r\nContent-Type: text/html; charset=utf-8\r\nContent-Length: " + Encoding.UTF8.GetByteCount(text) + "\r\nConnection: close\r\n\r\n" + text;
                             }
+                            byte[] answer = Encoding.UTF8.GetBytes(text);
                             stream.Write(answer, 0, answer.Length);
                         }
                     }
