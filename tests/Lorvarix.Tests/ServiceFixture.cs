@@ -29,6 +29,8 @@ namespace Lorvarix.Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true
             });
+            // .ci/run ends this process by its id if a test run that died left it running
+            File.WriteAllText(Path.Combine(dir, "LinkExchangeServer.pid"), process.Id.ToString());
             for (int i = 0; i < 100; i++)
             {
                 try
@@ -56,6 +58,8 @@ namespace Lorvarix.Tests
             try
             {
                 process.Kill();
+                process.WaitForExit();
+                File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LinkExchangeServer.pid"));
             }
             catch (InvalidOperationException)
             {
