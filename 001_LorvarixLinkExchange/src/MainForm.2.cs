@@ -153,10 +153,11 @@ namespace Lorvarix.LinkExchange
         {
             try
             {
+                messageTips.Visible = true;
                 messageTips.HasNew = true;
                 // The popup is modeless and owned by this form, so polling and the main window
                 // keep working while it is open.
-                FrmInformation form = new FrmInformation(linkMsgResponseInfo.MsgTitle, linkMsgResponseInfo.MsgContent, (int)linkMsgResponseInfo.MsgType);
+                FrmInformation form = new FrmInformation(linkMsgResponseInfo.MsgContent, linkMsgResponseInfo.MsgTitle, (int)linkMsgResponseInfo.MsgType);
                 form.TipsClicked += new TipsClickedHandler(form_TipsClicked);
                 form.Owner = this;
                 form.Show();

@@ -26,10 +26,10 @@ namespace Lorvarix.LinkExchange
         /// Of these four colours, only UpperBorderColor is used here, for the border drawn in
         /// OnPaintBackground.
         /// </summary>
-        private static readonly Color UpperBackColor;
-        private static readonly Color LowerBackColor;
-        private static readonly Color UpperBorderColor;
-        private static readonly Color LowerBorderColor;
+        private static readonly Color UpperBackColor = Color.FromArgb(13, 141, 208);
+        private static readonly Color LowerBackColor = Color.FromArgb(246, 246, 246);
+        private static readonly Color UpperBorderColor = Color.FromArgb(13, 141, 208);
+        private static readonly Color LowerBorderColor = Color.FromArgb(104, 175, 237);
 
         /// <summary>
         /// 显示已隐藏的主窗体

@@ -46,7 +46,11 @@ namespace Lorvarix.Tests
             File.Delete(Lorvarix.Data.DataUtil.FileDB.SaveDirectory + "config.txt");
             string err = "";
             TestData.AddSite(2601, "www.mf-a.example", "甲网", "甲词");
-            Assert.True(LinkExchangeApi.PostLinkApply(new LinkApplyExchangeRequestInfo { UserID = "2601", SiteUrl = "www.mf-a.example", OtherSiteUrl = "www.partner-edu.example", ApplyKeyWord = "在线课程" }, ref err), err);
+            TestData.AddSite(2601, "www.mf-b.example", "乙网", "乙词");
+            foreach (string site in new[] { "www.mf-a.example", "www.mf-b.example" })
+            {
+                Assert.True(LinkExchangeApi.PostLinkApply(new LinkApplyExchangeRequestInfo { UserID = "2601", SiteUrl = site, OtherSiteUrl = "www.partner-edu.example", ApplyKeyWord = "在线课程" }, ref err), err);
+            }
             LoginInfo.CurrentUser = null;
             Ui.OnNextDialog<LoginForm>(login =>
             {
@@ -73,17 +77,39 @@ namespace Lorvarix.Tests
                 Ui.Raise(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.D1));
                 Assert.True(content.Controls.OfType<HallTab>().Single().Visible);
 
-                // the application to partner's site comes as a notice and is marked read
-                Ui.WaitUntil(() => Application.OpenForms.OfType<FrmInformation>().Any());
-                Assert.True(TestEnv.Field<Lorvarix.LinkExchange.Controls.MessageTips>(form, "messageTips").HasNew);
+                // each application to partner's site comes as a notice showing its text, is marked
+                // read, and shows the mail icon again after a click hid it
+                var tips = TestEnv.Field<Lorvarix.LinkExchange.Controls.MessageTips>(form, "messageTips");
+                foreach (string site in new[] { "www.mf-a.example", "www.mf-b.example" })
+                {
+                    Ui.WaitUntil(() => Application.OpenForms.OfType<FrmInformation>().Any(), 30000);
+                    Assert.Contains(site, TestEnv.Field<Label>(Application.OpenForms.OfType<FrmInformation>().Single(), "lblMessage").Text);
+                    Assert.True(tips.Visible && tips.HasNew);
+                    Application.OpenForms.OfType<FrmInformation>().ToList().ForEach(f => f.Dispose());
+                    tips.Visible = false;
+                }
                 Ui.WaitUntil(() => LinkMsgApi.GetNewMsg("1002") == null);
-                Application.OpenForms.OfType<FrmInformation>().ToList().ForEach(f => f.Dispose());
 
-                // closing asks; "to the tray" hides the window, the tray menu's exit closes it
-                Ui.OnNextDialog<Min_Close>(ask => TestEnv.Field<Button>(ask, "btnOk").PerformClick());
+                // closing asks, with "to the tray" ticked and "remember" not; kept, the next close
+                // hides the window without asking; the tray menu's exit closes it
+                bool toTray = false, remembered = true;
+                Ui.OnNextDialog<Min_Close>(ask =>
+                {
+                    var remember = TestEnv.Field<CheckBox>(ask, "chkRemember");
+                    toTray = ask.CheckBox1.Checked;
+                    remembered = remember.Checked;
+                    remember.Checked = true;
+                    TestEnv.Field<Button>(ask, "btnOk").PerformClick();
+                });
                 form.Close();
+                Assert.True(toTray);
+                Assert.False(remembered);
                 Assert.False(form.Visible);
                 Assert.False(form.IsDisposed);
+                Ui.AnswerNextDialog(DialogResult.Cancel);
+                form.Show();
+                form.Close();
+                Assert.False(form.Visible);
                 var tray = TestEnv.Field<ContextMenuStrip>(form, "notifyMenu");
                 typeof(MainForm).GetMethod("cmsNotify_ItemClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(form, new object[] { tray, new ToolStripItemClickedEventArgs(TestEnv.Field<ToolStripMenuItem>(form, "mnuExit")) });

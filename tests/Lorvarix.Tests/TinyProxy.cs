@@ -46,6 +46,10 @@ namespace Lorvarix.Tests
                 catch (ObjectDisposedException)
                 {
                 }
+                catch (InvalidOperationException)
+                {
+                    // stopped between two requests
+                }
             }) { IsBackground = true }.Start();
         }
 

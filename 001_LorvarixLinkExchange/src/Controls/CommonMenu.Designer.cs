@@ -73,7 +73,7 @@ namespace Lorvarix.LinkExchange.Controls
 			//
 			this.excludeCurrentLineMenuItem.Name = "excludeCurrentLineMenuItem";
 			this.excludeCurrentLineMenuItem.Size = new System.Drawing.Size(166, 22);
-			this.excludeCurrentLineMenuItem.Text = "";
+			this.excludeCurrentLineMenuItem.Text = "网站信息";
 			//
 			// applyDetailItemMenuItem
 			//
@@ -85,7 +85,7 @@ namespace Lorvarix.LinkExchange.Controls
 			//
 			this.editFilterItemMenuItem.Name = "editFilterItemMenuItem";
 			this.editFilterItemMenuItem.Size = new System.Drawing.Size(166, 22);
-			this.editFilterItemMenuItem.Text = "";
+			this.editFilterItemMenuItem.Text = "加入黑名单";
 			//
 			// batchApplyMenuItem
 			//
@@ -97,7 +97,7 @@ namespace Lorvarix.LinkExchange.Controls
 			//
 			this.returnMenuItem.Name = "returnMenuItem";
 			this.returnMenuItem.Size = new System.Drawing.Size(166, 22);
-			this.returnMenuItem.Text = "";
+			this.returnMenuItem.Text = "取消交换";
 			//
 			// selfApplyLinkMenuItem
 			//
@@ -109,7 +109,7 @@ namespace Lorvarix.LinkExchange.Controls
 			//
 			this.transformLinkMenuItem.Name = "transformLinkMenuItem";
 			this.transformLinkMenuItem.Size = new System.Drawing.Size(166, 22);
-			this.transformLinkMenuItem.Text = "";
+			this.transformLinkMenuItem.Text = "编辑";
 			//
 			// importApplyFromTableMenuItem
 			//
@@ -121,19 +121,19 @@ namespace Lorvarix.LinkExchange.Controls
 			//
 			this.addToMonitorListMenuItem.Name = "addToMonitorListMenuItem";
 			this.addToMonitorListMenuItem.Size = new System.Drawing.Size(166, 22);
-			this.addToMonitorListMenuItem.Text = "";
+			this.addToMonitorListMenuItem.Text = "加入黑名单";
 			//
 			// genHtmlFromTableMenuItem
 			//
 			this.genHtmlFromTableMenuItem.Name = "genHtmlFromTableMenuItem";
 			this.genHtmlFromTableMenuItem.Size = new System.Drawing.Size(166, 22);
-			this.genHtmlFromTableMenuItem.Text = "";
+			this.genHtmlFromTableMenuItem.Text = "复制";
 			//
 			// genHtmlCodeFromSelMenuItem
 			//
 			this.genHtmlCodeFromSelMenuItem.Name = "genHtmlCodeFromSelMenuItem";
 			this.genHtmlCodeFromSelMenuItem.Size = new System.Drawing.Size(166, 22);
-			this.genHtmlCodeFromSelMenuItem.Text = "";
+			this.genHtmlCodeFromSelMenuItem.Text = "复制URL";
 			//
 			// printPageMenuItem
 			//
@@ -163,7 +163,7 @@ namespace Lorvarix.LinkExchange.Controls
 			//
 			this.exportMonitorToHtmlMenuItem.Name = "exportMonitorToHtmlMenuItem";
 			this.exportMonitorToHtmlMenuItem.Size = new System.Drawing.Size(166, 22);
-			this.exportMonitorToHtmlMenuItem.Text = "";
+			this.exportMonitorToHtmlMenuItem.Text = "导出";
 			//
 			// selectCurrentPageMenuItem
 			//
@@ -175,7 +175,7 @@ namespace Lorvarix.LinkExchange.Controls
 			//
 			this.selectEvenPageMenuItem.Name = "selectEvenPageMenuItem";
 			this.selectEvenPageMenuItem.Size = new System.Drawing.Size(166, 22);
-			this.selectEvenPageMenuItem.Text = "";
+			this.selectEvenPageMenuItem.Text = "编辑";
 			//
 			// selectOddPageMenuItem
 			//
@@ -205,7 +205,7 @@ namespace Lorvarix.LinkExchange.Controls
 			//
 			this.exportMonitorToTextMenuItem.Name = "exportMonitorToTextMenuItem";
 			this.exportMonitorToTextMenuItem.Size = new System.Drawing.Size(166, 22);
-			this.exportMonitorToTextMenuItem.Text = "";
+			this.exportMonitorToTextMenuItem.Text = "导出";
 			//
 			// toolStripSeparator1
 			//

@@ -15,7 +15,7 @@ namespace Lorvarix.LinkExchange.Forms
         /// <summary>The heading shown in the settings form.</summary>
         public Label jp2AiInMsI;
 
-        /// <summary>Keep the choice and stop asking.</summary>
+        /// <summary>Closing hides the window in the tray; unticked, it exits.</summary>
         public CheckBox CheckBox1;
 
         /// <summary>The user chose to exit.</summary>
@@ -24,22 +24,21 @@ namespace Lorvarix.LinkExchange.Forms
         /// <summary>The user cancelled: the window stays as it is.</summary>
         public bool use_Def = true;
 
-        private RadioButton rbExit;
-        private RadioButton rbTray;
+        /// <summary>Keep the choice and stop asking.</summary>
+        private CheckBox chkRemember;
         private Button btnOk;
         private Button btnCancel;
 
         public Min_Close()
         {
             jp2AiInMsI = new Label { Text = "关闭主面板时：", Location = new Point(20, 40), AutoSize = true, Visible = false };
-            rbTray = new RadioButton { Text = "最小化到系统托盘", Location = new Point(30, 65), AutoSize = true, Checked = true };
-            rbExit = new RadioButton { Text = "退出程序", Location = new Point(30, 90), AutoSize = true };
-            CheckBox1 = new CheckBox { Text = "记住选择，不再提示", Location = new Point(30, 120), AutoSize = true };
+            CheckBox1 = new CheckBox { Text = "最小化到系统托盘，不退出程序", Location = new Point(30, 70), AutoSize = true, Checked = true };
+            chkRemember = new CheckBox { Text = "记住选择，不再提示", Location = new Point(30, 110), AutoSize = true };
             btnOk = new Button { Text = "确定", Location = new Point(110, 155), Size = new Size(70, 26) };
             btnCancel = new Button { Text = "取消", Location = new Point(190, 155), Size = new Size(70, 26) };
             btnOk.Click += btnOk_Click;
             btnCancel.Click += (s, e) => Close();
-            Controls.AddRange(new Control[] { jp2AiInMsI, rbTray, rbExit, CheckBox1, btnOk, btnCancel });
+            Controls.AddRange(new Control[] { jp2AiInMsI, CheckBox1, chkRemember, btnOk, btnCancel });
             ClientSize = new Size(280, 195);
             Text = "关闭提示";
             AcceptButton = btnOk;
@@ -53,17 +52,16 @@ namespace Lorvarix.LinkExchange.Forms
             if ((Tag as string) == "setting")
             {
                 SoftCloseAlert alert = new SoftCloseAlert();
-                rbExit.Checked = alert.Cancel;
-                rbTray.Checked = !alert.Cancel;
-                CheckBox1.Checked = !alert.ShowMe();
+                CheckBox1.Checked = !alert.Cancel;
+                chkRemember.Checked = !alert.ShowMe();
             }
         }
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            IsOpenAL = rbExit.Checked;
+            IsOpenAL = !CheckBox1.Checked;
             use_Def = false;
-            SoftCloseAlert.Save(CheckBox1.Checked, rbExit.Checked);
+            SoftCloseAlert.Save(chkRemember.Checked, IsOpenAL);
             DialogResult = DialogResult.OK;
         }
     }
