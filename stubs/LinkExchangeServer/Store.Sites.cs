@@ -177,8 +177,8 @@ namespace LinkExchangeServer
             if (req.category > 0) sites = sites.Where(s => s.SiteTypeId == req.category);
             if (!string.IsNullOrEmpty(req.keyword))
                 sites = sites.Where(s => Contains(s.SiteUrl, req.keyword) || Contains(s.SiteName, req.keyword) || s.KeyWords.Any(k => Contains(k, req.keyword)));
-            if (req.maxprice > 0 || req.minprice > 0) sites = sites.Where(s => s.Price >= req.minprice && (req.maxprice == 0 || s.Price <= req.maxprice));
-            if (req.maxweight > 0 || req.minweight > 0) sites = sites.Where(s => s.BaiduRank >= req.minweight && (req.maxweight == 0 || s.BaiduRank <= req.maxweight));
+            if (req.maxprice > 0 || req.minprice > 0) sites = sites.Where(s => s.ExportLinkNum >= req.minprice && (req.maxprice == 0 || s.ExportLinkNum <= req.maxprice));
+            if (req.maxweight > 0 || req.minweight > 0) sites = sites.Where(s => s.Pr >= req.minweight && (req.maxweight == 0 || s.Pr <= req.maxweight));
             if (req.baiduweight > 0) sites = sites.Where(s => s.BaiduRank >= req.baiduweight);
             if (req.googlepr > 0) sites = sites.Where(s => s.Pr >= req.googlepr);
             return sites;

@@ -53,6 +53,17 @@ namespace Lorvarix.Tests
                 var grid = TestEnv.Field<DataGridView>(hall, "dgMain");
                 var pager = TestEnv.Field<UcPageControl>(hall, "ucDataPage");
                 Ui.WaitUntil(() => pager.NMax >= 25 && grid.RowCount == 20 && grid.Enabled, () => pager.NMax + " " + grid.RowCount + " " + grid.Enabled);
+                // the site-type list shows the names, and its first item (every type) can be ticked
+                var types = TestEnv.Field<WinCommon.CommonControl.ComboCheckBox>(hall, "ccbSiteType");
+                Assert.Equal(LinkBaseInfoApi.GetLinkSiteType(true).Select(x => x.Name), types.Items.Cast<object>().Skip(1).Select(types.GetItemText));
+                foreach (int item in new[] { 1, 2, 0 })
+                {
+                    types.SelectedIndex = item;
+                    Ui.Raise(types, "OnSelectionChangeCommitted", System.EventArgs.Empty);
+                }
+                Assert.Equal(new[] { types.Items[0] }, types.CheckedItems);
+                types.ClearChecked();
+
                 // the own site to apply from, after the blank first entry
                 TestEnv.Field<ComboBox>(hall, "comboBox6").SelectedIndex = 1;
                 Ui.WaitUntil(() => grid.Enabled);
@@ -62,6 +73,12 @@ namespace Lorvarix.Tests
                 TestEnv.Field<Button>(hall, "btnFilter").PerformClick();
                 Ui.WaitUntil(() => pager.NMax == 3 && grid.RowCount == 3 && grid.Enabled);
                 Assert.Contains("伙伴", (string)grid.Rows[0].Cells["colText4"].Value);
+                // the PR boxes narrow it to the partner's site of PR 5
+                var prFrom = TestEnv.Field<NumericUpDown>(hall, "numMin");
+                prFrom.Value = 5;
+                TestEnv.Field<Button>(hall, "btnFilter").PerformClick();
+                Ui.WaitUntil(() => pager.NMax == 1 && grid.RowCount == 1 && grid.Enabled);
+                prFrom.Value = 0;
 
                 // a sort by site name: descending first, ascending on the second click
                 var nameHeader = new DataGridViewCellMouseEventArgs(grid.Columns["colText4"].Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
@@ -81,6 +98,9 @@ namespace Lorvarix.Tests
                 pager.PageCurrent = 2;
                 pager.Bind(true);
                 Ui.WaitUntil(() => grid.RowCount == total - 20 && grid.Enabled);
+                // a search from page 2 starts again at page 1
+                TestEnv.Field<Button>(hall, "btnFilter").PerformClick();
+                Ui.WaitUntil(() => grid.RowCount == 20 && pager.PageCurrent == 1 && grid.Enabled);
 
                 // one application through the apply dialog
                 var center = TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "_linkExchangeCenter");
@@ -154,10 +174,31 @@ namespace Lorvarix.Tests
                 Ui.WaitUntil(() => grid.RowCount >= 3 && grid.Enabled);
                 var center = TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter");
                 Assert.All(center.SiteList, x => Assert.Contains("/", x.Url));
+                // the cells are filled; the own-site list holds the user's page
+                Assert.Equal(center.SiteList[0].Domain, grid.Rows[0].Cells["unreadable_3046"].Value);
+                Assert.Equal(2, TestEnv.Field<ComboBox>(hall, "cmbForbiddenReport").Items.Count);
+
+                // a category from the list keeps only that category
+                var categories = TestEnv.Field<ComboBox>(hall, "cmbReject");
+                categories.SelectedIndex = categories.Items.Cast<ComboBoxData<int>>().ToList().FindIndex(x => x.Value == 2);
+                TestEnv.Field<Button>(hall, "btnSearch").PerformClick();
+                Ui.WaitUntil(() => grid.Enabled && TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter") != center);
+                Assert.All(TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter").SiteList, x => Assert.Equal(2, x.TypeId));
+                categories.SelectedIndex = 0;
+                TestEnv.Field<Button>(hall, "btnSearch").PerformClick();
+                Ui.WaitUntil(() => grid.Enabled && grid.RowCount >= 3);
+                center = TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter");
+
+                // the row menu's first item opens the blacklist
+                bool blacklist = false;
+                Ui.OnNextDialog<BlackSiteList>(dialog => blacklist = true);
+                var menu = TestEnv.Field<ContextMenuStrip>(hall, "smbMenu");
+                Ui.Raise(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[0]));
+                Assert.True(blacklist);
 
                 // the category link of a game page keeps only that category
                 int row = center.SiteList.FindIndex(x => x.Url == "www.sub-b.example/game");
-                Ui.Raise(grid, "OnCellMouseUp", new DataGridViewCellMouseEventArgs(grid.Columns["colSiteFilter"].Index, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+                Ui.Raise(grid, "OnCellMouseUp", new DataGridViewCellMouseEventArgs(grid.Columns["unreadable_2744"].Index, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
                 Ui.WaitUntil(() => grid.Enabled && TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter") != center);
                 center = TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter");
                 Assert.Contains(center.SiteList, x => x.Url == "www.sub-c.example/play");
@@ -170,7 +211,7 @@ namespace Lorvarix.Tests
                     TestEnv.Field<Button>(dialog, "btnApply").PerformClick();
                     Ui.WaitUntil(() => dialog.IsDisposed || !dialog.Visible);
                 });
-                Ui.Raise(grid, "OnCellMouseUp", new DataGridViewCellMouseEventArgs(grid.Columns["colApply"].Index, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+                Ui.Raise(grid, "OnCellMouseUp", new DataGridViewCellMouseEventArgs(grid.Columns["unreadable_2254"].Index, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
                 Assert.Equal(1, LinkSiteApplyLimit.GetCurDateApplyTimes("www.sub-mine.example/topic"));
             }
         }

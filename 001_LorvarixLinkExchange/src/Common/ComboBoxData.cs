@@ -14,5 +14,11 @@ namespace Lorvarix.LinkExchange.Common
         public string Text { get; set; }
 
         public T Value { get; set; }
+
+        /// <summary>The text, as a list with no display member shows it and the hall compares it.</summary>
+        public override string ToString()
+        {
+            return Text;
+        }
     }
 }

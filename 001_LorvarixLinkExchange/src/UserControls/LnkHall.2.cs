@@ -105,59 +105,48 @@ namespace Lorvarix.LinkExchange.UserControls
 				request.keyword = this.txtKeyword.Text;
 			}
 
-			// Prices are checked before weights: with a minimum of 500 and a maximum of 100 the
-			// dialog appears, and nothing after this point is filled.
-			if (this.numMin.Value > this.numMax.Value)
-			{
-				MessageBox.Show(this, Resource.出价范围超出正常值, Resource.异常, MessageBoxButtons.OK);
-				return false;
-			}
-			request.maxprice = Convert.ToInt32(this.numMax.Value);
-			request.minprice = Convert.ToInt32(this.numMin.Value);
-
-			// Weights start at the full 0 to 10 range. Each box that is not blank replaces one
-			// bound, but only after it parses and passes the 0 to 10 check.
-			int weight = 0;
-			request.minweight = weight;
-			request.maxweight = 10;
+			// The export-link boxes give the price fields, an open range: each box that is not blank
+			// replaces one bound once it parses to a number of 0 or more.
+			int price = 0;
+			request.minprice = price;
+			request.maxprice = price;
 
 			if (this.textBoxEx2.Text.Trim().Length > 0)
 			{
-				if (!int.TryParse(this.textBoxEx2.Text, out weight))
+				if (!int.TryParse(this.textBoxEx2.Text, out price) || price < 0)
 				{
 					MessageBox.Show(this, Resource.网站参数异常, Resource.异常, MessageBoxButtons.OK);
 					return false;
 				}
-				if (weight > 10 || weight < 0)
-				{
-					MessageBox.Show(this, Resource.网站参数异常, Resource.异常, MessageBoxButtons.OK);
-					return false;
-				}
-				request.minweight = weight;
+				request.minprice = price;
 			}
 
 			if (this.textBoxEx3.Text.Trim().Length > 0)
 			{
-				if (!int.TryParse(this.textBoxEx3.Text, out weight))
+				if (!int.TryParse(this.textBoxEx3.Text, out price) || price < 0)
 				{
 					MessageBox.Show(this, Resource.网站参数异常, Resource.异常, MessageBoxButtons.OK);
 					return false;
 				}
-				if (weight > 10 || weight < 0)
-				{
-					MessageBox.Show(this, Resource.网站参数异常, Resource.异常, MessageBoxButtons.OK);
-					return false;
-				}
-				request.maxweight = weight;
+				request.maxprice = price;
 			}
 
-			// This check runs only after both bounds are set. A minimum of 3 with a maximum of 2
-			// fails here, while a minimum of 3 with a blank maximum keeps 10 and passes.
-			if (request.minweight > request.maxweight)
+			// With a minimum of 500 and a maximum of 100 the dialog appears, and nothing after this
+			// point is filled; a blank maximum leaves the range open.
+			if (request.maxprice > 0 && request.minprice > request.maxprice)
+			{
+				MessageBox.Show(this, Resource.出价范围超出正常值, Resource.异常, MessageBoxButtons.OK);
+				return false;
+			}
+
+			// The PR boxes (0 to 10) give the weight fields.
+			if (this.numMin.Value > this.numMax.Value)
 			{
 				MessageBox.Show(this, Resource.权重范围异常, Resource.异常, MessageBoxButtons.OK);
 				return false;
 			}
+			request.minweight = Convert.ToInt32(this.numMin.Value);
+			request.maxweight = Convert.ToInt32(this.numMax.Value);
 
 			if (this._arrIndexType.Length > 0 && this.comboBox3.SelectedIndex >= 0 && this.comboBox3.SelectedIndex < this._arrIndexType.Length)
 			{

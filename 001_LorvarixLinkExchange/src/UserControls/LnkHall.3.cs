@@ -85,7 +85,7 @@ namespace Lorvarix.LinkExchange.UserControls
         [MethodImpl(MethodImplOptions.NoInlining)]
         void Pager_PageChanged(EventPagingArg e)
         {
-            QueryLinkList();
+            QueryLinkList(true);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void DataGridView_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)

@@ -29,13 +29,13 @@ namespace Lorvarix.LinkExchange.UserControls
         /// <summary>
         /// 查询链接大厅
         /// </summary>
-        private void QueryLinkHall()
+        private void QueryLinkHall(bool withPaging)
         {
             SearchRequestDataHandler buildRequest = new SearchRequestDataHandler(TryBuildRequest);
             LinkExchangeCenterRequestInfo Request = null;
             // Invoke runs BuildRequest on the UI thread; the request is read back from args[0]
             // afterwards, because the local Request variable stays null.
-            object[] args = new object[] { Request, true };
+            object[] args = new object[] { Request, withPaging };
             this.Invoke(buildRequest, args);
             // Kept in a field so that BindQueryResult can size the grid and pager from this reply.
             _linkExchangeCenter = ApiService.Instance.QueryLinkExchangeCenter((LinkExchangeCenterRequestInfo)args[0]);
@@ -48,6 +48,12 @@ namespace Lorvarix.LinkExchange.UserControls
             if (_linkBaseList == null)
             {
                 _linkBaseList = LinkBaseInfoApi.GetLinkSiteType(true);
+                // The ID 0 entry first, as SubjectHall lists them: it stands for every type, and its
+                // name is the key the site-type list's check handler compares with.
+                if (_linkBaseList != null && !_linkBaseList.Exists(x => x.ID == 0))
+                {
+                    _linkBaseList.Insert(0, new LinkBaseResponseInfo { ID = 0, Name = "k7mdy_88" });
+                }
             }
         }
 
@@ -78,8 +84,16 @@ namespace Lorvarix.LinkExchange.UserControls
             }
             if (_linkBaseList != null && ccbSiteType.Items.Count == 0)
             {
-                ccbSiteType.Items.Add(new ComboBoxData<int>("全部", 0));
                 _linkBaseList.ForEach(x => ccbSiteType.Items.Add(new ComboBoxData<int>(x.Name, x.ID)));
+                // The filters in the order TryBuildRequest reads them.
+                cbLinkType.SelectedIndexChanged -= new EventHandler(Filter_Changed);
+                BindControlHelper.BindComboxBox<ComboBoxData<RecordEnum>>(comboBox1, _arrDateType, "Value", "Text");
+                BindControlHelper.BindComboxBox<ComboBoxData<int>>(comboBox2, _arrPageRank, "Value", "Value");
+                BindControlHelper.BindComboxBox<ComboBoxData<int>>(comboBox3, _arrIndexType, "Value", "Value");
+                BindControlHelper.BindComboxBox<ComboBoxData<string>>(comboBox4, _arrHasSub, "Value", "Text");
+                BindControlHelper.BindComboxBox<ComboBoxData<string>>(comboBox5, _arrIsHome, "Value", "Text");
+                BindControlHelper.BindComboxBox<LinkBaseResponseInfo>(cbLinkType, _linkBaseList, "ID", "Name");
+                cbLinkType.SelectedIndexChanged += new EventHandler(Filter_Changed);
             }
             SetControlsEnabled(true);
         }

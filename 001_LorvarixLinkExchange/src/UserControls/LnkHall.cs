@@ -337,6 +337,19 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private void QueryLinkList()
         {
+            QueryLinkList(false);
+        }
+
+        /// <summary>
+        /// 查询链接列表: only the pager's page change asks for the current page; any other query
+        /// starts at page 1.
+        /// </summary>
+        private void QueryLinkList(bool withPaging)
+        {
+            if (!withPaging)
+            {
+                ucDataPage.PageCurrent = 1;
+            }
             // The filters are disabled before the query starts, so the user cannot launch a second
             // query while this one runs. Nothing in this method turns them back on.
             SetControlsEnabled(false);
@@ -345,7 +358,7 @@ namespace Lorvarix.LinkExchange.UserControls
             dgMain.Loading = true;
             // QueryLinkHall and BindQueryResult are passed as a pair together with dgMain. Start is
             // the last step, after the filters and grid have been put into their busy state.
-            new AsyncMethodInvokeHelper(QueryLinkHall, BindQueryResult, dgMain).Start();
+            new AsyncMethodInvokeHelper(() => QueryLinkHall(withPaging), BindQueryResult, dgMain).Start();
         }
         #endregion
     }

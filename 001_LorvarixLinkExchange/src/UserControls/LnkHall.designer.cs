@@ -136,7 +136,7 @@ namespace Lorvarix.LinkExchange.UserControls
             // ccbSiteType
             // 
             this.ccbSiteType.CheckOnClick = true;
-            this.ccbSiteType.DisplayMember = "Value";
+            this.ccbSiteType.DisplayMember = "Text";
             this.ccbSiteType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.ccbSiteType.FormattingEnabled = true;
             this.ccbSiteType.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(248)))), ((int)(((byte)(255)))));
@@ -341,7 +341,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.textBoxEx3.Name = "textBoxEx3";
             this.textBoxEx3.Size = new System.Drawing.Size(30, 21);
             this.textBoxEx3.TabIndex = 18;
-            this.textBoxEx3.Text = "";
+            this.textBoxEx3.Text = "100";
             this.textBoxEx3.Tips = "请输入数字";
             this.textBoxEx3.TipsTitle = null;
             // 

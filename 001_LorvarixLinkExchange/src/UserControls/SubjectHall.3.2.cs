@@ -16,9 +16,10 @@ namespace Lorvarix.LinkExchange.UserControls
 
     public partial class SubjectHall : UserControl, IMainFunction
     {
-        private const string SiteLinkColumnName = "colSiteLink";
-        private const string SiteFilterColumnName = "colSiteFilter";
-        private const string ApplyColumnName = "colApply";
+        // The columns are named by the keys DataGridView_CellValueNeeded fills them under.
+        private const string SiteLinkColumnName = "unreadable_3046";
+        private const string SiteFilterColumnName = "unreadable_2744";
+        private const string ApplyColumnName = "unreadable_2254";
         private const string AddSiteQuestion = "No site of your own has been added yet. Add one now?";
         private const string SitePageListTabTitle = "Site List";
 

@@ -388,7 +388,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.DGVLinkColumnSubjectHallCheckStatus.HeaderText = "检查情况";
             this.DGVLinkColumnSubjectHallCheckStatus.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.DGVLinkColumnSubjectHallCheckStatus.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(141)))), ((int)(((byte)(229)))));
-            this.DGVLinkColumnSubjectHallCheckStatus.Name = "colSiteFilter";
+            this.DGVLinkColumnSubjectHallCheckStatus.Name = "unreadable_2744";
             this.DGVLinkColumnSubjectHallCheckStatus.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             this.DGVLinkColumnSubjectHallCheckStatus.TrackVisitedState = false;
             this.DGVLinkColumnSubjectHallCheckStatus.VisitedLinkColor = System.Drawing.Color.Empty;
@@ -402,7 +402,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.AdKeyWord.HeaderText = "AD内容";
             this.AdKeyWord.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.AdKeyWord.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(141)))), ((int)(((byte)(229)))));
-            this.AdKeyWord.Name = "colSiteLink";
+            this.AdKeyWord.Name = "unreadable_3046";
             this.AdKeyWord.TrackVisitedState = false;
             this.AdKeyWord.VisitedLinkColor = System.Drawing.Color.Empty;
             // 
@@ -410,56 +410,56 @@ namespace Lorvarix.LinkExchange.UserControls
             // 
             this.DGVTextBoxColumn4.FillWeight = 6.029784F;
             this.DGVTextBoxColumn4.HeaderText = "申请审核";
-            this.DGVTextBoxColumn4.Name = "DGVTextBoxColumn4";
+            this.DGVTextBoxColumn4.Name = "unreadable_2192";
             this.DGVTextBoxColumn4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // DGVTextBoxColumnSubjectHallRules
             // 
             this.DGVTextBoxColumnSubjectHallRules.FillWeight = 4.086557F;
             this.DGVTextBoxColumnSubjectHallRules.HeaderText = "频道规则";
-            this.DGVTextBoxColumnSubjectHallRules.Name = "DGVTextBoxColumnSubjectHallRules";
+            this.DGVTextBoxColumnSubjectHallRules.Name = "unreadable_3094";
             this.DGVTextBoxColumnSubjectHallRules.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // DGVTextBoxColumn7
             // 
             this.DGVTextBoxColumn7.FillWeight = 4.086557F;
             this.DGVTextBoxColumn7.HeaderText = "其他规则";
-            this.DGVTextBoxColumn7.Name = "DGVTextBoxColumn7";
+            this.DGVTextBoxColumn7.Name = "unreadable_2986";
             this.DGVTextBoxColumn7.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // DGVTextBoxColumnSubjectHallListingWeight
             // 
             this.DGVTextBoxColumnSubjectHallListingWeight.FillWeight = 5.765033F;
             this.DGVTextBoxColumnSubjectHallListingWeight.HeaderText = "列表权重";
-            this.DGVTextBoxColumnSubjectHallListingWeight.Name = "DGVTextBoxColumnSubjectHallListingWeight";
+            this.DGVTextBoxColumnSubjectHallListingWeight.Name = "unreadable_2916";
             this.DGVTextBoxColumnSubjectHallListingWeight.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // DGVTextBoxColumn3
             // 
             this.DGVTextBoxColumn3.FillWeight = 7.034748F;
             this.DGVTextBoxColumn3.HeaderText = "实际存活时间";
-            this.DGVTextBoxColumn3.Name = "DGVTextBoxColumn3";
+            this.DGVTextBoxColumn3.Name = "unreadable_2878";
             this.DGVTextBoxColumn3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // DGVTextBoxColumn8
             // 
             this.DGVTextBoxColumn8.FillWeight = 5.931038F;
             this.DGVTextBoxColumn8.HeaderText = "上线时间";
-            this.DGVTextBoxColumn8.Name = "DGVTextBoxColumn8";
+            this.DGVTextBoxColumn8.Name = "unreadable_2766";
             this.DGVTextBoxColumn8.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Programmatic;
             // 
             // DGVTextBoxColumnUpdateTime2
             // 
             this.DGVTextBoxColumnUpdateTime2.FillWeight = 7.034748F;
             this.DGVTextBoxColumnUpdateTime2.HeaderText = "更新时间";
-            this.DGVTextBoxColumnUpdateTime2.Name = "DGVTextBoxColumnUpdateTime2";
+            this.DGVTextBoxColumnUpdateTime2.Name = "unreadable_2820";
             this.DGVTextBoxColumnUpdateTime2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // DGVTextBoxColumnSocial
             // 
             this.DGVTextBoxColumnSocial.FillWeight = 6.029784F;
             this.DGVTextBoxColumnSocial.HeaderText = "社交点击数";
-            this.DGVTextBoxColumnSocial.Name = "DGVTextBoxColumnSocial";
+            this.DGVTextBoxColumnSocial.Name = "unreadable_3064";
             this.DGVTextBoxColumnSocial.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // DGVLinkColumnUpdate
@@ -469,7 +469,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.DGVLinkColumnUpdate.HeaderText = "更新操作";
             this.DGVLinkColumnUpdate.LinkBehavior = System.Windows.Forms.LinkBehavior.NeverUnderline;
             this.DGVLinkColumnUpdate.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(33)))), ((int)(((byte)(141)))), ((int)(((byte)(229)))));
-            this.DGVLinkColumnUpdate.Name = "colApply";
+            this.DGVLinkColumnUpdate.Name = "unreadable_2254";
             this.DGVLinkColumnUpdate.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.DGVLinkColumnUpdate.TrackVisitedState = false;
             this.DGVLinkColumnUpdate.VisitedLinkColor = System.Drawing.Color.Empty;

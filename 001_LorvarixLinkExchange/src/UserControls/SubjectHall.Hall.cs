@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
+using Lorvarix.Data.DAL.LinkExchange;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using Lorvarix.LinkExchange.Common;
 using Lorvarix.Utility.LinkExchange.Api;
@@ -64,7 +66,7 @@ namespace Lorvarix.LinkExchange.UserControls
         private GridSortColumn gridSortColumn;
 
         /// <summary>The link columns, recoloured by the row state.</summary>
-        private string[] linkColumnNames = { "colSiteFilter", "colSiteLink", "colApply" };
+        private string[] linkColumnNames = { SiteFilterColumnName, SiteLinkColumnName, ApplyColumnName };
 
         private ComboBoxData<int>[] categoryData = new ComboBoxData<int>[0];
 
@@ -76,6 +78,8 @@ namespace Lorvarix.LinkExchange.UserControls
 
         private List<LinkBaseResponseInfo> siteTypeList;
 
+        private List<LinkBaseResponseInfo> linkTypeList;
+
         public event ChangeMainFormTabHandler ChangeMainFormTab;
 
         public SubjectHall()
@@ -84,6 +88,14 @@ namespace Lorvarix.LinkExchange.UserControls
             SkinHelper.SetButtonSkin(btnSearch, btnSubmit);
             pageControl.ReSetPageSizeList(new[] { 20, 50 });
             pageControl.EventPaging += Pager_PageChanged;
+            // The row menu's items under the names SiteMenu_ItemClicked compares with, from the
+            // same table calls; the first needs no row.
+            string[] items = { "refreshMenuItem", "applyLinkHallMenuItem", "excludeCurrentLineMenuItem", "returnMenuItem", "unselectAllMenuItem", "exportLinkedSitesMenuItem", "batchApplyMenuItem" };
+            int[] keys = { 2382, 2422, 2448, 2510, 2632, 2672, 2706 };
+            for (int i = 0; i < items.Length; i++)
+            {
+                smbMenu.Items[items[i]].Name = IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(keys[i]);
+            }
         }
 
         private void SubjectHall_Load(object sender, System.EventArgs e)
@@ -113,11 +125,24 @@ namespace Lorvarix.LinkExchange.UserControls
                 LoadCenterData();
                 if (mySiteUrlList == null)
                 {
-                    Refresh("false", "");
+                    Refresh("true", "");
                 }
                 if (siteTypeList == null)
                 {
-                    siteTypeList = LinkBaseInfoApi.GetLinkSiteType(true) ?? new List<LinkBaseResponseInfo>();
+                    // The local store first; the service when it holds none, whose answer is kept.
+                    var store = new LinkBaseInfoDAL();
+                    siteTypeList = store.GetLinkSiteTypeList();
+                    if (siteTypeList.Count == 0)
+                    {
+                        siteTypeList = LinkBaseInfoApi.GetLinkSiteType(true) ?? new List<LinkBaseResponseInfo>();
+                        store.BatUpdateSiteType(siteTypeList);
+                    }
+                    linkTypeList = store.GetLinkTypeList();
+                    if (linkTypeList.Count == 0)
+                    {
+                        linkTypeList = LinkBaseInfoApi.GetLinkType(true) ?? new List<LinkBaseResponseInfo>();
+                        store.BatUpdateLinkType(linkTypeList);
+                    }
                 }
             }, () =>
             {
@@ -130,6 +155,12 @@ namespace Lorvarix.LinkExchange.UserControls
                 {
                     cboSocial.Items.Add(new ComboBoxData<int>("全部", 0));
                     siteTypeList.ForEach(x => cboSocial.Items.Add(new ComboBoxData<int>(x.Name, x.ID)));
+                    // The categories with the default (every type) first, and the link types.
+                    categoryData = new[] { new ComboBoxData<int>("DEFAULT_SITE_TYPE_NAME", 0) }
+                        .Concat(siteTypeList.Where(x => x.ID != 0).Select(x => new ComboBoxData<int>(x.Name, x.ID))).ToArray();
+                    languageData = linkTypeList.Select(x => new ComboBoxData<string>(x.Name, x.ID.ToString())).ToArray();
+                    BindControlHelper.BindComboxBox<ComboBoxData<int>>(cmbReject, categoryData, "Value", "Text");
+                    BindControlHelper.BindComboxBox<ComboBoxData<string>>(cmbCheckStatus, languageData, "Value", "Text");
                 }
             }, dgvListLinks).Start();
         }

@@ -26,7 +26,7 @@ namespace WinCommon.CommonControl
     /// <summary>
     /// 多选下拉框: a drop-down list whose items carry a check box. Choosing an item in the list
     /// toggles its check (CheckOnClick) and raises ItemCheckChanged; the box shows the checked
-    /// items joined by Separator.
+    /// items joined by Separator. Checks set by code raise no event.
     /// </summary>
     public class ComboCheckBox : ComboBox
     {
@@ -57,7 +57,7 @@ namespace WinCommon.CommonControl
             get { return Items.Cast<object>().Where(checkedItems.Contains).ToList(); }
         }
 
-        /// <summary>The item whose check changed last.</summary>
+        /// <summary>The item the user toggled last.</summary>
         public object CurrentValue { get; private set; }
 
         public bool GetItemChecked(int index)
@@ -65,6 +65,7 @@ namespace WinCommon.CommonControl
             return checkedItems.Contains(Items[index]);
         }
 
+        /// <summary>Sets one item's check without raising ItemCheckChanged (as ClearChecked).</summary>
         public void SetItemChecked(int index, bool isChecked)
         {
             if (index < 0 || index >= Items.Count)
@@ -75,9 +76,7 @@ namespace WinCommon.CommonControl
             bool changed = isChecked ? checkedItems.Add(item) : checkedItems.Remove(item);
             if (changed)
             {
-                CurrentValue = item;
                 Invalidate();
-                ItemCheckChanged?.Invoke(this, new ItemCheckChangedEventArgs(index, isChecked));
             }
         }
 
@@ -93,7 +92,11 @@ namespace WinCommon.CommonControl
             base.OnSelectionChangeCommitted(e);
             if (CheckOnClick && SelectedIndex >= 0)
             {
-                SetItemChecked(SelectedIndex, !GetItemChecked(SelectedIndex));
+                // the user's toggle is the change a handler hears of
+                bool isChecked = !GetItemChecked(SelectedIndex);
+                SetItemChecked(SelectedIndex, isChecked);
+                CurrentValue = Items[SelectedIndex];
+                ItemCheckChanged?.Invoke(this, new ItemCheckChangedEventArgs(SelectedIndex, isChecked));
             }
         }
 

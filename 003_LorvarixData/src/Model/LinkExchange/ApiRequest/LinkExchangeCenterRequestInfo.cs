@@ -34,11 +34,12 @@ namespace Lorvarix.Data.Model.LinkExchange.ApiRequest
         /// <summary>Found in the address, name or keywords.</summary>
         public string keyword { get; set; }
 
+        /// <summary>Exported-links range (the hall's 导出链接 boxes); 0 for an open maximum.</summary>
         public int maxprice { get; set; }
 
         public int minprice { get; set; }
 
-        /// <summary>Baidu weight range, 0 to 10.</summary>
+        /// <summary>PR range, 0 to 10.</summary>
         public int minweight { get; set; }
 
         public int maxweight { get; set; }
