@@ -41,6 +41,24 @@ namespace Lorvarix.Tests
             Ui.Raise(grid, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(column.Index, row, rightHalf ? cell.Width - 2 : 2, 2, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
         }
 
+        /// <summary>A left click in the middle of a cell, as the mouse gives it to the grid.</summary>
+        private static void Click(DataGridView grid, DataGridViewColumn column, int row)
+        {
+            var cell = grid.GetCellDisplayRectangle(column.Index, row, false);
+            var down = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            Ui.Raise(grid, "OnMouseDown", down);
+            Ui.Raise(grid, "OnMouseUp", down);
+        }
+
+        /// <summary>Opens the row menu and clicks its item of that name.</summary>
+        private static void Menu(LnkList list, string item)
+        {
+            var menu = TestEnv.Field<ContextMenuStrip>(list, "commonMenu");
+            Ui.Raise(menu, "OnOpening", new System.ComponentModel.CancelEventArgs());
+            Assert.True(menu.Items[item].Available);
+            Ui.Raise(menu, "OnItemClicked", new ToolStripItemClickedEventArgs(menu.Items[item]));
+        }
+
         [Fact]
         public void LnkListAgreesRejectsTakesDownAndChecksThePartnersLinks()
         {
@@ -101,9 +119,9 @@ namespace Lorvarix.Tests
                     // reject the last one through the row menu
 
 
-                    grid.CurrentCell = grid.Rows[0].Cells[operation.Index];
+                    Click(grid, TestEnv.Field<DataGridViewColumn>(list, "textColumn3"), 0);
                     Ui.AnswerNextDialog(DialogResult.Yes);
-                    Ui.Raise(TestEnv.Field<ContextMenuStrip>(list, "commonMenu"), "OnItemClicked", new ToolStripItemClickedEventArgs(new ToolStripMenuItem { Name = "returnMenuItem" }));
+                    Menu(list, "returnMenuItem");
                     Ui.WaitUntil(() => grid.RowCount == 0 && TestEnv.Field<Control>(list, "filterBar").Enabled);
                     Assert.Equal(0, Count("2402", 6292));
 
@@ -116,6 +134,27 @@ namespace Lorvarix.Tests
                     Assert.Equal(without, waiting.Single().OtherSiteUrl);
                     Assert.Equal("乙词", waiting.Single().MyKeyWord);
 
+                    // my keyword edited there: the dialog shows mine, and mine is changed
+                    Ui.WaitUntil(() => grid.RowCount > 0 && TestEnv.Field<Control>(list, "filterBar").Enabled);
+                    var shownList = TestEnv.Field<Lorvarix.Data.Model.LinkExchange.ApiResponse.LinkAgreeApplySiteResponseInfo>(list, "agreeApplyResponse").LinkList;
+                    int withoutRow = shownList.FindIndex(x => x.OtherSiteUrl == without);
+                    string shown = null;
+                    Ui.OnNextDialog<AgreeLinkExchange_EditKeyWord>(dialog =>
+                    {
+                        var text = TestEnv.Field<TextBox>(dialog, "txt_Keyword");
+                        shown = text.Text;
+                        text.Text = "甲词";
+                        Ui.AnswerNextDialog(DialogResult.OK);
+                        TestEnv.Field<Button>(dialog, "Btn_Commit").PerformClick();
+                        Ui.WaitUntil(() => dialog.IsDisposed || !dialog.Visible);
+                    });
+                    Click(grid, TestEnv.Field<DataGridViewColumn>(list, "textColumn3"), withoutRow);
+                    Menu(list, "transformLinkMenuItem");
+                    Assert.Equal("乙词", shown);
+                    var edited = shownList[withoutRow];
+                    Assert.Equal(new[] { "甲词", "乙方" }, new[] { edited.MyKeyWord, edited.OtherKeyWord });
+                    Assert.Equal("甲词", LinkExchangeApi.GetAgreeApplySiteList(new LinkSiteRequestInfo { UserID = "2401", RequestType = Key(6298) }).LinkList.Single().MyKeyWord);
+
                     // a finished exchange taken down with a reason
 
 
@@ -124,6 +163,10 @@ namespace Lorvarix.Tests
                     Assert.True(LinkExchangeApi.LinkExchangeAction(new LinkExchangeActionRequestInfo { ExchangeID = id, ActionType = 2, SiteUrl = with }, ref err), err);
                     tabs.SelectedTab = TestEnv.Field<TabPage>(list, "tabPage5");
                     Ui.WaitUntil(() => grid.RowCount == 1 && TestEnv.Field<Control>(list, "filterBar").Enabled);
+                    // a click on the status header sorts by it
+                    var status = TestEnv.Field<DataGridViewColumn>(list, "textColumn9");
+                    Ui.Raise(grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(status.Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
+                    Assert.Equal(SortOrder.Ascending, status.HeaderCell.SortGlyphDirection);
                     grid.CurrentCell = grid.Rows[0].Cells[TestEnv.Field<DataGridViewColumn>(list, "textColumn2").Index];
                     Ui.OnNextDialog<DownLinkReason>(dialog =>
                     {

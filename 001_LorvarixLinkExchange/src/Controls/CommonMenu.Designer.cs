@@ -103,7 +103,7 @@ namespace Lorvarix.LinkExchange.Controls
 			//
 			this.selfApplyLinkMenuItem.Name = "selfApplyLinkMenuItem";
 			this.selfApplyLinkMenuItem.Size = new System.Drawing.Size(166, 22);
-			this.selfApplyLinkMenuItem.Text = "";
+			this.selfApplyLinkMenuItem.Text = "网站信息";
 			//
 			// transformLinkMenuItem
 			//
@@ -139,7 +139,7 @@ namespace Lorvarix.LinkExchange.Controls
 			//
 			this.printPageMenuItem.Name = "printPageMenuItem";
 			this.printPageMenuItem.Size = new System.Drawing.Size(166, 22);
-			this.printPageMenuItem.Text = "";
+			this.printPageMenuItem.Text = "网站信息";
 			//
 			// selectAllItemMenuItem
 			//

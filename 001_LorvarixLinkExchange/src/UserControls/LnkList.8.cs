@@ -283,7 +283,7 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 return;
             }
-            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkMyExchangeItem>(this.myExchangeResponse.SiteList, this.dataGridView, e, false))
+            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkMyExchangeItem>(this.myExchangeResponse.SiteList, this.dataGridView, e, true))
             {
                 return;
             }

@@ -263,9 +263,9 @@ namespace Lorvarix.LinkExchange.UserControls
 
         /// <summary>
         /// The row menu. Its items are CommonMenu's, named for the tab's function: refresh; open
-        /// the partner's site; cancel my application or reject one to me ("return"); edit the
-        /// keyword; blacklist the partner; copy the anchor, the link or the QQ; complain; take
-        /// the link down; export; check the links.
+        /// the partner's site or its SEO query; cancel my application or reject one to me
+        /// ("return"); edit my keyword; blacklist the partner; copy the anchor, the link or the
+        /// partner's domain; complain; take the link down; export; check the links.
         /// </summary>
         private void commonMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
@@ -294,6 +294,10 @@ namespace Lorvarix.LinkExchange.UserControls
                 {
                     CommonMenuItemMethod.OpenSite(item.OtherSiteUrl);
                 }
+                else if (name == "selfApplyLinkMenuItem")
+                {
+                    CommonMenuItemMethod.LorvarixSEOCheck(WinCommon.Util.DomainHelper.GetUrlHost(item.OtherSiteUrl));
+                }
                 else if (name == "returnMenuItem" && key == Key(6292))
                 {
                     kl52THB1GY(row, item.ID, item.ExchangeID);
@@ -312,10 +316,10 @@ namespace Lorvarix.LinkExchange.UserControls
                         CommonMenuItemMethod.OpenSite(item.OtherSiteUrl);
                         break;
                     case "transformLinkMenuItem":
-                        string keyWord = CommonMenuItemMethod.EditLinkKeyWord(item.SiteUrl, item.OtherKeyWord, item.OtherSiteUrl);
+                        string keyWord = CommonMenuItemMethod.EditLinkKeyWord(item.SiteUrl, item.MyKeyWord, item.OtherSiteUrl);
                         if (!string.IsNullOrEmpty(keyWord))
                         {
-                            item.OtherKeyWord = keyWord;
+                            item.MyKeyWord = keyWord;
                             dataGridView.Invalidate();
                         }
                         break;
@@ -333,6 +337,12 @@ namespace Lorvarix.LinkExchange.UserControls
                         break;
                     case "selectAllItemMenuItem":
                         CommonMenuItemMethod.LorvarixLinkCheck(item.OtherSiteUrl);
+                        break;
+                    case "printPageMenuItem":
+                        CommonMenuItemMethod.LorvarixSEOCheck(WinCommon.Util.DomainHelper.GetUrlHost(item.OtherSiteUrl));
+                        break;
+                    case "returnMenuItem":
+                        CommonMenuItemMethod.CopyLink(WinCommon.Util.DomainHelper.GetUrlHost(item.OtherSiteUrl));
                         break;
                 }
             }

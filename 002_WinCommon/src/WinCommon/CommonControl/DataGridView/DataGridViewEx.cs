@@ -16,6 +16,8 @@ namespace WinCommon.CommonControl.DataGridView
             DoubleBuffered = true;
             // the lists set RowCount to their item count, so there is no blank row for new entries
             AllowUserToAddRows = false;
+            // the lists' row menus act on the selected rows
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         }
 
         /// <summary>Whether the check-box columns are shown.</summary>
