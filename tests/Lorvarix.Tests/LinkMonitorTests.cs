@@ -72,6 +72,24 @@ namespace Lorvarix.Tests
                     TestEnv.Field<TextBox>(tab, "textBoxSiteUrl").Text = "";
                     TestEnv.Field<Button>(tab, "skinButton1").PerformClick();
                     Ui.WaitUntil(() => grid.RowCount == 1 && ((string)cell(0, "colOtherSite")).EndsWith("with.html"));
+
+                    // a link added through the dialog is checked on its own (a page that can't be had)
+                    Ui.OnNextDialog<LinkMonitorSiteAdd>(dialog =>
+                    {
+                        TestEnv.Field<TextBox>(dialog, "textBox_MySite").Text = "www.mine.example";
+                        TestEnv.Field<TextBox>(dialog, "textBox_MyKeyword").Text = "我的词";
+                        TestEnv.Field<TextBox>(dialog, "textBox_Url").Text = "www.monitor-added.example";
+                        TestEnv.Field<TextBox>(dialog, "textBox_Word").Text = "对方词";
+                        var group = TestEnv.Field<ComboBox>(dialog, "comboBox_G");
+                        Ui.WaitUntil(() => group.DataSource != null);
+                        group.Text = "新组";
+                        Ui.AnswerNextDialog(DialogResult.OK);
+                        TestEnv.Field<Button>(dialog, "button_Save").PerformClick();
+                        Ui.WaitUntil(() => dialog.IsSuccess);
+                    });
+                    TestEnv.Field<Button>(tab, "skinButton2").PerformClick();
+                    Ui.WaitUntil(() => LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "monitor-2" }, ref total)
+                        .Any(x => x.OtherSite == "www.monitor-added.example" && x.Status == LinkMonitorStatus.Abnormal), 30000);
                 }
             }
         }

@@ -41,10 +41,12 @@ namespace Lorvarix.Tests
             }
         }
 
-        private static void FillAndSubmit(MySiteAdd dialog, string url, string name)
+        private static void FillAndSubmit(MySiteAdd dialog, string url, string name, int siteType = -1)
         {
-            // the type lists arrive from worker threads first
-            Ui.WaitUntil(() => TestEnv.Field<ComboBox>(dialog, "comboBox1").DataSource != null && TestEnv.Field<ComboBox>(dialog, "comboBox2").DataSource != null);
+            // the type lists arrive from worker threads first, filled from the service
+            var types = TestEnv.Field<ComboBox>(dialog, "comboBox2");
+            Ui.WaitUntil(() => TestEnv.Field<ComboBox>(dialog, "comboBox1").Items.Count > 0 && types.Items.Count > 0);
+            if (siteType >= 0) types.SelectedValue = siteType;
             if (url != null) TestEnv.Field<TextBox>(dialog, "txtSiteUrl").Text = url;
             TestEnv.Field<TextBox>(dialog, "textBox1").Text = name;
             TestEnv.Field<TextBox>(dialog, "textBox2").Text = "资讯";
@@ -75,9 +77,10 @@ namespace Lorvarix.Tests
                     Assert.Equal("首页站", name(0));
 
                     // add a site through the dialog
-                    Ui.OnNextDialog<MySiteAdd>(dialog => FillAndSubmit(dialog, "www.ms-b.example", "乙站"));
+                    Ui.OnNextDialog<MySiteAdd>(dialog => FillAndSubmit(dialog, "www.ms-b.example", "乙站", 4));
                     TestEnv.Field<Button>(mySite, "btnRuleAdd").PerformClick();
                     Ui.WaitUntil(() => grid.RowCount == 2);
+                    Assert.Equal("4", LinkSiteApi.MySite(new MySiteRequestInfo { UserID = "2501", SiteUrl = "www.ms-b.example" }).SiteType);
                     form.Enabled = true;
 
                     // edit it: the left half of the operation cell
@@ -98,7 +101,8 @@ namespace Lorvarix.Tests
                     Ui.WaitUntil(() => TestEnv.Field<Lorvarix.Data.Model.LinkExchange.ApiResponse.LinkMySiteListResponseInfo>(mySite, "mySiteList").SiteList.Any(s => s.SiteUrl == own && s.AuthStatus));
                     form.Enabled = true;
 
-                    // export the list to a file
+                    // export the list, filtered by a keyword, to a file
+                    TestEnv.Field<Lorvarix.LinkExchange.Controls.FilterBar>(mySite, "filterBar1").Keyword = "乙站";
                     string file = Path.Combine(Path.GetTempPath(), "mysite-" + System.Guid.NewGuid().ToString("N") + ".xlsx");
                     Ui.OnNextDialog<LinkDataExport>(dialog =>
                     {
@@ -111,6 +115,8 @@ namespace Lorvarix.Tests
                     Ui.Raise(TestEnv.Field<ContextMenuStrip>(mySite, "commonMenu1"), "OnItemClicked", new ToolStripItemClickedEventArgs(new ToolStripMenuItem { Name = "exportMonitorToTextMenuItem" }));
                     var rows = MiniExcel.Query(file).Cast<IDictionary<string, object>>().Select(r => string.Join("|", r.Values)).ToList();
                     Assert.Contains(rows, r => r.Contains("乙站新名"));
+                    Assert.DoesNotContain(rows, r => r.Contains("首页站"));
+                    TestEnv.Field<Lorvarix.LinkExchange.Controls.FilterBar>(mySite, "filterBar1").Keyword = "";
                     form.Enabled = true;
 
                     // delete the other site: the right half
@@ -144,13 +150,17 @@ namespace Lorvarix.Tests
             var results = new List<LinkSiteSeoResponseInfo>();
             var done = new ManualResetEvent(false);
             controller.OnCrawledResult += r => { lock (results) results.Add(r); };
-            controller.OnCompleted += url => done.Set();
+            int completed = 0;
+            controller.OnCompleted += url => { if (Interlocked.Increment(ref completed) == 2) done.Set(); };
             new Thread(controller.BeginSearch) { IsBackground = true }.Start();
-            controller.AddNewJob(new[] { "www.partner-edu.example" }, false);
+            // a site by its host, a site page by its own address
+            controller.AddNewJob(new[] { "www.partner-edu.example", "www.partner-tech.example/topics" }, false);
             Assert.True(done.WaitOne(20000));
             controller.Stop();
-            Assert.Equal("8800", results.Single(r => r.RequestType == SeoDataType.BAIDU_SHOULU).Result);
-            Assert.Equal("0", results.Single(r => r.RequestType == SeoDataType.GOOGLE_SHOULU).Result);
+            Func<string, SeoDataType, string> result = (url, type) => results.Single(r => r.Url == url && r.RequestType == type).Result;
+            Assert.Equal("8800", result("www.partner-edu.example", SeoDataType.BAIDU_SHOULU));
+            Assert.Equal("0", result("www.partner-edu.example", SeoDataType.GOOGLE_SHOULU));
+            Assert.Equal("90", result("www.partner-tech.example/topics", SeoDataType.BAIDU_SHOULU));
         }
     }
 }

@@ -219,7 +219,7 @@ namespace Lorvarix.LinkExchange.Forms
                         try
                         {
                             var request = new LinkSiteRequestInfo();
-                            request.SiteUrl = _exportParam.SiteUrl;
+                            request.KeyWord = _exportParam.KeyWord;
                             request.UserID = LoginInfo.CurrentUser.UserID;
                             request.PageSize = exportPageSize;
                             // The flag is sent as the string "true" or "false" and is passed again

@@ -8,6 +8,7 @@ using Lorvarix.Data.DAL.LinkExchange;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using WinCommon.FormHelper;
 using Lorvarix.LinkExchange.Common;
+using Lorvarix.Utility.LinkExchange.Api;
 
 namespace Lorvarix.LinkExchange.Forms
 {
@@ -254,6 +255,12 @@ namespace Lorvarix.LinkExchange.Forms
                 LinkBaseInfoDAL baseInfoDAL = new LinkBaseInfoDAL();
                 var linkBaseList = new List<LinkBaseResponseInfo>();
                 linkBaseList = baseInfoDAL.GetLinkSiteTypeList();
+                // Not kept yet: fetched from the service and kept.
+                if (linkBaseList.Count == 0)
+                {
+                    linkBaseList = LinkBaseInfoApi.GetLinkSiteType(true) ?? new List<LinkBaseResponseInfo>();
+                    baseInfoDAL.BatUpdateSiteType(linkBaseList);
+                }
                 foreach (var item in linkBaseList)
                 {
                     baseResponseList.Add(item);
@@ -274,7 +281,13 @@ namespace Lorvarix.LinkExchange.Forms
         {
             try
             {
-                var siteLevelList = new LinkBaseInfoDAL().GetLinkTypeList();
+                var baseInfoDAL = new LinkBaseInfoDAL();
+                var siteLevelList = baseInfoDAL.GetLinkTypeList();
+                if (siteLevelList.Count == 0)
+                {
+                    siteLevelList = LinkBaseInfoApi.GetLinkType(true) ?? new List<LinkBaseResponseInfo>();
+                    baseInfoDAL.BatUpdateLinkType(siteLevelList);
+                }
                 RemoveEmptyItem(siteLevelList);
                 OnInitSiteLevelFinish(siteLevelList);
             }

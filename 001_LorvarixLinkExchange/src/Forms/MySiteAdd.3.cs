@@ -151,23 +151,23 @@ namespace Lorvarix.LinkExchange.Forms
                     linkAddSiteRequestInfo.site_name = linkAddSiteRequestInfo.site_name.Substring(0, linkAddSiteRequestInfo.site_name.IndexOf(','));
                 }
                 linkAddSiteRequestInfo.user_id = Convert.ToInt32(LoginInfo.CurrentUser.UserID);
-                linkAddSiteRequestInfo.cooperation_deposit = SkyHelper.GetIntValue(comboBox2.Text);
+                linkAddSiteRequestInfo.cooperation_deposit = SkyHelper.GetIntValue(Convert.ToString(comboBox2.SelectedValue));
                 if (!IsSitePage)
                 {
-                    linkAddSiteRequestInfo.site_property_flag = SkyHelper.GetIntValue(comboBox1.Text);
+                    linkAddSiteRequestInfo.site_property_flag = SkyHelper.GetIntValue(Convert.ToString(comboBox1.SelectedValue));
                 }
                 else
                 {
                     linkAddSiteRequestInfo.site_property_flag = 0;
                 }
-                linkAddSiteRequestInfo.col = SkyHelper.GetIntValue(comboBox3.Text);
-                linkAddSiteRequestInfo.cpm_min = SkyHelper.GetIntValue(comboBox4.Text);
+                linkAddSiteRequestInfo.col = SkyHelper.GetIntValue(Convert.ToString(comboBox3.SelectedValue));
+                linkAddSiteRequestInfo.cpm_min = SkyHelper.GetIntValue(Convert.ToString(comboBox4.SelectedValue));
                 linkAddSiteRequestInfo.site_keywords = SkyHelper.GetStringValue(textBox3.Text);
                 linkAddSiteRequestInfo.site_intro = SkyHelper.GetStringValue(textBox4.Text);
                 linkAddSiteRequestInfo.sample_url = SkyHelper.GetStringValue(textBox6.Text);
                 linkAddSiteRequestInfo.contact_mobile = SkyHelper.GetStringValue(textBox5.Text);
-                linkAddSiteRequestInfo.is_guest = SkyHelper.GetIntValue(comboBox5.Text);
-                linkAddSiteRequestInfo.is_show_contact = SkyHelper.GetIntValue(comboBox6.Text);
+                linkAddSiteRequestInfo.is_guest = SkyHelper.GetIntValue(Convert.ToString(comboBox5.SelectedValue));
+                linkAddSiteRequestInfo.is_show_contact = SkyHelper.GetIntValue(Convert.ToString(comboBox6.SelectedValue));
                 linkAddSiteRequestInfo.contact_qq = SkyHelper.GetStringValue(textBox7.Text);
                 linkAddSiteRequestInfo.contact_name = SkyHelper.GetStringValue(textBox8.Text);
 

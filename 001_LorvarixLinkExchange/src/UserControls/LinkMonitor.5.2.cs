@@ -83,13 +83,11 @@ namespace Lorvarix.LinkExchange.UserControls
         /// 填充监控网站列表
         /// </summary>
         /// <param name="requestInfo"></param>
-        private void BindMonitorSiteList(LinkMonitorRequestInfo requestInfo)
+        private void BindMonitorSiteList(int totalNum)
         {
-            int totalNum = 0;
             int curPageNum = 0;
-            // totalNum is an out value from the call, the total count across all pages. The
-            // returned list holds only the current page.
-            this.monitorSiteList = LinkMonitorSite.GetMonitorSiteList(requestInfo, ref totalNum);
+            // totalNum is the total count across all pages that DataBind read with the list. The
+            // list holds only the current page.
 
             // With no list, the total is forced to 0, so the grid and pager reset to empty and do
             // not show a stale count.

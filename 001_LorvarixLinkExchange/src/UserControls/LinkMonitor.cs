@@ -220,14 +220,18 @@ namespace Lorvarix.LinkExchange.UserControls
             // an empty filter.
             requestInfo.MySite = requestInfo.MyKeyword = requestInfo.OtherSite = requestInfo.OtherKeyword = siteUrl;
 
+            // Read off the window's thread into monitorSiteList, so a caller that waits for it
+            // (StartMonitor after an add) picks from the new list.
+            int totalNum = 0;
             MethodInvoker method = delegate
             {
+                monitorSiteList = LinkMonitorSite.GetMonitorSiteList(requestInfo, ref totalNum);
             };
 
             MethodInvoker invokeMethodInvoker = delegate
             {
-                // Reads the page from the local store into monitorSiteList and sizes the grid.
-                BindMonitorSiteList(requestInfo);
+                // Sizes the grid and pager from the page read above.
+                BindMonitorSiteList(totalNum);
 
                 // The menu button and skinButton4 are enabled only while the page has rows (the
                 // bind clears the selection, so the selected rows would always be none).

@@ -50,7 +50,7 @@ namespace Lorvarix.LinkExchange.UserControls
                     CommonMenuItemMethod.OpenExportForm(new LinkSiteExportParam
                     {
                         UserID = LoginInfo.CurrentUser.UserID,
-                        SiteUrl = filterBar1.Keyword.Trim(),
+                        KeyWord = filterBar1.Keyword.Trim(),
                         IsSitePage = IsCompactTabSelected,
                         ExportType = LinkSiteExportType.MYSITE
                     });

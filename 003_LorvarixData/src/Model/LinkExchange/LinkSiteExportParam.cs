@@ -12,6 +12,9 @@ namespace Lorvarix.Data.Model.LinkExchange
         /// <summary>Only this own site; "" for all.</summary>
         public string SiteUrl { get; set; }
 
+        /// <summary>The list's keyword filter; "" for all.</summary>
+        public string KeyWord { get; set; }
+
         public bool IsSitePage { get; set; }
     }
 }

@@ -11,7 +11,8 @@ namespace Lorvarix.Utility.LinkExchange
 {
     /// <summary>
     /// 网站SEO数据抓取: asks the search engines how many pages of each queued site they hold (the
-    /// site: lookup of <see cref="UrlSet"/>) and reports each figure, then the site as done.
+    /// site: lookup of <see cref="UrlSet"/>; a site page's own lookup for a page) and reports each
+    /// figure, then the site as done.
     /// </summary>
     public class LinkSiteSeoController
     {
@@ -70,10 +71,15 @@ namespace Lorvarix.Utility.LinkExchange
 
         private void Crawl(string url)
         {
-            string host = DomainHelper.GetUrlHost(url);
-            Search(url, SeoDataType.BAIDU_SHOULU, UrlSet.GetUrl("Baidu", UrlSet.SiteRecord, host, 10));
-            Search(url, SeoDataType.GOOGLE_SHOULU, UrlSet.GetUrl("Google", UrlSet.SiteRecord, host, 10));
-            Search(url, SeoDataType.SO360_SHOULU, UrlSet.GetUrl("360", UrlSet.SiteRecord, host, 10));
+            string path = "";
+            string host = DomainHelper.GetUrlHost(url, ref path);
+            // A site page is asked for its own figure with its full address, as the grid's cell
+            // click asks for it; a site for the pages of its host.
+            bool page = path.Length > 1;
+            Func<string, string> lookup = engine => page ? UrlSet.GetUrl(engine, UrlSet.PageRecord, url, 100) : UrlSet.GetUrl(engine, UrlSet.SiteRecord, host, 10);
+            Search(url, SeoDataType.BAIDU_SHOULU, lookup("Baidu"));
+            Search(url, SeoDataType.GOOGLE_SHOULU, lookup("Google"));
+            Search(url, SeoDataType.SO360_SHOULU, lookup("360"));
             OnCompleted?.Invoke(url);
         }
 
