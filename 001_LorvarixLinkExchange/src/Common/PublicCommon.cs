@@ -1,13 +1,33 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Threading;
+using Lorvarix.Data.DAL.LinkExchange;
+using Lorvarix.Data.Model.LinkExchange.ApiResponse;
+using Lorvarix.Utility.LinkExchange.Api;
 using WinCommon.Util;
 
 namespace Lorvarix.LinkExchange.Common
 {
-    /// <summary>The channel setting and background work the site dialogs share.</summary>
+    /// <summary>The channel setting, base lists and background work the site dialogs share.</summary>
     public static class PublicCommon
     {
+        /// <summary>
+        /// The site types (or the link types) from the local store; when it holds none, from the
+        /// service, and kept there.
+        /// </summary>
+        public static List<LinkBaseResponseInfo> GetLinkBaseList(bool linkTypes)
+        {
+            var store = new LinkBaseInfoDAL();
+            List<LinkBaseResponseInfo> list = linkTypes ? store.GetLinkTypeList() : store.GetLinkSiteTypeList();
+            if (list.Count == 0)
+            {
+                list = (linkTypes ? LinkBaseInfoApi.GetLinkType(true) : LinkBaseInfoApi.GetLinkSiteType(true)) ?? new List<LinkBaseResponseInfo>();
+                if (linkTypes) store.BatUpdateLinkType(list); else store.BatUpdateSiteType(list);
+            }
+            return list;
+        }
+
         /// <summary>The channel the program was handed out through (setting "ChannelId").</summary>
         public static string GetCurrentChannel()
         {

@@ -8,7 +8,6 @@ using Lorvarix.Data.DAL.LinkExchange;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using WinCommon.FormHelper;
 using Lorvarix.LinkExchange.Common;
-using Lorvarix.Utility.LinkExchange.Api;
 
 namespace Lorvarix.LinkExchange.Forms
 {
@@ -252,15 +251,8 @@ namespace Lorvarix.LinkExchange.Forms
         {
             try
             {
-                LinkBaseInfoDAL baseInfoDAL = new LinkBaseInfoDAL();
                 var linkBaseList = new List<LinkBaseResponseInfo>();
-                linkBaseList = baseInfoDAL.GetLinkSiteTypeList();
-                // Not kept yet: fetched from the service and kept.
-                if (linkBaseList.Count == 0)
-                {
-                    linkBaseList = LinkBaseInfoApi.GetLinkSiteType(true) ?? new List<LinkBaseResponseInfo>();
-                    baseInfoDAL.BatUpdateSiteType(linkBaseList);
-                }
+                linkBaseList = PublicCommon.GetLinkBaseList(false);
                 foreach (var item in linkBaseList)
                 {
                     baseResponseList.Add(item);
@@ -281,13 +273,7 @@ namespace Lorvarix.LinkExchange.Forms
         {
             try
             {
-                var baseInfoDAL = new LinkBaseInfoDAL();
-                var siteLevelList = baseInfoDAL.GetLinkTypeList();
-                if (siteLevelList.Count == 0)
-                {
-                    siteLevelList = LinkBaseInfoApi.GetLinkType(true) ?? new List<LinkBaseResponseInfo>();
-                    baseInfoDAL.BatUpdateLinkType(siteLevelList);
-                }
+                var siteLevelList = PublicCommon.GetLinkBaseList(true);
                 RemoveEmptyItem(siteLevelList);
                 OnInitSiteLevelFinish(siteLevelList);
             }

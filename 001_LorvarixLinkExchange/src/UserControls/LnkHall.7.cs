@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using WinCommon.CommonControl.DataGridView;
 using WinCommon.FormHelper;
 
-using Lorvarix.Data.DAL.LinkExchange;
 using Lorvarix.Data.Model;
 using Lorvarix.Data.Model.LinkExchange.ApiRequest;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
@@ -48,12 +47,7 @@ namespace Lorvarix.LinkExchange.UserControls
             }
             if (_linkBaseList == null)
             {
-                _linkBaseList = LinkBaseInfoApi.GetLinkSiteType(true);
-                // kept for the site dialog's type lists
-                if (_linkBaseList != null && _linkBaseList.Count > 0)
-                {
-                    new LinkBaseInfoDAL().BatUpdateSiteType(_linkBaseList);
-                }
+                _linkBaseList = PublicCommon.GetLinkBaseList(false);
                 // The ID 0 entry first, as SubjectHall lists them: it stands for every type, and its
                 // name is the key the site-type list's check handler compares with.
                 if (_linkBaseList != null && !_linkBaseList.Exists(x => x.ID == 0))

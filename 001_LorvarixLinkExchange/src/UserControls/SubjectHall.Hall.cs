@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Lorvarix.Data.DAL.LinkExchange;
 using Lorvarix.Data.Model.LinkExchange.ApiResponse;
 using Lorvarix.LinkExchange.Common;
-using Lorvarix.Utility.LinkExchange.Api;
 using WinCommon.CommonControl.DataGridView;
 using WinCommon.FormHelper;
 
@@ -130,19 +128,8 @@ namespace Lorvarix.LinkExchange.UserControls
                 if (siteTypeList == null)
                 {
                     // The local store first; the service when it holds none, whose answer is kept.
-                    var store = new LinkBaseInfoDAL();
-                    siteTypeList = store.GetLinkSiteTypeList();
-                    if (siteTypeList.Count == 0)
-                    {
-                        siteTypeList = LinkBaseInfoApi.GetLinkSiteType(true) ?? new List<LinkBaseResponseInfo>();
-                        store.BatUpdateSiteType(siteTypeList);
-                    }
-                    linkTypeList = store.GetLinkTypeList();
-                    if (linkTypeList.Count == 0)
-                    {
-                        linkTypeList = LinkBaseInfoApi.GetLinkType(true) ?? new List<LinkBaseResponseInfo>();
-                        store.BatUpdateLinkType(linkTypeList);
-                    }
+                    siteTypeList = PublicCommon.GetLinkBaseList(false);
+                    linkTypeList = PublicCommon.GetLinkBaseList(true);
                 }
             }, () =>
             {
