@@ -54,6 +54,9 @@ namespace Lorvarix.Tests
 
                     // recheck all: the page with the link is normal, the other not; both stored
                     ClickMenu(tab, "confirmExcludeMenuItem");
+                    // subscribed after the tab, so this hears of a finish once the tab has handled it
+                    var finished = new List<string>();
+                    TestEnv.Field<LinkMonitorController>(tab, "controller").OnFinished += site => { lock (finished) finished.Add(site); };
                     Ui.WaitUntil(() => (string)cell(0, "colStatus") == LinkMonitorStatus.Normal && (string)cell(1, "colStatus") == LinkMonitorStatus.Abnormal,
                         () => cell(0, "colStatus") + " / " + cell(1, "colStatus"));
                     Assert.Equal(2, cell(0, "colExportLink"));
@@ -90,6 +93,8 @@ namespace Lorvarix.Tests
                     TestEnv.Field<Button>(tab, "skinButton2").PerformClick();
                     Ui.WaitUntil(() => LinkMonitorSite.GetMonitorSiteList(new LinkMonitorRequestInfo { UserID = "monitor-2" }, ref total)
                         .Any(x => x.OtherSite == "www.monitor-added.example" && x.Status == LinkMonitorStatus.Abnormal), 30000);
+                    // the form is ended only once the tab's checker is done with that link, as the program never ends a working tab
+                    Ui.WaitUntil(() => { lock (finished) return finished.Contains("www.monitor-added.example"); }, 30000);
                 }
             }
         }
