@@ -177,7 +177,9 @@ namespace LinkExchangeServer
             if (req.category > 0) sites = sites.Where(s => s.SiteTypeId == req.category);
             if (!string.IsNullOrEmpty(req.keyword))
                 sites = sites.Where(s => Contains(s.SiteUrl, req.keyword) || Contains(s.SiteName, req.keyword) || s.KeyWords.Any(k => Contains(k, req.keyword)));
-            if (req.maxprice > 0 || req.minprice > 0) sites = sites.Where(s => s.ExportLinkNum >= req.minprice && (req.maxprice == 0 || s.ExportLinkNum <= req.maxprice));
+            // the link hall's price pair is its exported-links range; the subject hall's is the page's price
+            Func<SiteRecord, int> price = s => pages ? s.Price : s.ExportLinkNum;
+            if (req.maxprice > 0 || req.minprice > 0) sites = sites.Where(s => price(s) >= req.minprice && (req.maxprice == 0 || price(s) <= req.maxprice));
             if (req.maxweight > 0 || req.minweight > 0) sites = sites.Where(s => s.Pr >= req.minweight && (req.maxweight == 0 || s.Pr <= req.maxweight));
             if (req.baiduweight > 0) sites = sites.Where(s => s.BaiduRank >= req.baiduweight);
             if (req.googlepr > 0) sites = sites.Where(s => s.Pr >= req.googlepr);
@@ -188,7 +190,10 @@ namespace LinkExchangeServer
         {
             { "colText1", s => s.BaiduRank }, { "colText2", s => s.SiteId }, { "colText3", s => s.BaiduIndex },
             { "colText4", s => s.SiteName }, { "colText5", s => s.Pr }, { "colText7", s => s.ExportLinkNum },
-            { "colText9", s => s.AddTime }, { "colText10", s => s.SiteTypeId }
+            { "colText9", s => s.AddTime }, { "colText10", s => s.SiteTypeId },
+            // the subject hall's columns, by the keys its grid is named with
+            { "unreadable_2916", s => s.BaiduIndex }, { "unreadable_2878", s => s.Pr }, { "unreadable_2820", s => s.UpdateTime },
+            { "unreadable_2192", s => s.SiteName }, { "unreadable_3094", s => s.Description }
         };
 
         private LinkExchangeCenterResponseInfo QueryHall(LinkExchangeCenterRequestInfo req, bool pages)

@@ -177,6 +177,22 @@ namespace Lorvarix.Tests
                 // the cells are filled; the own-site list holds the user's page
                 Assert.Equal(center.SiteList[0].Domain, grid.Rows[0].Cells["unreadable_3046"].Value);
                 Assert.Equal(2, TestEnv.Field<ComboBox>(hall, "cmbForbiddenReport").Items.Count);
+                // at the default number pair a page shows whatever its exported links (the seeded forum page has 30)
+                Assert.Contains(center.SiteList, x => x.Url == "www.partner-life.example/forum" && x.ExportLinkNum > 10);
+
+                // a header click orders the pages by that column's figure, a second click reverses them
+                var baiduHeader = new DataGridViewCellMouseEventArgs(grid.Columns["unreadable_2916"].Index, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                System.Func<System.Collections.Generic.List<int>> baidu = () => TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter").SiteList.Select(x => x.Baidu).ToList();
+                Ui.Raise(grid, "OnColumnHeaderMouseClick", baiduHeader);
+                Ui.WaitUntil(() => grid.Enabled && TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter") != center);
+                Assert.Equal(new[] { 300, 90 }, baidu().Take(2));
+                Assert.Equal(baidu().OrderByDescending(x => x), baidu());
+                center = TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter");
+                Ui.Raise(grid, "OnColumnHeaderMouseClick", baiduHeader);
+                Ui.WaitUntil(() => grid.Enabled && TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter") != center);
+                Assert.Equal(baidu().OrderBy(x => x), baidu());
+                Assert.Equal(300, baidu().Last());
+                center = TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter");
 
                 // a category from the list keeps only that category
                 var categories = TestEnv.Field<ComboBox>(hall, "cmbReject");

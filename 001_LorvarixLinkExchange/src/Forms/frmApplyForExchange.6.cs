@@ -20,8 +20,8 @@ namespace Lorvarix.LinkExchange.Forms
     {
         private sealed partial class bb
         {
-            private const string OverLimitTipsPrefix = "申请受限：";
-            private const string ApplySuccessToast = "提交申请成功。请保持客户端在线（无需关闭客户端）。";
+            private const string OverLimitTipsPrefix = "[unreadable string 29996]";
+            private const string ApplySuccessToast = "[unreadable string 30028]";
 
             internal void gv()
             {
