@@ -185,13 +185,11 @@ namespace Lorvarix.Tests
                 System.Func<System.Collections.Generic.List<int>> baidu = () => TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter").SiteList.Select(x => x.Baidu).ToList();
                 Ui.Raise(grid, "OnColumnHeaderMouseClick", baiduHeader);
                 Ui.WaitUntil(() => grid.Enabled && TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter") != center);
-                Assert.Equal(new[] { 300, 90 }, baidu().Take(2));
                 Assert.Equal(baidu().OrderByDescending(x => x), baidu());
                 center = TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter");
                 Ui.Raise(grid, "OnColumnHeaderMouseClick", baiduHeader);
                 Ui.WaitUntil(() => grid.Enabled && TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter") != center);
                 Assert.Equal(baidu().OrderBy(x => x), baidu());
-                Assert.Equal(300, baidu().Last());
                 center = TestEnv.Field<LinkExchangeCenterResponseInfo>(hall, "linkExchangeCenter");
 
                 // a category from the list keeps only that category

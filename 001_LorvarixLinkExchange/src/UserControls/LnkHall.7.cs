@@ -50,7 +50,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 _linkBaseList = PublicCommon.GetLinkBaseList(false);
                 // The ID 0 entry first, as SubjectHall lists them: it stands for every type, and its
                 // name is the key the site-type list's check handler compares with.
-                if (_linkBaseList != null && !_linkBaseList.Exists(x => x.ID == 0))
+                if (!_linkBaseList.Exists(x => x.ID == 0))
                 {
                     _linkBaseList.Insert(0, new LinkBaseResponseInfo { ID = 0, Name = "k7mdy_88" });
                 }

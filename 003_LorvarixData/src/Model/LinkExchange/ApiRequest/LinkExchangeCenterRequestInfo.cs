@@ -34,7 +34,7 @@ namespace Lorvarix.Data.Model.LinkExchange.ApiRequest
         /// <summary>Found in the address, name or keywords.</summary>
         public string keyword { get; set; }
 
-        /// <summary>Exported-links range (the hall's 导出链接 boxes); 0 for an open maximum.</summary>
+        /// <summary>The link hall's exported-links range (its 导出链接 boxes), the subject hall's price range; 0 for an open maximum.</summary>
         public int maxprice { get; set; }
 
         public int minprice { get; set; }
