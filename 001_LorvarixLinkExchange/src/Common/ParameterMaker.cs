@@ -20,8 +20,8 @@ namespace Lorvarix.LinkExchange.Common
             nameValues.Add("SearchedNumber", "5");
             nameValues.Add("SourceBasic", "0");
             nameValues.Add("SourcePC", "0");
-            // Add appends to an existing key, so looking up "SourceBasic" gives "0,0".
-            nameValues.Add("SourceBasic", "0");
+            // Set replaces any existing value, so looking up "SourceBasic" gives "0".
+            nameValues.Set("SourceBasic", "0");
         }
 
         /// <summary>
