@@ -39,6 +39,8 @@ namespace Lorvarix.LinkExchange.Controls
         private System.Windows.Forms.Label lblHidden;
         private System.Windows.Forms.Label lblLeftSpace;
         private System.Windows.Forms.Label lblRightSpace;
+        private bool mClassListHidden;
+        private bool mSiteListHidden;
         #endregion
 
         #region - 事件定义区 -
@@ -205,7 +207,7 @@ namespace Lorvarix.LinkExchange.Controls
         [Description("选中的网站/栏目文本")]
         public string SelectedSiteText
         {
-            get{ return this.cboSite.SelectedText; }
+            get{ return this.cboSite.Text; }
         }
 
         /// <summary>
@@ -228,10 +230,11 @@ namespace Lorvarix.LinkExchange.Controls
             get{ return !this.cboSiteType.Visible; }
             set 
             {
+                this.mClassListHidden = value;
                 this.cboSiteType.Visible = !value;
                 // The caption stays visible while either combo is shown and hides only when both
                 // are hidden.
-                this.lblLabelText.Visible = this.cboSite.Visible || this.cboSiteType.Visible;
+                this.lblLabelText.Visible = !this.mSiteListHidden || !this.mClassListHidden;
             }
         }
 
@@ -244,9 +247,10 @@ namespace Lorvarix.LinkExchange.Controls
             get { return !this.cboSite.Visible; }
             set 
             { 
+                this.mSiteListHidden = value;
                 this.cboSite.Visible = !value;
                 // Same rule as HideClassList, so the two setters can be applied in either order.
-                this.lblLabelText.Visible = this.cboSite.Visible || this.cboSiteType.Visible;
+                this.lblLabelText.Visible = !this.mSiteListHidden || !this.mClassListHidden;
             }
         }
 
@@ -277,7 +281,7 @@ namespace Lorvarix.LinkExchange.Controls
         {
             if (SiteTypeSelected != null)
             {
-                SiteTypeSelected(null, new SiteTypeSelectedEventArgs { SiteType = mSiteTypeItems[cboSiteType.SelectedIndex].Value });
+                SiteTypeSelected(null, new SiteTypeSelectedEventArgs { SiteType = SiteType });
             }
         }
 
