@@ -143,7 +143,7 @@ namespace Lorvarix.LinkExchange.Controls
         /// 分类提示文本
         /// </summary>
         [Description("分类提示文本")]
-        [DefaultValue("选择网站：")]
+        [DefaultValue("站点分类：")]
         public string LabelText
         {
             get { return lblSearch.Text; }
@@ -289,7 +289,7 @@ namespace Lorvarix.LinkExchange.Controls
         /// <param name="e">Event Data</param>
         private void cbxSiteType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (SiteTypeSelected != null)
+            if (SiteTypeSelected != null && cbxSiteType.SelectedIndex >= 0)
             {
                 var eventArgs = new SiteTypeSelectedEventArgs();
                 // The value comes from grpClass at the combo's index, which relies on the combo
