@@ -43,8 +43,9 @@ namespace Lorvarix.LinkExchange.Controls
 			{
 				hasNew=value;
 				// Passes an unpainted Graphics to the empty background override before the repaint
-				// is queued; the Graphics is never disposed here.
-				this.OnPaintBackground(new PaintEventArgs((Graphics)this.CreateGraphics(), this.ClientRectangle));
+				// is queued; the Graphics is disposed once the call returns.
+				using (Graphics bg = this.CreateGraphics())
+					this.OnPaintBackground(new PaintEventArgs(bg, this.ClientRectangle));
 				this.Invalidate(false);
 			}
 		}
@@ -80,7 +81,7 @@ namespace Lorvarix.LinkExchange.Controls
 				g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 				// The 6x6 dot sits one pixel in from the right edge: with width 18 it spans x 11
 				// to 16.
-				g.FillEllipse(new SolidBrush(Color.Red), new Rectangle(this.Width-7 , 0 , 6,6));
+				g.FillEllipse(Brushes.Red, new Rectangle(this.Width-7 , 0 , 6,6));
 			}
 		}
 		/// <summary>
