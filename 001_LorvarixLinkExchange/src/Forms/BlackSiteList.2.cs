@@ -101,10 +101,9 @@ namespace Lorvarix.LinkExchange.Forms
                     // state is simply cleared.
                     if (linkBlackSiteResponseInfo != null && linkBlackSiteResponseInfo.SiteList != null)
                     {
-                        // The grid is in virtual mode, so the row count comes from the service
-                        // total, while SiteList holds only the current page. Rows beyond the page
-                        // length get no values from CellValueNeeded.
-                        dataGridViewEx1.RowCount = linkBlackSiteResponseInfo.TotalNum;
+                        // The grid is in virtual mode and SiteList holds only the current page, so
+                        // the row count is the page length while the pager takes the service total.
+                        dataGridViewEx1.RowCount = linkBlackSiteResponseInfo.SiteList.Count;
                         ucPageControl1.NMax = linkBlackSiteResponseInfo.TotalNum;
 
                         // Redraws the pager with the new total; the false argument is passed
@@ -158,7 +157,7 @@ namespace Lorvarix.LinkExchange.Forms
             {
                 // The link text follows IsDeleting, which is set while a removal request for this
                 // row is in flight.
-                e.Value = model.IsDeleting ? Properties.Resources.FormBlackSiteList_Cancel_Blacklisting_Text_取消拉黑 : Properties.Resources.FormBlackSiteList_Blacklist_Text_拉黑;
+                e.Value = model.IsDeleting ? Properties.Resources.FormBlackSiteList_Blacklist_Text_拉黑 : Properties.Resources.FormBlackSiteList_Cancel_Blacklisting_Text_取消拉黑;
                 return;
             }
         }
