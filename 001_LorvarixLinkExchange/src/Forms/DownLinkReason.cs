@@ -188,7 +188,7 @@ namespace Lorvarix.LinkExchange.Forms
                         }
                         else
                         {
-                            MessageExUtil.ShowTips("撤销请求错误:");
+                            MessageExUtil.ShowTips("撤销请求错误:" + errMsg);
                             // Restores the designer's original caption and state so the user can
                             // edit the reason and retry.
                             btnActing.Enabled = true;
