@@ -187,6 +187,11 @@ namespace Lorvarix.LinkExchange.Forms.Exchange
                     // none of it is sent.
                     if ((this.requestList.Count <= num) || (userReminCount == -1))
                     {
+                        if ((this.KeyWordsInfo == null) || (this.KeyWordsCmb.SelectedIndex < 0))
+                        {
+                            MessageExUtil.ShowTips("请选择关键词");
+                            return;
+                        }
                         ((Button) sender).Enabled = false;
                         int count = 0;
                         List<LinkSiteApplyLimitInfo> list = new List<LinkSiteApplyLimitInfo>();
@@ -239,6 +244,15 @@ namespace Lorvarix.LinkExchange.Forms.Exchange
                                     {
                                         this.isClose = true;
                                         base.Close();
+                                    }
+                                    else
+                                    {
+                                        foreach (LinkSiteApplyLimitInfo sent in list)
+                                        {
+                                            this.requestList.RemoveAll(r => r.SiteUrl == sent.OtherSiteUrl);
+                                        }
+                                        this.AddItem();
+                                        ((Button) sender).Enabled = true;
                                     }
                                 }
                                 else
