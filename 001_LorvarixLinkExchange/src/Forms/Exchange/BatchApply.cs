@@ -237,6 +237,11 @@ namespace Lorvarix.LinkExchange.Forms.Exchange
                     MessageExUtil.ShowTips("申请数量超过今日剩余申请次数");
                     return;
                 }
+                if (null == _keyWords || this.cmbSelectKw.SelectedIndex < 0)
+                {
+                    MessageExUtil.ShowTips("关键词尚未加载，请稍后再试");
+                    return;
+                }
                 Button btn = sender as Button;
                 // The button is disabled so the same batch can't be submitted again while the
                 // posts run.
@@ -305,6 +310,12 @@ namespace Lorvarix.LinkExchange.Forms.Exchange
                         {
                             this.isClose = true;
                             this.Close();
+                        }
+                        else
+                        {
+                            this.requestList.RemoveAll(r => list.Exists(l => l.OtherSiteUrl == r.SiteUrl));
+                            Init();
+                            btn.Enabled = true;
                         }
                     };
                     AsyncMethodInvokeHelper asynSave = new AsyncMethodInvokeHelper(mi_saveLimit, mi_showResult, this);
