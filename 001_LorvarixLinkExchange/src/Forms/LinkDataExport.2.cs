@@ -193,7 +193,7 @@ namespace Lorvarix.LinkExchange.Forms
 			}
 
 			// Progress is split so that downloaded pages fill about 100/1.1 ≈ 91% of the bar and
-			// the final ShowProgress(totalCount * 0.1) adds the rest. For example, with totalCount
+			// the final ShowProgress call fills the rest. For example, with totalCount
 			// 1000 and one page of 1000 items, floor(1000 * 100 / 1000 * 1.1) = 110, which is
 			// capped to 100.
 			int value = Convert.ToInt32(Math.Floor(count * 100d / totalCount * 1.1));
@@ -225,10 +225,9 @@ namespace Lorvarix.LinkExchange.Forms
 						do
 						{
 							respExchangeSite = LinkExchangeApi.GetMyExchangeList(reqExchangeSite);
-							// A null response keeps the do-while looping with the same StartIndex,
-							// and it sets errMsg, so ExportCompleted shows that text instead of
-							// the open-file prompt. A non-null response with a null SiteList also
-							// repeats the same request.
+							// A null response sets errMsg and ends the export without writing the
+							// file, so ExportCompleted shows that text instead of the open-file
+							// prompt. A non-null response with a null SiteList ends the loop.
 							if (respExchangeSite != null &&
 							    respExchangeSite.SiteList != null)
 							{
@@ -247,25 +246,26 @@ namespace Lorvarix.LinkExchange.Forms
 								// the fraction for the latest page.
 								ShowProgress(respExchangeSite.SiteList.Count);
 
-								// The loop stops when StartIndex + PageSize is at least the number
-								// of items on this page. On the first page this is always true (0
-								// + 2000 >= count for any page of up to 2000 items), so only one
-								// request is made.
+								// The loop stops when StartIndex + PageSize is at least the total
+								// number of items reported by the service.
 								if (reqExchangeSite.StartIndex + reqExchangeSite.PageSize >=
-								    respExchangeSite.SiteList.Count)
+								    totalCount)
 								    break;
 								else
 								    reqExchangeSite.StartIndex = reqExchangeSite.StartIndex + exportPageSize;
 							}
 							else if (respExchangeSite == null)
 							{
-								errMsg = "导出完成，  ";
+								errMsg = "导出失败。请重新导出！";
+								return;
 							}
+							else
+								break;
 						} while (respExchangeSite != null);
 
 						LinkSiteExport.ExportExchangeSiteList(exchangeSiteList, filePath, isXlsx);
 
-						ShowProgress(Convert.ToInt32(totalCount * 0.1));
+						ShowProgress(totalCount);
 					}
 					catch (Exception e)
 					{
@@ -305,7 +305,7 @@ namespace Lorvarix.LinkExchange.Forms
 								ShowProgress(respMySiteList.SiteList.Count);
 
 								if (reqMysite.StartIndex + reqMysite.PageSize >=
-								    respMySiteList.SiteList.Count)
+								    totalCount)
 									break;
 								else
 									reqMysite.StartIndex = reqMysite.StartIndex + exportPageSize;
@@ -314,6 +314,8 @@ namespace Lorvarix.LinkExchange.Forms
 							{
 								errMsg = "导出完成，  ";
 							}
+							else
+								break;
 						} while (respMySiteList != null);
 
 						LinkSiteExport.ExportMySiteList(mySiteList, siteParam.IsSitePage, filePath, isXlsx);
@@ -341,24 +343,29 @@ namespace Lorvarix.LinkExchange.Forms
 						List<LinkMonitorSiteInfo> groupSitelist = new List<LinkMonitorSiteInfo>();
 						while (true)
 						{
-							// groupSitelist is replaced on every pass, not appended to, so only
-							// the last page fetched is exported. A null result repeats the same
-							// request with no exit.
-							groupSitelist = LinkMonitorSite.GetMonitorSiteList(reqGroupSite, ref totalNum);
-							if (groupSitelist != null)
+							// Each page fetched is appended to groupSitelist. A null result ends
+							// the export with an error.
+							List<LinkMonitorSiteInfo> pageList = LinkMonitorSite.GetMonitorSiteList(reqGroupSite, ref totalNum);
+							if (pageList != null)
 							{
 								if (reqGroupSite.StartIndex == 0)
 								{
 									totalCount = totalNum;
 								}
 
-								ShowProgress(groupSitelist.Count);
+								groupSitelist.AddRange(pageList);
+								ShowProgress(pageList.Count);
 
 								if (reqGroupSite.StartIndex + reqGroupSite.PageSize >=
-								    groupSitelist.Count)
+								    totalCount)
 									break;
 								else
 									reqGroupSite.StartIndex = reqGroupSite.StartIndex + exportPageSize;
+							}
+							else
+							{
+								errMsg = "导出失败。请重新导出！";
+								return;
 							}
 						}
 
