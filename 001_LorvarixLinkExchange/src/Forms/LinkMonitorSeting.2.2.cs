@@ -52,7 +52,7 @@ namespace Lorvarix.LinkExchange.Forms {
                 // Each entry must read "SiteID-MsgUrl": a non-numeric first part throws from
                 // Convert.ToInt32, and text without '-' throws on urlItem[1]. For "12-a.com",
                 // SiteID 12 and MsgUrl "a.com" are matched.
-                string[] urlItem = item.Split('-'); LinkMonitorSiteInfo removeInfo = this.FHPq3tVHP3.Find(s=>s.SiteID == Convert.ToInt32(urlItem[0]) && s.MsgUrl == urlItem[1]);
+                string[] urlItem = item.Split(new char[] { '-' }, 2); LinkMonitorSiteInfo removeInfo = this.FHPq3tVHP3.Find(s=>s.SiteID == Convert.ToInt32(urlItem[0]) && s.MsgUrl == urlItem[1]);
                 // If Find matched nothing, removeInfo is null and Remove finds nothing to drop.
                 this.w8LqklcWII.Remove(removeInfo);
                 // The entry is added to the other list before it leaves this one, so it is never
