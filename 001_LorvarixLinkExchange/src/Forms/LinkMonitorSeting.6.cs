@@ -181,6 +181,10 @@ namespace Lorvarix.LinkExchange.Forms
                 default:
                     break;
             }
+            if (null != p)
+            {
+                p.Dispose();
+            }
         }
         private void monitorSiteInfoBtn_Click(object sender, EventArgs e)
         {
@@ -215,10 +219,10 @@ namespace Lorvarix.LinkExchange.Forms
         {
             foreach (var item in moveitem)
             {
-                // List items have the form "url-groupId", as built in GetGroupSiteList. The part
-                // before the first '-' is used to look the site up in allSiteList by SiteLinkUrl.
+                // List items have the form "url-groupId", as built in GetGroupSiteList. The site
+                // is looked up in allSiteList by building that same text from each entry.
                 string[] strTimeArr = item.Split('-');
-                LinkMonitorSiteInfo linkMonitorSiteInfo = allSiteList.Find(m => m.SiteLinkUrl == strTimeArr[0]);
+                LinkMonitorSiteInfo linkMonitorSiteInfo = allSiteList.Find(m => (m.SiteLinkUrl + "-" + m.LinkMonitorGroupId.ToString()) == item);
                 //加到右侧列表
                 checkSiteList.Add(linkMonitorSiteInfo);
                 //移动列表框
@@ -338,9 +342,9 @@ namespace Lorvarix.LinkExchange.Forms
                         {
                             checkTime.Checked = true;
                             // When the check is not by day, the saved hour count is written into
-                            // monitorDays. Assigning a NumericUpDown value outside its
+                            // checkNums. Assigning a NumericUpDown value outside its
                             // Minimum..Maximum range throws ArgumentOutOfRangeException.
-                            monitorDays.Value = (decimal)LinkMonitorInfo.Hours;
+                            checkNums.Value = (decimal)LinkMonitorInfo.Hours;
                         }
 
                         // This is the same range rule as above: the saved thread count must lie
