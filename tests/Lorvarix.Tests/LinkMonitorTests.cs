@@ -114,8 +114,8 @@ namespace Lorvarix.Tests
                 TestEnv.Field<Button>(dialog, "skinButton2").PerformClick();
                 Assert.Single(TestEnv.Field<ListBox>(dialog, "lbAdded").Items);
                 TestEnv.Field<RadioButton>(dialog, "rabTime").Checked = true;
-                TestEnv.Field<NumericUpDown>(dialog, "nupMaxThreadNum").Value = 6;
-                TestEnv.Field<NumericUpDown>(dialog, "nupHours").Value = 3;
+                TestEnv.Field<NumericUpDown>(dialog, "nupHours").Value = 6;
+                TestEnv.Field<NumericUpDown>(dialog, "nupMaxThreadNum").Value = 3;
                 TestEnv.Field<Button>(dialog, "skinButton1").PerformClick();
                 Ui.WaitUntil(() => LinkMonitorController.ReadConfig().MaxThreadNum == 3);
                 var config = LinkMonitorController.ReadConfig();
@@ -136,7 +136,7 @@ namespace Lorvarix.Tests
                 Ui.WaitUntil(() => added.Items.Count == 1);
                 Assert.EndsWith("www.s2.example", (string)added.Items[0]);
                 Assert.True(TestEnv.Field<RadioButton>(dialog, "rabTime").Checked);
-                Assert.Equal(6, TestEnv.Field<NumericUpDown>(dialog, "nupMaxThreadNum").Value);
+                Assert.Equal(6, TestEnv.Field<NumericUpDown>(dialog, "nupHours").Value);
             }
         }
     }

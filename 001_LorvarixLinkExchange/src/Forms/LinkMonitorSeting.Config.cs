@@ -26,8 +26,8 @@ namespace Lorvarix.LinkExchange.Forms
         {
             rabEveryDay.Checked = config.MonitorByDay;
             rabTime.Checked = !config.MonitorByDay;
-            nupMaxThreadNum.Value = Math.Max(nupMaxThreadNum.Minimum, Math.Min(nupMaxThreadNum.Maximum, config.MonitorInterval));
-            nupHours.Value = Math.Max(nupHours.Minimum, Math.Min(nupHours.Maximum, config.MaxThreadNum));
+            nupHours.Value = Math.Max(nupHours.Minimum, Math.Min(nupHours.Maximum, config.MonitorInterval));
+            nupMaxThreadNum.Value = Math.Max(nupMaxThreadNum.Minimum, Math.Min(nupMaxThreadNum.Maximum, config.MaxThreadNum));
             rabTip.Checked = config.MonitorByTip;
             rabStatus.Checked = !config.MonitorByTip;
 

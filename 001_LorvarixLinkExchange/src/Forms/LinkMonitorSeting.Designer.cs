@@ -39,21 +39,21 @@ namespace Lorvarix.LinkExchange.Forms
             this.lbTarget = new Label();
             this.lbTips = new Label();
             this.llbNext = new CustomLinkLabel();
-            this.nupHours = new NumericUpDown();
+            this.nupMaxThreadNum = new NumericUpDown();
             this.label6 = new Label();
             this.label3 = new Label();
             this.rabEveryDay = new RadioButton();
             this.lbStatus = new Label();
             this.rabTime = new RadioButton();
             this.label11 = new Label();
-            this.nupMaxThreadNum = new NumericUpDown();
+            this.nupHours = new NumericUpDown();
             this.panel1.SuspendLayout();
             ((ISupportInitialize)this.nupInterVal).BeginInit();
             this.panel2.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
-            ((ISupportInitialize)this.nupHours).BeginInit();
             ((ISupportInitialize)this.nupMaxThreadNum).BeginInit();
+            ((ISupportInitialize)this.nupHours).BeginInit();
             this.SuspendLayout();
 
             this.panel1.BackColor = Color.FromArgb(246, 246, 246);
@@ -75,14 +75,14 @@ namespace Lorvarix.LinkExchange.Forms
             this.panel1.Controls.Add(this.lbTarget);
             this.panel1.Controls.Add(this.lbTips);
             this.panel1.Controls.Add(this.llbNext);
-            this.panel1.Controls.Add(this.nupHours);
+            this.panel1.Controls.Add(this.nupMaxThreadNum);
             this.panel1.Controls.Add(this.label6);
             this.panel1.Controls.Add(this.label3);
             this.panel1.Controls.Add(this.rabEveryDay);
             this.panel1.Controls.Add(this.lbStatus);
             this.panel1.Controls.Add(this.rabTime);
             this.panel1.Controls.Add(this.label11);
-            this.panel1.Controls.Add(this.nupMaxThreadNum);
+            this.panel1.Controls.Add(this.nupHours);
             this.panel1.Location = new Point(1, 28);
             this.panel1.Name = StringDecryptor.Instance.Decrypt(9194);
             this.panel1.Padding = new Padding(10, 15, 10, 10);
@@ -332,13 +332,13 @@ namespace Lorvarix.LinkExchange.Forms
             this.llbNext.VisitedLinkColor = Color.FromArgb(2, 110, 155);
             this.llbNext.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
 
-            this.nupHours.Location = new Point(95, 60);
-            this.nupHours.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
-            this.nupHours.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            this.nupHours.Name = StringDecryptor.Instance.Decrypt(17776);
-            this.nupHours.Size = new Size(50, 23);
-            this.nupHours.TabIndex = 243;
-            this.nupHours.Value = new decimal(new int[] { 5, 0, 0, 0 });
+            this.nupMaxThreadNum.Location = new Point(95, 60);
+            this.nupMaxThreadNum.Maximum = new decimal(new int[] { 20, 0, 0, 0 });
+            this.nupMaxThreadNum.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.nupMaxThreadNum.Name = StringDecryptor.Instance.Decrypt(17776);
+            this.nupMaxThreadNum.Size = new Size(50, 23);
+            this.nupMaxThreadNum.TabIndex = 243;
+            this.nupMaxThreadNum.Value = new decimal(new int[] { 5, 0, 0, 0 });
 
             this.label6.AutoSize = true;
             this.label6.Location = new Point(30, 37);
@@ -388,12 +388,12 @@ namespace Lorvarix.LinkExchange.Forms
             this.label11.TabIndex = 240;
             this.label11.Text = StringDecryptor.Instance.Decrypt(18008);
 
-            this.nupMaxThreadNum.Location = new Point(251, 33);
-            this.nupMaxThreadNum.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            this.nupMaxThreadNum.Name = StringDecryptor.Instance.Decrypt(18024);
-            this.nupMaxThreadNum.Size = new Size(50, 23);
-            this.nupMaxThreadNum.TabIndex = 239;
-            this.nupMaxThreadNum.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            this.nupHours.Location = new Point(251, 33);
+            this.nupHours.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.nupHours.Name = StringDecryptor.Instance.Decrypt(18024);
+            this.nupHours.Size = new Size(50, 23);
+            this.nupHours.TabIndex = 239;
+            this.nupHours.Value = new decimal(new int[] { 1, 0, 0, 0 });
 
             this.ClientSize = new Size(720, 530);
             this.Controls.Add(this.panel1);
@@ -408,8 +408,8 @@ namespace Lorvarix.LinkExchange.Forms
             this.panel2.PerformLayout();
             this.groupBox1.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
-            ((ISupportInitialize)this.nupHours).EndInit();
             ((ISupportInitialize)this.nupMaxThreadNum).EndInit();
+            ((ISupportInitialize)this.nupHours).EndInit();
             this.ResumeLayout(false);
         }
     }

@@ -261,13 +261,13 @@ namespace Lorvarix.LinkExchange.Forms
                 else
                 {
                     monitorByDay = false;
-                    hours = (int)nupMaxThreadNum.Value;
+                    hours = (int)nupHours.Value;
                 }
 
                 int maxThreadNum = 5;
                 // The numeric value is converted through its string form, so a value like 5
                 // becomes "5" and then 5.
-                maxThreadNum = TypeCastHelper.ToInt32(this.nupHours.Value.ToString());
+                maxThreadNum = TypeCastHelper.ToInt32(this.nupMaxThreadNum.Value.ToString());
                 bool monitorByTip = false;
                 if (rabTip.Checked == true)//勾选监控提示
                 {
