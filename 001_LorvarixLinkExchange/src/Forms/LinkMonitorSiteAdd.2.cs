@@ -195,13 +195,13 @@ namespace Lorvarix.LinkExchange.Forms
                 return;
             }
 
-            if (myKeywordUrl == null)
+            if (string.IsNullOrEmpty(myKeywordUrl))
             {
                 MessageExUtil.ShowTips("请输入我的关键词URL！");
                 return;
             }
 
-            if (txtOtherKeywordUrl == null)
+            if (string.IsNullOrEmpty(otherKeywordUrl))
             {
                 MessageExUtil.ShowTips("请输入对方关键词URL！");
                 return;
@@ -245,15 +245,17 @@ namespace Lorvarix.LinkExchange.Forms
                         GroupDescription = ""
                     };
 
-                    // The new group is added to the cached list before the write, so the list
-                    // already holds it whether or not the batch update succeeds.
+                    // The new group is added to the cached list before the write, and is taken
+                    // out again if the batch update does not succeed.
                     groupList.Add(groupInfo);
 
                     LinkMonitorGroupDAL groupDal = new LinkMonitorGroupDAL();
 
                     if (!groupDal.BatUpdate(groupList))
                     {
+                        groupList.Remove(groupInfo);
                         LogHelper.Info("新增分组失败");
+                        MessageExUtil.ShowError("新增分组失败");
                         return;
                     }
 
@@ -263,7 +265,9 @@ namespace Lorvarix.LinkExchange.Forms
                 }
                 catch (Exception ex)
                 {
+                    groupList.RemoveAll(x => x.GroupCode == groupCode);
                     LogHelper.Error("新增分组异常：" + ex);
+                    MessageExUtil.ShowError("新增分组异常：" + ex.Message);
                     return;
                 }
             }
