@@ -223,10 +223,10 @@ namespace Lorvarix.LinkExchange.Forms
             // failure the error is only logged and the save ends without a message.
             if (string.IsNullOrEmpty(GroupCode))
             {
+                LinkMonitorGroupInfo groupInfo = new LinkMonitorGroupInfo();
+
                 try
                 {
-                    LinkMonitorGroupInfo groupInfo = new LinkMonitorGroupInfo();
-
                     GroupCode = Guid.NewGuid().ToString();
 
                     groupInfo.GroupCode = GroupCode;
@@ -237,6 +237,7 @@ namespace Lorvarix.LinkExchange.Forms
 
                     if (!new LinkMonitorGroupDAL().BatUpdate(infoList))
                     {
+                        infoList.Remove(groupInfo);
                         LogHelper.Info("新建分组失败");
                         return;
                     }
@@ -245,6 +246,7 @@ namespace Lorvarix.LinkExchange.Forms
                 }
                 catch (Exception ex)
                 {
+                    infoList.Remove(groupInfo);
                     LogHelper.Error("新建分组出错：" + ex);
                     return;
                 }
