@@ -114,12 +114,13 @@ namespace Lorvarix.LinkExchange.Forms
                 IsSuccess = true;
                 Provider_GetLinkMonitorSiteGroup();
             }
+            LinkMonitorGroup.Dispose();
         }
         #endregion
 
         private void TxtUrl_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && btnPasterAndPing.Enabled)
             {
                 PasterAndPing();
             }
@@ -356,21 +357,23 @@ namespace Lorvarix.LinkExchange.Forms
             //分组不存在时新建分组
             if (string.IsNullOrEmpty(groupCode))
             {
+                LinkMonitorGroupInfo newGroup = new LinkMonitorGroupInfo();
                 try
                 {
-                    LinkMonitorGroupInfo newGroup = new LinkMonitorGroupInfo();
                     groupCode = Guid.NewGuid().ToString();
                     newGroup.GroupCode = groupCode;
                     newGroup.GroupName = groupName;
                     newGroup.GroupDescription = "";
-                    // The new group is added to the cached list before BatUpdate and stays there
-                    // even when the update fails or throws. A later attempt with the same name
-                    // would then find it in the cache and reuse a GroupCode that was never stored.
+                    // The new group is added to the cached list before BatUpdate and is removed
+                    // again when the update fails or throws, so a later attempt with the same name
+                    // does not reuse a GroupCode that was never stored.
                     _linkMonitorGroupInfo.Add(newGroup);
 
                     if (!new LinkMonitorGroupDAL().BatUpdate(_linkMonitorGroupInfo))
                     {
+                        _linkMonitorGroupInfo.Remove(newGroup);
                         LogHelper.Info("添加监控网站分组失败");
+                        MessageExUtil.ShowError("添加监控网站分组失败");
                         return;
                     }
 
@@ -378,7 +381,9 @@ namespace Lorvarix.LinkExchange.Forms
                 }
                 catch (Exception ex)
                 {
+                    _linkMonitorGroupInfo.Remove(newGroup);
                     LogHelper.Error("添加监控网站分组异常：" + ex);
+                    MessageExUtil.ShowError("添加监控网站分组失败");
                     return;
                 }
             }
@@ -454,6 +459,7 @@ namespace Lorvarix.LinkExchange.Forms
             }
 
             bool result = false;
+            btnPaster.Enabled = false;
             AsyncMethodInvokeHelper asyncMethodInvoke = new AsyncMethodInvokeHelper(
                 delegate
                 {
@@ -464,6 +470,7 @@ namespace Lorvarix.LinkExchange.Forms
                 delegate
                 {
                     // When the insert fails, the dialog stays open with no message.
+                    btnPaster.Enabled = true;
                     if (result)
                     {
                         IsSuccess = true;
