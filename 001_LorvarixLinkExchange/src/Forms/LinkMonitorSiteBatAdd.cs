@@ -160,7 +160,7 @@ namespace Lorvarix.LinkExchange.Forms
                 return;
             }
             // The new group gets a GUID code and the full list is saved with BatUpdate; a false
-            // result or an exception is only logged, and the method returns with nothing added.
+            // result or an exception is logged and shown, and the method returns with nothing added.
             if (string.IsNullOrEmpty(groupCode))
             {
                 try
@@ -180,12 +180,16 @@ namespace Lorvarix.LinkExchange.Forms
                     else
                     {
                         LogHelper.Info("新建分组保存失败");
+                        this.groupList.Remove(groupInfo);
+                        MessageExUtil.ShowError("新建分组保存失败");
                         return;
                     }
                 }
                 catch (Exception ex)
                 {
                     LogHelper.Error("新建分组错误：" + ex);
+                    this.groupList.RemoveAll(delegate (LinkMonitorGroupInfo x) { return x.GroupCode == groupCode; });
+                    MessageExUtil.ShowError("新建分组错误：" + ex.Message);
                     return;
                 }
             }
