@@ -47,8 +47,15 @@ namespace Lorvarix.LinkExchange.Forms
             }
             catch
             {
-                // If the request throws, the method ends quietly. No message is shown, and the
-                // cursor and OK button are left as they were.
+                // If the request throws, the cursor and OK button are restored and a message is
+                // shown, unless the form is already gone.
+                if (this.IsDisposed) return;
+                this.Invoke(new MethodInvoker(delegate()
+                {
+                    this.Cursor = Cursors.Default;
+                    this.btnOK.Enabled = true;
+                    MessageExUtil.ShowMessage("添加网站地址失败");
+                }));
                 return;
             }
 
