@@ -92,7 +92,7 @@ namespace Lorvarix.LinkExchange.Forms
 
             // Each comma-separated column value is appended to gDNy7jYxwX. These values are
             // appended to whatever the list already holds.
-            foreach (string item in mySiteInfo.CooperatedColumns.Split(','))
+            foreach (string item in (mySiteInfo.CooperatedColumns ?? string.Empty).Split(','))
             {
                 gDNy7jYxwX.Add(item);
             }
@@ -127,7 +127,7 @@ namespace Lorvarix.LinkExchange.Forms
                     break;
             }
 
-            foreach (string item in mySiteInfo.TargetTypeValue.Split(','))
+            foreach (string item in (mySiteInfo.TargetTypeValue ?? string.Empty).Split(','))
             {
                 YoTyrPkDCq.Add(item);
             }
