@@ -245,6 +245,7 @@ namespace Lorvarix.LinkExchange.Forms
                 SiteUrl = Lorvarix.Utility.Utility.GetLableFormat(pQPTzv7QwY.Text.Trim());
                 SiteName = Q7fPcRt63b.Text.Trim();
                 SetButtonsState(true, closeAfterSave);
+                iklTBqk6d8.Enabled = false;
                 DI3TiB8kAO.Enabled = false;
                 DI3TiB8kAO.Text = "[ok button text]";
                 if (result == "[partial result]")
