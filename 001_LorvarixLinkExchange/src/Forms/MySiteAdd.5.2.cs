@@ -97,16 +97,20 @@ namespace Lorvarix.LinkExchange.Forms {
             {
                 this.pQPTzv7QwY.Text = this.pQPTzv7QwY.Text.Replace("http://", "");
             }
+            else if (this.pQPTzv7QwY.Text.StartsWith("https://"))
+            {
+                this.pQPTzv7QwY.Text = this.pQPTzv7QwY.Text.Substring("https://".Length);
+            }
 
             Uri uri;
             // Prepending the scheme makes a bare host such as example.com parse as an absolute
             // URI; with no scheme TryCreate would reject it.
             if (Uri.TryCreate("http://" + this.pQPTzv7QwY.Text, UriKind.Absolute, out uri))
             {
-                if (!IsSitePage)
+                if (IsSitePage)
                 {
                     // DnsSafeHost keeps only the host, so "example.com/path?x=1" becomes
-                    // "example.com"; when IsSitePage is true the typed text is left whole.
+                    // "example.com"; when IsSitePage is false the typed text is left whole.
                     this.pQPTzv7QwY.Text = uri.DnsSafeHost;
                 }
             }
