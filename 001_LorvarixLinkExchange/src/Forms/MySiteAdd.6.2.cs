@@ -327,8 +327,8 @@ namespace Lorvarix.LinkExchange.Forms
                                       var index = this.txtInfo.GetFirstCharIndexFromLine(0);
                                       txtInfo.Select(index, ex.Message.Length);
                                       MessageBox.Show("网站[" + ex.Message + @"]超出顶级域名限制");
-                                      // Once set, this flag stays true for the rest of the batch,
-                                      // so no later success is counted.
+                                      // This flag stops the current site being counted as a
+                                      // success; the next callback clears it.
                                       topDomainError = true;
                                   }));
                     }
@@ -346,6 +346,7 @@ namespace Lorvarix.LinkExchange.Forms
                 {
                     count[0] += 1;
                 }
+                topDomainError = false;
                 // An already-existing site is recognised only by the exception message matching
                 // the enum name. Renaming the enum member breaks this count.
                 if (ex != null && ex.Message == LinkTypeAdd.LinkOneExist.ToString())
