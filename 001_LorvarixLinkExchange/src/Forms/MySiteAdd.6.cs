@@ -159,10 +159,9 @@ namespace Lorvarix.LinkExchange.Forms
             {
                 this.txtSiteUrl.SelectAll();
                 this.txtSiteUrl.Focus();
-                // The lookup uses this.SiteUrl, not the current text, so it sees the last value
-                // stored by a submit or open handler or set by the caller.
+                // The lookup uses the current text of the domain box.
                 SiteDataInfo siteData = SEODataProvider.GetInstance().GetSiteInfo(
-                    this.SiteUrl
+                    this.txtSiteUrl.Text
                     );
                 if (siteData != null)
                 {
@@ -195,6 +194,10 @@ namespace Lorvarix.LinkExchange.Forms
 
         private void btnOpenSite_Click(object sender, EventArgs e)
         {
+            if (this.txtSiteUrl.TextLength > 0)
+            {
+                this.SiteUrl = this.txtSiteUrl.Text;
+            }
             if (!DomainHelper.IsWebUrl(this.SiteUrl)
                 && !SiteUrl.StartsWith("http://"))
             {
