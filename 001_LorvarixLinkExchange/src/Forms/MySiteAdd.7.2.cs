@@ -47,8 +47,15 @@ namespace Lorvarix.LinkExchange.Forms
             }
             catch
             {
-                // If the request throws, the method ends quietly. No message is shown, and the
-                // cursor and OK button are left as they were.
+                // If the request throws, the cursor and OK button are restored and a message is
+                // shown.
+                if (this.IsDisposed) return;
+                this.Invoke(new MethodInvoker(delegate()
+                {
+                    this.Cursor = Cursors.Default;
+                    this.btnOK.Enabled = true;
+                    MessageExUtil.ShowMessage("添加网站地址失败");
+                }));
                 return;
             }
 
@@ -142,12 +149,19 @@ namespace Lorvarix.LinkExchange.Forms
                 // called on, so EndInvoke can be called on it.
                 AddSiteRemoteDelegate dlgt = (AddSiteRemoteDelegate)((System.Runtime.Remoting.Messaging.AsyncResult)ar).AsyncDelegate;
                 // EndInvoke completes the async call. Any exception from the worker is rethrown
-                // here and then swallowed.
+                // here and reported to the user.
                 dlgt.EndInvoke(ar);
 
             }
             catch (Exception)
             {
+                if (this.IsDisposed) return;
+                this.BeginInvoke(new MethodInvoker(delegate()
+                {
+                    this.Cursor = Cursors.Default;
+                    this.btnOK.Enabled = true;
+                    MessageExUtil.ShowMessage("添加网站地址失败");
+                }));
             }
         }
     }
