@@ -77,7 +77,11 @@ namespace Lorvarix.LinkExchange.Forms
 					{
 						// Math.Floor keeps whole days inside the hour count, while Minutes is the
 						// 0–59 part, so 25h10m reads as 25 and 10.
-						lbl_queryDispose.Text = Session.GetString(30384) + Math.Floor(timeSpan.TotalHours) + Session.GetString(30444) + timeSpan.Minutes + Session.GetString(30452);
+						string text = Session.GetString(30384) + Math.Floor(timeSpan.TotalHours) + Session.GetString(30444) + timeSpan.Minutes + Session.GetString(30452);
+						BeginInvoke((MethodInvoker)delegate
+						{
+							lbl_queryDispose.Text = text;
+						});
 					}
 				}
 			});
