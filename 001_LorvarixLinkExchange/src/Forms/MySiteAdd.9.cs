@@ -114,12 +114,11 @@ namespace Lorvarix.LinkExchange.Forms
 			{
 				error = "访问联盟API失败：" + ex.Message;
 			}
-			// Nothing is shown when the form's handle is gone, when the response is null, or when
-			// it carries no site address. A failed call leaves the previous response object in
-			// place, so this check is what keeps stale or empty data off the form.
-			if (IsHandleCreated && mySiteResponseInfo != null && !string.IsNullOrWhiteSpace(mySiteResponseInfo.SiteUrl))
+			// Nothing is shown when the form's handle is gone. Otherwise the form always gets the
+			// result, with any error text, so the error can be shown and submit enabled again.
+			if (IsHandleCreated)
 			{
-				ShowMySite(mySiteResponseInfo, error);
+				ShowMySite(mySiteResponseInfo ?? new LinkMySiteResponseInfo(), error);
 			}
 		}
 
