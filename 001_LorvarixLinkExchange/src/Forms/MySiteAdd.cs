@@ -213,10 +213,9 @@ namespace Lorvarix.LinkExchange.Forms
             {
                 return;
             }
-            // A null reply, or one with a blank SiteUrl, is dropped. So the error message from a
-            // failed request is passed on only when siteResponse still holds an earlier entry with
-            // a URL.
-            if (siteResponse == null || string.IsNullOrWhiteSpace(siteResponse.SiteUrl))
+            // A null reply, or one with a blank SiteUrl, is dropped unless the request failed, in
+            // which case the error message is always passed on.
+            if (string.IsNullOrEmpty(error) && (siteResponse == null || string.IsNullOrWhiteSpace(siteResponse.SiteUrl)))
             {
                 return;
             }
