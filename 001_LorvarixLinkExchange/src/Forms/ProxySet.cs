@@ -117,10 +117,10 @@ namespace Lorvarix.LinkExchange.Forms
 		private void SaveProxyConfig()
 		{
 			ProxyConfigInfo config = ProxyConfigInfo.Instance;
-			config.ProxyType = ProxyTypeList[this.cmbProxyType.SelectedIndex].Value;
+			ProxyType type = ProxyTypeList[this.cmbProxyType.SelectedIndex].Value;
 			// For other types only ProxyType changes; the host, port and login already on the
 			// instance are saved as they are.
-			if (config.ProxyType == ProxyType.Http || config.ProxyType == ProxyType.Socks)
+			if (type == ProxyType.Http || type == ProxyType.Socks)
 			{
 				if (!ValidateInput())
 				{
@@ -145,6 +145,7 @@ namespace Lorvarix.LinkExchange.Forms
 					config.IsProxyCredentials = false;
 				}
 			}
+			config.ProxyType = type;
 			string error = "";
 			// The dialog stays open when the update fails; it shows a message only if error was
 			// filled.
@@ -195,12 +196,12 @@ namespace Lorvarix.LinkExchange.Forms
 			}
 			WinCommon.WebClient client = new WinCommon.WebClient();
 			client.Timeout = 5000;
-			IWebProxy proxy = new WebProxy(this.txtProxyServerAddress.Text, int.Parse(this.txtProxyPort.Text));
-			// Credentials are attached only when a user name was typed.
-			proxy.Credentials = this.txtProxyUserName.TextLength > 0 ? new NetworkCredential(this.txtProxyUserName.Text, this.txtProxyPassword.Text) : null;
-			client.Proxy = proxy;
 			try
 			{
+				IWebProxy proxy = new WebProxy(this.txtProxyServerAddress.Text, int.Parse(this.txtProxyPort.Text));
+				// Credentials are attached only when a user name was typed.
+				proxy.Credentials = this.txtProxyUserName.TextLength > 0 ? new NetworkCredential(this.txtProxyUserName.Text, this.txtProxyPassword.Text) : null;
+				client.Proxy = proxy;
 				// Blocks the UI thread until a response arrives or the timeout set above ends the
 				// request.
 				client.DownloadString("http://proxy-check.example/");
