@@ -64,7 +64,10 @@ namespace Lorvarix.LinkExchange.Forms
 					}
 					// Drops the last two characters, which are the separator appended after the
 					// final keyword.
-					toolTipText = toolTipText.Remove(toolTipText.Length - 2);
+					if (toolTipText.Length >= 2)
+					{
+						toolTipText = toolTipText.Remove(toolTipText.Length - 2);
+					}
 					toolTip.SetToolTip(lblKeyWords, toolTipText);
 					lblQQ.Text = string.Format(lblQQ.Text, DefaultIfEmpty(applyInfo.QQ, emptyText));
 					lblRemark.Text = string.Format(lblRemark.Text, DefaultIfEmpty(applyInfo.Remark, emptyText));
@@ -105,7 +108,7 @@ namespace Lorvarix.LinkExchange.Forms
 					if (myUrlList != null && myUrlList.Count > 0 && !string.IsNullOrEmpty(SelectedUrl) && myUrlList[0].Url != SelectedUrl)
 					{
 						string selectedUrl = SelectedUrl.Trim();
-						if (selectedUrl == ResourceStrings.Get(10134) || selectedUrl.Length == 0)
+						if (selectedUrl != ResourceStrings.Get(10134) && selectedUrl.Length != 0)
 						{
 							for (int index = 0; index < cmbMyUrl.Items.Count; index++)
 							{
