@@ -82,7 +82,7 @@ namespace Lorvarix.LinkExchange.Forms
                     // The link type code from the response is matched against the DAL's type list,
                     // and the first entry with that Code supplies the displayed name.
                     var linkTypeEntity = linkBaseInfoDal.GetLinkTypeList().Find(e => e.Code == SiteApplyInfo.LinkType);
-                    lblLinkType.Text = string.Format(lblLinkType.Text, linkTypeEntity.Name);
+                    lblLinkType.Text = string.Format(lblLinkType.Text, linkTypeEntity != null ? linkTypeEntity.Name : string.Empty);
 
                     lblPageTitle.Text = string.Format(lblPageTitle.Text, SiteApplyInfo.PageTitle);
                     lblLinkCount.Text = string.Format(lblLinkCount.Text, SiteApplyInfo.LinkCount);
@@ -147,6 +147,10 @@ namespace Lorvarix.LinkExchange.Forms
                     lblIpCount.Text = string.Format(lblIpCount.Text, GetTextOrDefault(SiteApplyInfo.IpCount, R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(13688)));
                     lblRemark.Text = string.Format(lblRemark.Text, FormatText(SiteApplyInfo.Remark));
 
+                    if (MyUrlList == null)
+                    {
+                        MyUrlList = new List<Data.Model.LinkExchange.ApiResponse.LinkApplySite_MySiteUrl>();
+                    }
                     if (MyUrlList.Count == 0)
                     {
                         MyUrlList.Add(new Data.Model.LinkExchange.ApiResponse.LinkApplySite_MySiteUrl()
@@ -168,10 +172,10 @@ namespace Lorvarix.LinkExchange.Forms
                     if (MyUrlList != null && MyUrlList.Count > 0 && !string.IsNullOrEmpty(SelectedUrl) && MyUrlList[0].MySiteUrl != SelectedUrl)
                     {
                         string url = SelectedUrl.Trim();
-                        // A non-empty SelectedUrl that trims to nothing also takes this path. The
-                        // loop then compares the untrimmed SelectedUrl against each item and
+                        // A non-empty SelectedUrl that trims to nothing skips this path. The
+                        // loop compares the untrimmed SelectedUrl against each item and
                         // selects the first match.
-                        if (url == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(10134) || url.Length == 0)
+                        if (url != R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(10134) && url.Length != 0)
                         {
                             for (int i = 0; i < cboSiteList.Items.Count; i++)
                             {
@@ -184,8 +188,8 @@ namespace Lorvarix.LinkExchange.Forms
                         }
                         else if (cboLinkPosition.Items.Count > 1)
                         {
-                            // For any other URL the link position moves to its second entry, but
-                            // only when that combo box has at least two items.
+                            // For a blank or placeholder URL the link position moves to its second
+                            // entry, but only when that combo box has at least two items.
                             cboLinkPosition.SelectedIndex = 1;
                         }
                     }
@@ -237,6 +241,10 @@ namespace Lorvarix.LinkExchange.Forms
                     }
                     // A blank entry is added so the combo box is not empty. Apply stays disabled
                     // for this call even though the list now has one item.
+                    if (MyUrlList == null)
+                    {
+                        MyUrlList = new List<Data.Model.LinkExchange.ApiResponse.LinkApplySite_MySiteUrl>();
+                    }
                     MyUrlList.Add(new Data.Model.LinkExchange.ApiResponse.LinkApplySite_MySiteUrl()
                     {
                         MySiteType = GetDefaultSiteType(),
