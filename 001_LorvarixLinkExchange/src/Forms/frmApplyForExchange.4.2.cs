@@ -232,14 +232,14 @@ namespace Lorvarix.LinkExchange.Forms
         }
 
         /// <summary>
-        /// Any text change snaps the selection back to the current user's own entry when one is
-        /// listed. This undoes other picks.
+        /// Any text change selects the listed entry whose displayed text matches the combo text,
+        /// when one is listed.
         /// </summary>
         private void cmbUserUrl_TextChanged(object sender, EventArgs e)
         {
             foreach (LinkApplySiteResponseInfo item in cmbUserUrl.Items)
             {
-                if (item.UserID == LoginInfo.CurrentUser.UserID)
+                if (cmbUserUrl.GetItemText(item) == cmbUserUrl.Text)
                 {
                     cmbUserUrl.SelectedItem = item;
                     break;
