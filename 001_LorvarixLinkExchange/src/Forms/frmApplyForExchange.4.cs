@@ -291,12 +291,15 @@ namespace Lorvarix.LinkExchange.Forms
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             DialogResult diaR = MessageExUtil.ConfirmYesNoOrIgnore("打开样例平台的网站快照，检查你的网站网站是否被搜索引擎正确收录吗（打开网站快照在于检查网站被收录情况，打开网站/现象，在于检查你申请的页面是否可以访问了。）");
-            // Only a Cancel answer opens the snapshot page, which is built from the combo box's
-            // displayed text, so a truncated or "(普通)" suffix becomes part of the path.
+            // Only a Cancel answer opens the snapshot page, which is built from the selected
+            // site's URL rather than the combo box's displayed text.
             if (System.Windows.Forms.DialogResult.Cancel == diaR)
             {
                 // 打开网站快照
-                CommonMenuItemMethod.OpenSite(string.Format("http://snapshot.example/{0}/", cbSiteUrls.Text));
+                int selIdx = cbSiteUrls.SelectedIndex;
+                List<LinkApplySite_MySiteUrl> mySites = CacheSites.GetWebsitesByUserID(LoginInfo.CurrentUser.UserID);
+                string snapSite = (selIdx >= 0 && mySites.Count > selIdx) ? mySites[selIdx].SiteUrl : cbSiteUrls.Text;
+                CommonMenuItemMethod.OpenSite(string.Format("http://snapshot.example/{0}/", snapSite));
             }
         }
 
