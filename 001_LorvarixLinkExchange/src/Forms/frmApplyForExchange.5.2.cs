@@ -47,6 +47,7 @@ namespace Lorvarix.LinkExchange.Forms
                  if (sr == null)
                  {
                      lbSiteName.Text = "数据获取失败。";
+                     LoadingCircle2.StopLoading();
                      return;
                  }
                  this.So360_Shoulu = sr.So360_Shoulu;
@@ -118,8 +119,8 @@ namespace Lorvarix.LinkExchange.Forms
                  if (sr.LinkType == (short)LinkExchangeLinkType.InnerLink)
                  {
                      pnMySite.Enabled = true;
+                     myFirstUrlKeyWords = sr.MyFirstUrlKeyWords;
                      BindMySite();
-                     BindMyFirstUrlKeyWords(sr.MyFirstUrlKeyWords);
                  }
                  else
                      pic.Image = Lorvarix.Data.Image.LinkExchange.Crown;
@@ -148,6 +149,7 @@ namespace Lorvarix.LinkExchange.Forms
                 if (MySiteKeyWordsInfo != null)
                     cbxMyKeyWords.DataSource = MySiteKeyWordsInfo.KeyWords;
                 else cbxMyKeyWords.DataSource = null;
+                BindMyFirstUrlKeyWords(myFirstUrlKeyWords);
                 // The progress button is usable only when at least one keyword came back.
                 if (MySiteKeyWordsInfo == null || MySiteKeyWordsInfo.KeyWords == null || MySiteKeyWordsInfo.KeyWords.Count == 0)
                 {
@@ -157,8 +159,8 @@ namespace Lorvarix.LinkExchange.Forms
                 {
                     btnApplyProgress.Enabled = true;
                 }
-                btnApplyProgress.Text = cursite.SuperApply ? "已成功申请超级置换\r\n查看申请进度" : "已成功申请换链\r\n查看申请进度";
-                btnApplyProgress.BaseColor = cursite.SuperApply ? Color.IndianRed : Color.DodgerBlue;
+                btnApplyProgress.Text = cursite != null && cursite.SuperApply ? "已成功申请超级置换\r\n查看申请进度" : "已成功申请换链\r\n查看申请进度";
+                btnApplyProgress.BaseColor = cursite != null && cursite.SuperApply ? Color.IndianRed : Color.DodgerBlue;
                 ToolTip1.SetToolTip(btnApplyProgress, "");
             }, (er) =>
             {
@@ -177,7 +179,7 @@ namespace Lorvarix.LinkExchange.Forms
         private bool applyIds(LinkBaseResponseInfo x)
         {
             for (int i = 0; i < list.Length; i++)
-                if (x.ID == int.Parse(list[i]))
+                if (int.TryParse(list[i], out int id) && x.ID == id)
                 {
                     list[i] = x.Name;
                     return true;
@@ -217,8 +219,8 @@ namespace Lorvarix.LinkExchange.Forms
             }
             if (string.IsNullOrEmpty(HanZi))
                 return;
-            // This runs right after BindMySite starts its request, so the items seen here are
-            // whatever the combo held before that request completes.
+            // This runs once BindMySite's request completes, so the items seen here are the
+            // keywords it returned.
             if (cbxMyKeyWords.Items.Count <= 0)
                 return;
             int selectIndex = 0;
@@ -233,6 +235,7 @@ namespace Lorvarix.LinkExchange.Forms
             cbxMyKeyWords.SelectedIndex = selectIndex;
         }
         public LinkMySiteKeyWordsResponseInfo MySiteKeyWordsInfo = null;
+        private string myFirstUrlKeyWords = null;
         #region 添加我的网址
         private void btnaddmysite_Click(object sender, EventArgs e)
         {
@@ -425,10 +428,11 @@ namespace Lorvarix.LinkExchange.Forms
                                         list = notApply.ToArray();
                                 }
                             }
-                            // Keeps only the text after the first "||". If there is none, IndexOf
-                            // gives -1 and +2 makes 1, so only the first character is dropped.
+                            // Keeps only the text after the first "||". If there is none, the
+                            // message is kept whole.
                             // Example: "E1||bad url" gives "bad url".
-                            lb超级置换.ErrMsg = ret.ErrMsg.Substring(ret.ErrMsg.IndexOf("||") + 2);
+                            int sepIndex = ret.ErrMsg.IndexOf("||");
+                            lb超级置换.ErrMsg = sepIndex < 0 ? ret.ErrMsg : ret.ErrMsg.Substring(sepIndex + 2);
                         }
 
                         ;
@@ -445,7 +449,6 @@ namespace Lorvarix.LinkExchange.Forms
             if (r is LinkApplyExchangeResponseInfo)
             {
                 LinkApplyExchangeResponseInfo ret = r as LinkApplyExchangeResponseInfo;
-                if (callback != null) callback(ret);
                 if (ret == null)
                 {
                     MessageBox.Show("未成功申请！请确保申请的网址已设置反向链接地址，地址模式：" + siteurl + "\r\n 请致电客服电话：400 - 555- 0100 寻求帮助。", "未成功申请换链", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -460,6 +463,7 @@ namespace Lorvarix.LinkExchange.Forms
                     DialogResult = DialogResult.Abort;
                     return;
                 }
+                if (callback != null) callback(ret);
                 // A chance-based result with the server-give operator shows the server's message
                 // and aborts instead of congratulating.
                 if (ret.PR_Shoulu_ByChance > 0 && FunctionQuery.Instance.IsServerGiveOperator)
@@ -470,7 +474,7 @@ namespace Lorvarix.LinkExchange.Forms
                         return;
                     }
                 }
-                else if (string.IsNullOrEmpty(ret.ErrMsg))
+                else
                 {
                     if (MessageBox.Show(string.IsNullOrEmpty(ret.ErrMsg) ? string.Format("恭喜您！您申请的 {0} 个友链自动通过发回申请给申请提交者，快去看看吧！", ret.ApplyUrlNum) : ret.ErrMsg, "您已收到回复", MessageBoxButtons.OK, MessageBoxIcon.Information) == DialogResult.OK)
                     {
@@ -868,10 +872,11 @@ namespace Lorvarix.LinkExchange.Forms
 
         private void btncanhelp1_Click(object sender, EventArgs e)
         {
-            // int.Parse throws if the text box is not numeric.
+            // Nothing is sent unless the text box holds a whole number.
+            if (!int.TryParse(tbcanhelptotaltimes.Text, out int count)) return;
             LinkWantApplyForExchangeRequestInfo req = new LinkWantApplyForExchangeRequestInfo()
             {
-                AppForExchangeCount = int.Parse(tbcanhelptotaltimes.Text),
+                AppForExchangeCount = count,
                 UserMemberShipID = Utility.LinkExchangeClientInfo.CurrentUserID
             }; string add = Utility.LinkExchangeClientInfo.AppForExchangeCount == 0 ? "添加" : "修改";
             WorkThreadHelper.Instance.StartWork(ThreadWork.AddNewWork(() => LinkSiteApi.AddOrModifyWantAppForExchangeCount(req).ResultInt == 1), sender, (r) =>
