@@ -216,7 +216,10 @@ namespace Lorvarix.LinkExchange.Forms
             {
                 // PostUserQQ may fill errMsg through ref even when it returns false.
                 updateApiSuc = Lorvarix.Utility.LinkExchange.Api.LinkUserApi.PostUserQQ(LoginInfo.CurrentUser.UserID, userQQ, ref errMsg);
-                LoginInfo.CurrentUser.UserQQ = userQQ;
+                if (updateApiSuc)
+                {
+                    LoginInfo.CurrentUser.UserQQ = userQQ;
+                }
             }
             catch (Exception ex)
             {
