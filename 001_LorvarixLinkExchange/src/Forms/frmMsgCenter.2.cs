@@ -67,8 +67,8 @@ namespace Lorvarix.LinkExchange.Forms
         }
         
         /// <summary>
-        /// The header checkbox only writes the flag into the data; the grid shows it when it next
-        /// asks for cell values.
+        /// The header checkbox writes the flag into the data and repaints the grid so that it asks
+        /// for cell values again.
         /// </summary>
         private void chkDataGrid_Change(object sender, DataGridViewCheckBoxHeaderEventArgs e)
         {
@@ -78,6 +78,7 @@ namespace Lorvarix.LinkExchange.Forms
                 {
                     info.Checked = e.CheckedState;
                 }
+                this.dataGrid.Invalidate();
             }
         }
 
