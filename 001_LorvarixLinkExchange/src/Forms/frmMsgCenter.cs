@@ -206,7 +206,7 @@ namespace Lorvarix.LinkExchange.Forms
             }
             else if (dataGridView.Columns[e.ColumnIndex].Name == "_Column_5")
             {
-                EraseMessages(new int[] { _dataCache[e.RowIndex].ID });
+                System.Diagnostics.Process.Start(_dataCache[e.RowIndex].MsgLink);
             }
         }
 
