@@ -165,9 +165,14 @@ namespace Lorvarix.SEO.UserForm.Common
 				TipsClicked(this, new TipsClickedEventArgs());
 			}
 
-			// This opens modally with the notice as owner. The close timer can still tick while
+			// This opens modally with the notice as owner. The close timer is paused while
 			// the dialog is open.
-			new Lorvarix.LinkExchange.Forms.frmMsgCenter().ShowDialog(this);
+			this.timerClose.Stop();
+			using (var frmMsgCenter = new Lorvarix.LinkExchange.Forms.frmMsgCenter())
+			{
+				frmMsgCenter.ShowDialog(this);
+			}
+			this.timerClose.Start();
 
 			#endregion
 		}
