@@ -64,16 +64,15 @@ namespace Lorvarix.LinkExchange
                 {
                     int length = userName.Length;
                     // Shortens two characters at a time until the text fits, then drops two more,
-                    // so room is left for the appended suffix. A name of odd length can reach one
-                    // character, where Substring(0, -1) would throw; an even length ends the loop
-                    // at zero and keeps the full name.
+                    // so room is left for the appended suffix. At two characters or fewer the loop
+                    // stops and keeps at least one character.
                     while (length > 0)
                     {
                         string part = userName.Substring(0, length);
                         size = graphics.MeasureString(part, D4ccHQwFwB.Font).ToSize();
-                        if (size.Width < D4ccHQwFwB.Width)
+                        if (size.Width < D4ccHQwFwB.Width || length <= 2)
                         {
-                            userName = string.Concat(part.Substring(0, length - 2), "");
+                            userName = string.Concat(part.Substring(0, Math.Max(length - 2, 1)), "");
                             break;
                         }
                         length -= 2;
@@ -154,7 +153,15 @@ namespace Lorvarix.LinkExchange
             }
             // Invoke blocks until the modal pop-up closes, so the message is marked read only
             // after the user has dismissed it.
-            this.Invoke(new Action<LinkMsgResponseInfo>(LoadDataTips), new object[] { info });
+            try
+            {
+                this.Invoke(new Action<LinkMsgResponseInfo>(LoadDataTips), new object[] { info });
+            }
+            catch (Exception)
+            {
+                // Left unread so a later check shows it again.
+                return;
+            }
             ApiRequest.SetMsgRead(info.Id);
         }
 
@@ -168,10 +175,12 @@ namespace Lorvarix.LinkExchange
                 frm.Owner = this;
                 // Modal, so at most one notice shows at a time and polling waits behind it.
                 frm.ShowDialog(); 
+                frm.Dispose();
             }
             catch (Exception ex)
             {
                 Logger.Log(string.Concat("加载消息通知出错:", ex.ToSaveLogString()));
+                throw;
             }
         }
 
@@ -315,7 +324,10 @@ namespace Lorvarix.LinkExchange
             string itemName = e.ClickedItem.Name;
             if (itemName == "")
             {
-                new frmMsgCenter().ShowDialog(this);
+                using (frmMsgCenter frmMsg = new frmMsgCenter())
+                {
+                    frmMsg.ShowDialog(this);
+                }
             }
             else if (itemName == "")
             {
@@ -325,10 +337,14 @@ namespace Lorvarix.LinkExchange
                 frmClose.Tips = "正在执行指令，请稍后...";
                 frmClose.Text = "";
                 frmClose.ShowDialog(this);
+                frmClose.Dispose();
             }
             else if (itemName == "")
             {
-                new AboutUs().ShowDialog(this);
+                using (AboutUs frmAbout = new AboutUs())
+                {
+                    frmAbout.ShowDialog(this);
+                }
             }
         }
 
