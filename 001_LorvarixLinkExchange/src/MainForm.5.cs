@@ -143,7 +143,9 @@ namespace Lorvarix.LinkExchange {
 
         private void panLeft_Paint(object sender, PaintEventArgs e) {
             base.OnPaintBackground(e);
-            e.Graphics.DrawRectangle(new Pen(DdFocusColor, 2), this.ClientRectangle);
+            using (Pen pen = new Pen(DdFocusColor, 2)) {
+                e.Graphics.DrawRectangle(pen, panLeft.ClientRectangle);
+            }
         }
 
         /// <summary>
@@ -314,17 +316,19 @@ namespace Lorvarix.LinkExchange {
                 New_first_guide.isstart = false;
                 UcNew_first_guide.isLoadFinish = false;
                 Lorvarix.LinkExchange.ConfigHelper.AppctheckyPort = null;
-                this.AddUserControl(GetIMainFunctionByTab(tabName));
-                // ChangeSubTab runs before currentMainforUcTemp is reassigned below, so it targets
-                // whichever control was current before. On the very first call it does nothing.
-                ChangeSubTab(tabName);
-                currentMainforUcTemp = GetIMainFunctionByTab(tabName);
+                var newMain = GetIMainFunctionByTab(tabName);
+                this.AddUserControl(newMain);
+                currentMainforUcTemp = newMain;
                 currentMainforUcTemp.ChangeMainFormTab += new ChangeMainFormTabHandler(currentMainforUcTemp_ChangeMainFormTab);
+                // ChangeSubTab runs after currentMainforUcTemp is reassigned, so it targets the
+                // newly added control.
+                ChangeSubTab(tabName);
             }
             else {
                 IMainFunction tempMain = this.panLeft.Controls[tabName.ToString()] as IMainFunction;
                 if (tempMain != null) {
                     currentMainforUcTemp = tempMain;
+                    currentMainforUcTemp.ChangeMainFormTab -= new ChangeMainFormTabHandler(currentMainforUcTemp_ChangeMainFormTab);
                     currentMainforUcTemp.ChangeMainFormTab += new ChangeMainFormTabHandler(currentMainforUcTemp_ChangeMainFormTab);
                     // On a revisit, the existing control reloads its data instead of being
                     // rebuilt.
@@ -460,9 +464,9 @@ namespace Lorvarix.LinkExchange {
                                 }), item.MsgTitle, item.MsgContent);
                             }
 
-                            // Hands ID, content, link and type to showMsg on the UI thread, in the
+                            // Hands ID, type, content and link to showMsg on the UI thread, in the
                             // order of its four type parameters.
-                            Applet.MainForm.Invoke(showMsg, item.ID, item.MsgContent, item.MsgLink, item.MsgType);
+                            Applet.MainForm.Invoke(showMsg, item.ID, item.MsgType, item.MsgContent, item.MsgLink);
                         }
                     }
 
@@ -480,7 +484,7 @@ namespace Lorvarix.LinkExchange {
         }
 
         /// <summary>
-        /// The static per-message UI callback. GetMsg invokes it with ID, content, link and type.
+        /// The static per-message UI callback. GetMsg invokes it with ID, type, content and link.
         /// </summary>
         static Action<short, int, string, string> showMsg;
 
