@@ -180,12 +180,14 @@ namespace Lorvarix.LinkExchange
             // preference, minimize meaning not exit.
             if (model.sc_ShowAlert)
             {
-                Min_Close close = new Min_Close();
-                close.chkMinimize.Checked = !(model.sc_IsExit);
+                using (Min_Close close = new Min_Close())
+                {
+                    close.chkMinimize.Checked = !(model.sc_IsExit);
 
-                close.ShowDialog();
-                flag = close.IsExit;
-                isCancle = close.isCancle;
+                    close.ShowDialog();
+                    flag = close.IsExit;
+                    isCancle = close.isCancle;
+                }
             }
             else
             {
