@@ -138,9 +138,15 @@ namespace Lorvarix.LinkExchange
                     Process checkP = pProcess[i];
                     if (checkP.Id != current.Id)
                     {
-                        if (Application.ExecutablePath == checkP.MainModule.FileName)
+                        try
                         {
-                            return checkP;
+                            if (Application.ExecutablePath == checkP.MainModule.FileName)
+                            {
+                                return checkP;
+                            }
+                        }
+                        catch
+                        {
                         }
                     }
                 }
