@@ -55,7 +55,9 @@ namespace Lorvarix.LinkExchange.UserControls
                 // The dialog is modal, so IsSuccess is read only after it closes; a cancelled or
                 // failed edit returns without calling DataBind.
                 linkMonitorSiteAdd.ShowDialog();
-                if ( !linkMonitorSiteAdd.IsSuccess )
+                bool isSuccess = linkMonitorSiteAdd.IsSuccess;
+                linkMonitorSiteAdd.Dispose();
+                if ( !isSuccess )
                     return;
 
                 DataBind( false );
@@ -76,6 +78,9 @@ namespace Lorvarix.LinkExchange.UserControls
         private void dgvLinkMonitor_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if ( IsInvalidIndex( e.RowIndex ) )
+                return;
+
+            if ( e.ColumnIndex < 0 )
                 return;
 
             // The url stays empty unless an address column was clicked, so the tick column and all
