@@ -236,7 +236,9 @@ namespace Lorvarix.LinkExchange.UserControls
         {
             // Each call attaches the handlers and then starts a new thread. IsBackground lets the
             // process exit without waiting for that thread.
+            HeIBE7wpTZ.OnCrawledResult -= CrawlerEngine_OnCrawledResult;
             HeIBE7wpTZ.OnCrawledResult += CrawlerEngine_OnCrawledResult;
+            HeIBE7wpTZ.OnPrintCrawlStatus -= PrintCrawlStatus;
             HeIBE7wpTZ.OnPrintCrawlStatus += PrintCrawlStatus;
 
             IobBT7k6gx = new Thread(HeIBE7wpTZ.BeginSearch) { IsBackground = true };
