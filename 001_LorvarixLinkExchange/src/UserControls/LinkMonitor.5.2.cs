@@ -56,11 +56,12 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 errMsg = ex.Message;
             }
-            // The error is shown, but the method goes on. A list loaded before the failure stays
+            // The error is shown and the method stops. A list loaded before the failure stays
             // bound when the call fails.
             if (!string.IsNullOrEmpty(errMsg))
             {
                 MessageExUtil.ShowError(errMsg);
+                return;
             }
             if (siteGroupNameList == null)
             {
