@@ -19,7 +19,7 @@ namespace Lorvarix.LinkExchange.UserControls
         /// <summary>
         /// 列名常量。
         /// </summary>
-        public class SiteListColumnName
+        public partial class SiteListColumnName
         {
         }
 
