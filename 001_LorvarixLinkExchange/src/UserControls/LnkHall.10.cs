@@ -209,6 +209,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.ReloadData();
 
             //平台下拉框勾选事件
+            this.platformComboCheckBox.ItemCheckChanged -= new ComboCheckBox.ItemCheckChangedEventHandler(this.platformComboCheckBox_ItemCheckChanged);
             this.platformComboCheckBox.ItemCheckChanged += new ComboCheckBox.ItemCheckChangedEventHandler(this.platformComboCheckBox_ItemCheckChanged);
         }
 
