@@ -86,9 +86,13 @@ namespace Lorvarix.LinkExchange.UserControls
                     case RecordEnum.Baidu:
                         if (this.pnunI0G0jF.TextLength > 0)
                         {
-                            // Only TextLength is checked before Convert.ToInt32, so non-numeric
-                            // text throws here rather than returning false with a message.
-                            e.BaiduRank = Convert.ToInt32(this.pnunI0G0jF.Text);
+                            // Text that is not a valid integer shows a message and returns false.
+                            if (!int.TryParse(this.pnunI0G0jF.Text, out var baiduRank))
+                            {
+                                MessageBoxEx.Show(this, "您输入的参数不是合法的数字", "提示", MessageBoxButtons.OK);
+                                return false;
+                            }
+                            e.BaiduRank = baiduRank;
                             e.PageRank = 0;
                             e.Rank = 0;
                         }
@@ -96,7 +100,12 @@ namespace Lorvarix.LinkExchange.UserControls
                     case RecordEnum.So360:
                         if (this.pnunI0G0jF.TextLength > 0)
                         {
-                            e.Rank = Convert.ToInt32(this.pnunI0G0jF.Text);
+                            if (!int.TryParse(this.pnunI0G0jF.Text, out var so360Rank))
+                            {
+                                MessageBoxEx.Show(this, "您输入的参数不是合法的数字", "提示", MessageBoxButtons.OK);
+                                return false;
+                            }
+                            e.Rank = so360Rank;
                             e.PageRank = 0;
                             e.BaiduRank = 0;
                         }
@@ -104,7 +113,12 @@ namespace Lorvarix.LinkExchange.UserControls
                     case RecordEnum.Google:
                         if (this.pnunI0G0jF.TextLength > 0)
                         {
-                            e.PageRank = Convert.ToInt32(this.pnunI0G0jF.Text);
+                            if (!int.TryParse(this.pnunI0G0jF.Text, out var googleRank))
+                            {
+                                MessageBoxEx.Show(this, "您输入的参数不是合法的数字", "提示", MessageBoxButtons.OK);
+                                return false;
+                            }
+                            e.PageRank = googleRank;
                             e.Rank = 0;
                             e.BaiduRank = 0;
                         }
