@@ -167,8 +167,8 @@ namespace Lorvarix.LinkExchange.UserControls
             }
         }
         /// <summary>
-        /// Runs for each cell being formatted, yet recolours all listed link cells of that row, so
-        /// a row's link colours follow whichever of its cells was formatted last.
+        /// Runs for each cell being formatted, yet recolours all listed link cells of that row:
+        /// white in the current cell's row, the default link colour in other rows.
         /// </summary>
         private void LnkHall_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
@@ -181,10 +181,9 @@ namespace Lorvarix.LinkExchange.UserControls
                 // Every name in _columnNameArray must be a DataGridViewLinkCell column in this
                 // grid; any other cell type makes this cast throw.
                 DataGridViewLinkCell selectedLinkCell = (DataGridViewLinkCell)view[name, e.RowIndex];
-                // The test compares the current cell's column with the column being formatted, not
-                // with name. So while any cell of the current cell's column is formatted, every
-                // link cell in the row turns white, whatever its own column.
-                if (view.CurrentCell.ColumnIndex == e.ColumnIndex)
+                // The test compares the current cell's row with the row being formatted, so only
+                // the link cells of the current cell's row turn white.
+                if (view.CurrentCell.RowIndex == e.RowIndex)
                 {
                     selectedLinkCell.LinkColor = Color.White;
                     continue;
