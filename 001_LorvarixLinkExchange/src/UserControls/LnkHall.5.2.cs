@@ -159,6 +159,12 @@ namespace Lorvarix.LinkExchange.UserControls
                 return;
             }
 
+            if (gJmnh3xMCJ == null)
+            {
+                CommonTools.ShowWarning("本页暂时没有可以申请的对象");
+                return;
+            }
+
             // Only rows with StatusId 2 that are not under review are applied for, e.g. 10 rows
             // with 3 such rows give 3 requests.
             var applyList = gJmnh3xMCJ.SiteList.FindAll(x =>
@@ -184,10 +190,10 @@ namespace Lorvarix.LinkExchange.UserControls
                     ApplyInfo = string.Concat(new object[]
                     {
                         "{\"SiteId\":\"", item.SiteId,
-                        "\",\"SiteName\":\"", item.SiteName,
+                        "\",\"SiteName\":\"", JsonEscape(item.SiteName),
                         "\",\"ExchangeName\":\"", item.ExchangeId,
                         "\",\"ExchangeType\":\"", item.TypeId,
-                        "\",\"Description\":\"", item.Description,
+                        "\",\"Description\":\"", JsonEscape(item.Description),
                         "\",\"SiteConsumePoint\":\"", item.Point,
                         "\"}"
                     })
@@ -206,6 +212,27 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 sQTcS12xDe();
             }
+
+            batchApply.Dispose();
+        }
+
+        private static string JsonEscape(object value)
+        {
+            var text = value == null ? string.Empty : value.ToString();
+            var sb = new System.Text.StringBuilder(text.Length);
+            foreach (var c in text)
+            {
+                switch (c)
+                {
+                    case '"': sb.Append("\\\""); break;
+                    case '\\': sb.Append("\\\\"); break;
+                    default:
+                        if (c < ' ') sb.Append("\\u").Append(((int)c).ToString("x4"));
+                        else sb.Append(c);
+                        break;
+                }
+            }
+            return sb.ToString();
         }
 
         protected override void Dispose(bool disposing)
