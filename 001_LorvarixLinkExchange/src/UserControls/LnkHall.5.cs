@@ -124,9 +124,11 @@ namespace Lorvarix.LinkExchange.UserControls
             //批量申请窗口选择的网址 
             form.SelectedUrl = url;
             form.ShowDialog();
+            bool closed = form.isClose;
+            form.Dispose();
             // The list reloads only when the dialog sets isClose; otherwise the current view and
             // row marks stay as they are.
-            if (!form.isClose)
+            if (!closed)
                 return;
 
             //刷新数据
