@@ -391,7 +391,12 @@ namespace Lorvarix.LinkExchange.UserControls
 		/// </summary>
 		internal static void DisposeContainer(object e, bool g)
 		{
-			(((ContainerControl)e)).Dispose(g);
+			(((LnkHall)e)).DisposeBase(g);
+		}
+
+		private void DisposeBase(bool g)
+		{
+			base.Dispose(g);
 		}
 
 		/// <summary>
