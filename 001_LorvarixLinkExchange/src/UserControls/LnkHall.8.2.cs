@@ -37,8 +37,7 @@ namespace Lorvarix.LinkExchange.UserControls
                        cacheLinkSite = _linkBaseInfoDAL.GetLinkSiteTypeList();
                        cacheLinkType = _linkBaseInfoDAL.GetLinkTypeList();
                        // The local store is tried first; the server is asked only when it returns
-                       // null or nothing, so a non-empty local list is used as is and never gets
-                       // an ID 0 entry added here.
+                       // null or nothing, and the ID 0 entry is added to whichever list is used.
                        if (cacheLinkSite == null || cacheLinkSite.Count == 0)
                        {
                            cacheLinkSite = LinkBaseInfoApi.GetLinkSiteType(true);
@@ -53,13 +52,13 @@ namespace Lorvarix.LinkExchange.UserControls
                                // the "all" entry is inserted, so that entry is never stored.
                                _linkBaseInfoDAL.BatUpdateSiteType(cacheLinkSite);
                            }
-                           // The "all" entry with ID 0 goes first so it is the default selection;
-                           // the check keeps it from being added twice if the server list already
-                           // has ID 0.
-                           if (!cacheLinkSite.Exists(x => x.ID == 0))
-                           {
-                               cacheLinkSite.Insert(0, new LinkBaseResponseInfo { ID = 0, Name = CoreConstant.AllType, IsOnline = 0 });
-                           }
+                       }
+                       // The "all" entry with ID 0 goes first so it is the default selection;
+                       // the check keeps it from being added twice if the list already
+                       // has ID 0.
+                       if (!cacheLinkSite.Exists(x => x.ID == 0))
+                       {
+                           cacheLinkSite.Insert(0, new LinkBaseResponseInfo { ID = 0, Name = CoreConstant.AllType, IsOnline = 0 });
                        }
                        // Same rules as the site list above: local first, server fallback, store
                        // only non-empty results, then prepend ID 0 once.
@@ -74,10 +73,10 @@ namespace Lorvarix.LinkExchange.UserControls
                            {
                                _linkBaseInfoDAL.BatUpdateLinkType(cacheLinkType);
                            }
-                           if (!cacheLinkType.Exists(x => x.ID == 0))
-                           {
-                               cacheLinkType.Insert(0, new LinkBaseResponseInfo { ID = 0, Name = CoreConstant.AllType, IsOnline = 0 });
-                           }
+                       }
+                       if (!cacheLinkType.Exists(x => x.ID == 0))
+                       {
+                           cacheLinkType.Insert(0, new LinkBaseResponseInfo { ID = 0, Name = CoreConstant.AllType, IsOnline = 0 });
                        }
                    }
                    catch (Exception ex)
@@ -242,9 +241,8 @@ namespace Lorvarix.LinkExchange.UserControls
             _dataGridViewCellStyle1.SelectionForeColor = SystemColors.WindowText;
             this.dgvLink.RowsDefaultCellStyle = _dataGridViewCellStyle1;
             this.dgvLink.ContextMenuStrip = contextMenuStripEx2;
-            // The row template's first cell is cast to a checkbox cell, which only holds while the
-            // hidden checkbox column stays first in the AddRange call above.
-            DataGridViewCheckBoxCell _cell = (DataGridViewCheckBoxCell)this.dgvLink.RowTemplate.Cells[0];
+            // The hidden checkbox column's cell template is cast to a checkbox cell.
+            DataGridViewCheckBoxCell _cell = (DataGridViewCheckBoxCell)_dataGridViewCheckBoxColumn.CellTemplate;
             _cell.Style.SelectionBackColor = SystemColors.ControlLight;
             _dataGridViewCellStyle1.SelectionBackColor = SystemColors.ControlLight;
             _dataGridViewCellStyle1.SelectionForeColor = SystemColors.WindowText;
