@@ -88,6 +88,12 @@ namespace Lorvarix.LinkExchange.UserControls
                     errMsg = LogInfo + "出错原因：" + ex.Message;
                 }
             })();
+            if (!string.IsNullOrEmpty(errMsg))
+            {
+                MessageBox.Show(errMsg);
+            }
+            SelectLinkSiteType.SelectedIndexChanged += SelectLinkSiteType_SelectedIndexChanged;
+            SelectLinkType.SelectedIndexChanged += SelectLinkType_SelectedIndexChanged;
         }  
     }
 }
