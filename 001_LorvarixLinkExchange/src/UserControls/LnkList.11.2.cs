@@ -241,6 +241,7 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 // Removed in finally so the waiting form never stays on screen if the call throws.
                 this.Controls.Remove(form);
+                form.Dispose();
             }
         }
         #endregion
