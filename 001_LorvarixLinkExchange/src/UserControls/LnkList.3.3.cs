@@ -30,8 +30,8 @@ namespace Lorvarix.LinkExchange.UserControls
 					return;
 				}
 				// This matches by suffix, so a response URL that is only the tail of a stored URL
-				// still finds its row. The first match wins.
-				LinkMyExchangeItem item = uZsYZwf0gF.SiteList.Find(e => e.Url.EndsWith(responseInfo.Url));
+				// still finds its row. An exact match is preferred; otherwise the first suffix match wins.
+				LinkMyExchangeItem item = uZsYZwf0gF.SiteList.Find(e => e.Url == responseInfo.Url) ?? uZsYZwf0gF.SiteList.Find(e => e.Url.EndsWith(responseInfo.Url));
 				if (item == null)
 				{
 					return;
