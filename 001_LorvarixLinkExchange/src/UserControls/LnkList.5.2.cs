@@ -226,7 +226,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 {
                     return true;
                 }
-                if (this.DkVYPgip8O.LinkList.Count >= rowIndex)
+                if (this.DkVYPgip8O.LinkList.Count > rowIndex)
                 {
                     return false;
                 }
@@ -262,7 +262,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 {
                     return true;
                 }
-                if (this.uZsYZwf0gF.SiteList.Count >= rowIndex)
+                if (this.uZsYZwf0gF.SiteList.Count > rowIndex)
                 {
                     return false;
                 }
