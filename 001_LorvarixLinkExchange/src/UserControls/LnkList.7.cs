@@ -215,8 +215,8 @@ namespace Lorvarix.LinkExchange.UserControls
             }
 
             // The row is read once, so every branch below acts on the same LinkMyExchangeItem. For
-            // the whole-list keys this is row 0.
-            linkItemData.exchangeditem = this.myExchangeResponse.SiteList[index];
+            // the whole-list keys this is row 0, or null when the list is empty.
+            linkItemData.exchangeditem = index < this.myExchangeResponse.SiteList.Count ? this.myExchangeResponse.SiteList[index] : null;
             LinkCheckData checkData = new LinkCheckData();
             checkData.itemData = linkItemData;
 
@@ -305,6 +305,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 {
                     this.ReloadMyLinks(false);
                 }
+                downLinkReason.Dispose();
             }
             else if (name == StringDecoder.Get(7002))
             {
