@@ -149,7 +149,22 @@ namespace Lorvarix.LinkExchange.UserControls
             requestInfo.SiteClass = tabControl1.SelectedTab.Name == "TAB_NAME" ? "SITE_CLASS_A" : "SITE_CLASS_B";
             // ReloadData runs on a thread-pool thread through the delegate's BeginInvoke. Any grid
             // update from it must go through BindData, which switches to the UI thread.
-            new ReloadDataHandler(ReloadData).BeginInvoke(requestInfo, null, null);
+            var reloadHandler = new ReloadDataHandler(ReloadData);
+            reloadHandler.BeginInvoke(requestInfo, ar =>
+            {
+                try
+                {
+                    reloadHandler.EndInvoke(ar);
+                }
+                catch (Exception)
+                {
+                    BeginInvoke(new MethodInvoker(() =>
+                    {
+                        dataGridView1.ShowLoading = false;
+                        MessageBox.Show("LOAD_FAILED_MESSAGE");
+                    }));
+                }
+            }, null);
         }
 
         private void ReloadData(LinkSiteRequestInfo requestInfo)
