@@ -152,11 +152,15 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 return;
             }
-            // FindIndex gives -1 when no item has this URL, and that value is passed on unchanged.
+            // FindIndex gives -1 when no item has this URL, and then no row is opened.
             int index = d9qHbPTy8f.SiteList.FindIndex(delegate (LinkMySiteItem m)
             {
                 return m.SiteUrl == siteUrl;
             });
+            if (index < 0)
+            {
+                return;
+            }
             OpenTableRow(index);
         }
 
