@@ -318,6 +318,7 @@ namespace Lorvarix.LinkExchange.UserControls
                     // ShowDialog blocks until the dialog closes. The reload after it runs whether
                     // or not verification succeeded.
                     dlg.ShowDialog();
+                    dlg.Dispose();
                     LoadData(false);
                 }
             }
