@@ -47,7 +47,7 @@ namespace Lorvarix.LinkExchange.UserControls
                     var dgvlc = (DataGridViewLinkCell)dgv[tempColumnName,e.RowIndex];
                     // The current-row test comes first, so a restricted precision cell in the
                     // selected row shows white, not grey.
-                    if (dgv.CurrentCell.RowIndex == e.RowIndex)
+                    if (dgv.CurrentCell != null && dgv.CurrentCell.RowIndex == e.RowIndex)
                     {
                         dgvlc.LinkColor = Color.White;
                     }
