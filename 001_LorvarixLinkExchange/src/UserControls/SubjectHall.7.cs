@@ -31,7 +31,7 @@ namespace Lorvarix.LinkExchange.UserControls
             }
             foreach (var item in MySiteUrlList)
             {
-                item.SiteName = "站点URL:Pin 当前来源页:{0}".format(item.SiteName, item.SiteUrl);
+                item.SiteName = "{0}({1})".format(item.SiteName, item.SiteUrl);
             }
             LinkMySiteUrlListResponseInfo siteInfo = new LinkMySiteUrlListResponseInfo();
             siteInfo.SiteUrl = "";
