@@ -18,9 +18,9 @@ namespace WinCommon.Crawler
     public class CustomSpider
     {
         /// <summary>
-        /// Counts both followed redirects and Windows 7 TLS retries, and is never reset, so one
-        /// instance shares a single budget of RequestHeader.MaximumAutomaticRedirections across all
-        /// calls; once exhausted, later redirects are returned rather than followed. Because the
+        /// Counts both followed redirects and Windows 7 TLS retries within one call chain, and is
+        /// reset as each call finishes, so a chain has a budget of RequestHeader.MaximumAutomaticRedirections;
+        /// once exhausted, later redirects are returned rather than followed. Because the
         /// count lives on the instance, calls from several threads share and race on it.
         /// </summary>
         short RetryTimes;
@@ -275,6 +275,7 @@ namespace WinCommon.Crawler
             }
             finally
             {
+                RetryTimes = 0;
                 if (httpWebResponse != null)
                     httpWebResponse.Close();
                 if (httpWebRequest != null)
@@ -574,6 +575,7 @@ namespace WinCommon.Crawler
             }
             finally
             {
+                RetryTimes = 0;
                 if (httpWebResponse != null)
                 {
                     httpWebResponse.Close();
