@@ -100,7 +100,7 @@ namespace WinCommon.Crawler
 							}
 							memoryStream.Write(array, 0, num);
 						}
-						result2 = memoryStream.GetBuffer();
+						result2 = memoryStream.ToArray();
 					}
 				}
 				result = result2;
@@ -202,6 +202,15 @@ namespace WinCommon.Crawler
 			{
 				errMsg = CryptoHelper.GetString(1160) + ex2.Message;
 				flag = false;
+			}
+			catch (IOException ex3)
+			{
+				errMsg = CryptoHelper.GetString(1160) + ex3.Message;
+				flag = false;
+				if (File.Exists(filePath))
+				{
+					File.Delete(filePath);
+				}
 			}
 			finally
 			{
