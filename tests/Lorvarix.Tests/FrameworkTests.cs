@@ -46,6 +46,13 @@ namespace Lorvarix.Tests
                 Assert.False(RobotHelper.IsAllowUrl(host, "/private/a.html"));
                 Assert.True(RobotHelper.IsAllowUrl(host, "/private/open-1.html"));
                 Assert.True(RobotHelper.IsAllowUrl(host, "/news/b.html"));
+                // a rule matches from the start of the path only
+                Assert.True(RobotHelper.IsAllowUrl(host, "/news/private/c.html"));
+                // "*" names every spider, and one group may list several agents
+                robots = "User-agent: *\nDisallow: /tmp/\nUser-agent: Sogou\nUser-agent: Googlebot\nDisallow: /private/\n";
+                Assert.False(RobotHelper.IsAllowUrl(host, "/tmp/a.html"));
+                robots = "User-agent: Baiduspider\nUser-agent: Googlebot\nDisallow: /private/\n";
+                Assert.False(RobotHelper.IsAllowUrl(host, "/private/a.html"));
             }
         }
 

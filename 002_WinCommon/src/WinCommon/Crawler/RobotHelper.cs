@@ -33,6 +33,7 @@ namespace WinCommon.Crawler
                 // robots.txt, so the page is allowed.
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
+                    response.Close();
                     return true;
                 }
 
@@ -72,6 +73,7 @@ namespace WinCommon.Crawler
         private static Boolean IsAllowUrl(string agent, string[] robots, string fullUrl)
         {
             var flag = false;
+            var lastWasAgent = false;
             for (var i = 0; i < robots.Length; i++)
             {
                 var item = new RobotInstruction(robots[i]);
@@ -86,17 +88,19 @@ namespace WinCommon.Crawler
                 }
                 if (instruction == 'u')
                 {
-                    // Reaching the next User-agent line after a matching group means no rule in
+                    // Reaching the next User-agent line after a matching group's rules means no rule in
                     // that group matched, so the page is allowed.
-                    if (flag)
+                    if (flag && !lastWasAgent)
                     {
                         return true;
                     }
                     var userAgent = item.UrlOrAgent.Trim();
-                    // A User-agent value containing a space is treated as matching any agent.
-                    flag = userAgent.IndexOf(" ") >= 0 || agent.IndexOf(userAgent, StringComparison.CurrentCultureIgnoreCase) > -1;
+                    // A User-agent value of "*" or containing a space is treated as matching any agent.
+                    flag = (flag && lastWasAgent) || userAgent == "*" || userAgent.IndexOf(" ") >= 0 || agent.IndexOf(userAgent, StringComparison.CurrentCultureIgnoreCase) > -1;
+                    lastWasAgent = true;
                     continue;
                 }
+                lastWasAgent = false;
                 if (!flag)
                 {
                     continue;
@@ -120,9 +124,8 @@ namespace WinCommon.Crawler
                     urlOrAgent = urlOrAgent.Substring(0, urlOrAgent.Length - 2) + "$";
                 }
 
-                // The leading ".*" means the rule may match anywhere in the path, not only at its
-                // start.
-                var regex = new Regex(".*" + urlOrAgent, RegexOptions.IgnoreCase);
+                // The leading "^" means the rule only matches at the start of the path.
+                var regex = new Regex("^" + urlOrAgent, RegexOptions.IgnoreCase);
                 var isMatch = regex.IsMatch(fullUrl);
                 if (isMatch)
                 {
