@@ -139,6 +139,13 @@ namespace Lorvarix.Tests
             Assert.False(mySite.GetUpdateLimited(""));
             linkSiteUpdateLimit.InsertInfo("");
             Assert.True(mySite.GetUpdateLimited(""));
+            // a record left from an earlier day is replaced, so the first update of today counts
+            TestData.SignIn("2504", 0);
+            WinCommon.SQLiteDataAccess.DBHelper.ExecuteNonQuery("LinkExchange", "insert into LinkSiteUpdateLimit(UserID,LastUpdateTime,SiteUrl,UpdateTimes) values(@UserID,@Day,'',0)",
+                new WinCommon.SQLiteDataAccess.Parameters().Add("@UserID", "2504").Add("@Day", DateTime.Now.AddDays(-1).ToString("yyyy-MM-dd")));
+            Assert.False(mySite.GetUpdateLimited(""));
+            linkSiteUpdateLimit.InsertInfo("");
+            Assert.True(mySite.GetUpdateLimited(""));
             TestData.SignIn("2503", 4);
             Assert.False(mySite.GetUpdateLimited(""));
         }

@@ -66,9 +66,10 @@ PRIMARY KEY (UserID)
             }
             else
             {
-                // Removes today's entry for this user first, so that repeated calls on one day
+                // Removes any earlier entry for this user first, so that repeated calls
                 // leave a single entry.
-                this.Del(userID);
+                DBHelper.ExecuteNonQuery("LinkExchange", "delete from LinkSiteUpdateLimit where UserID=@UserID",
+                                        new Parameters().Add("@UserID", userID));
             }
 
             // Placeholder {1} is never used, so UserID gets userID, LastUpdateTime gets today's
