@@ -70,7 +70,7 @@ namespace Lorvarix.Plugin
                     // Seeding from the clock means calls within the same tick get the same pick.
                     DateTime dtNow = DateTime.Now;
                     //获取一个随机IP地址
-                    i = new Random((int)dtNow.Ticks).Next(0, ipList.Count - 1);
+                    i = new Random((int)dtNow.Ticks).Next(0, ipList.Count);
                     return ipList[i];
                 }
                 else
