@@ -194,7 +194,7 @@ namespace Lorvarix.Plugin
             // A failed Match has Length 0, so this check also covers no match.
             if (result7.Length > 0)
             {
-                return result7.Groups[CryptoHelper.DecodeResourceString(6)].Value.Replace("(http[s]{0,1}://){0,1}", "");
+                return Regex.Replace(result7.Groups[CryptoHelper.DecodeResourceString(6)].Value, "(http[s]{0,1}://){0,1}", "");
             }
             return "";
         }
