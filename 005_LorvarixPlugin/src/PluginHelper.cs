@@ -28,8 +28,8 @@ namespace Lorvarix.Plugin
             m = domainRegex.Match(line);
             if (m != null && m.Length > 0)
             {
-                // Returns the whole matched anchor tag text, not just the captured href.
-                return m.ToString();
+                // Returns the captured href.
+                return m.Groups[1].Value;
             }
             // When there is no anchor, the text before the "查询域名：" marker is kept. If there is no
             // marker, the line is returned unchanged.
@@ -64,7 +64,7 @@ namespace Lorvarix.Plugin
             }
             else if (m != null && m.ToString().IndexOf("昨日") > -1)
             {
-                dt = DateTime.Now;
+                dt = DateTime.Now.AddDays(-1);
                 return dt.ToString("yyyy年MM月dd日");
             }
             else
