@@ -239,7 +239,7 @@ namespace Lorvarix.Plugin
                 retUrl = href_Name;
             }
 
-            if (tempIdx > -1 && tempIdx < href_Name.Length - 1)
+            if (tempIdx > -1 && tempIdx < href_Name.Length - 2)
             {
                 // The text starts one character after the quote, so the closing bracket is
                 // included and left to the tag stripping.
