@@ -168,7 +168,7 @@ namespace Lorvarix.Plugin
 
             // Matches on exact host, or on any host sharing the main domain when the target itself
             // is a main domain.
-            if (host == targetHost || (isMainDomain && mainDomain.Equals(hostMainDomain)))
+            if (string.Equals(host, targetHost, StringComparison.OrdinalIgnoreCase) || (isMainDomain && mainDomain.Equals(hostMainDomain)))
             {
                 snapshot = ParseDate(rule, cleanText);
                 return true;
