@@ -118,7 +118,7 @@ namespace Lorvarix.Plugin
 
             if (tempContent.IndexOf("://") > -1)
             {
-                tempContent = tempContent.Substring(0, tempContent.IndexOf("://"));
+                tempContent = tempContent.Substring(tempContent.IndexOf("://") + 3);
             }
 
             Match match = Regex.Match(tempContent, rule.RowRegPatternList);
