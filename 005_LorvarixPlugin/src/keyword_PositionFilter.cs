@@ -685,10 +685,10 @@ namespace Lorvarix.Plugin
 							string templateUrl = urlMatch.Groups["url"].Value.Trim();
 							if (urlMatch != null && urlMatch.Length > 0 && templateUrl.Length > 0)
 							{
-								if (templateUrl.IndexOf(CryptoHelper.DecodeResourceString(1000)) != -1 || templateUrl.IndexOf(CryptoHelper.DecodeResourceString(698)) != -1 || WinCommon.Util.HtmlHelper.TripHtml(templateUrl).IndexOf(CryptoHelper.DecodeResourceString(726)) == -1)
+								if (ruleForRedirectURL != null && (templateUrl.IndexOf(CryptoHelper.DecodeResourceString(1000)) != -1 || templateUrl.IndexOf(CryptoHelper.DecodeResourceString(698)) != -1 || WinCommon.Util.HtmlHelper.TripHtml(templateUrl).IndexOf(CryptoHelper.DecodeResourceString(726)) == -1))
 								{
-									// A missing redirect rule would be dereferenced inside
-									// ExtractRowUrl, so this engine's configuration needs rule 17.
+									// Only reached when the redirect rule exists, since
+									// ExtractRowUrl reads its patterns.
 									templateUrl = ExtractRowUrl(ruleForRedirectURL, resultCapture);
 									if (templateUrl.IndexOf(CryptoHelper.DecodeResourceString(1028)) != -1)
 									{
