@@ -72,9 +72,10 @@ namespace MonitorHost
             }
             catch (Exception err)
             {
-                // Start failures are only logged; the service still reports as running even if no
-                // worker started.
+                // Start failures are logged and rethrown, so the service does not report as running
+                // when its workers did not start.
                 LogHelper.Info("OnStart: " + err.Message);
+                throw;
             }
         }
 
