@@ -117,12 +117,22 @@ internal class NGenHelper
     /// <param name="ar"></param>
     private void InstallCallback(IAsyncResult ar)
     {
-        // EndInvoke rethrows any exception from NGenInstaller on this callback thread. Closing the
-        // wait handle releases it once the call has ended.
+        // EndInvoke rethrows any exception from NGenInstaller on this callback thread, where it is
+        // caught and Completed is raised. Closing the wait handle releases it once the call has ended.
         AsyncResult res = (AsyncResult)ar;
         Action<InstallType, string[]> d = (Action<InstallType, string[]>)res.AsyncDelegate;
-        d.EndInvoke(ar);
-        res.AsyncWaitHandle.Close();
+        try
+        {
+            d.EndInvoke(ar);
+        }
+        catch (Exception)
+        {
+            OnCompleted(null);
+        }
+        finally
+        {
+            res.AsyncWaitHandle.Close();
+        }
     }
     /// <summary>
     /// Install or uninstall the NET-framework classes by ngen.
@@ -162,7 +172,13 @@ internal class NGenHelper
                 WorkingDirectory = ngenDir
             };
             // One ngen run at a time, waiting for each before the percent advances.
-            Process.Start(psi).WaitForExit();
+            using (Process p = Process.Start(psi))
+            {
+                p.StandardInput.Close();
+                p.BeginOutputReadLine();
+                p.BeginErrorReadLine();
+                p.WaitForExit();
+            }
             count++;
             // Multiplying before dividing keeps integer precision. With 3 assemblies this reports
             // 33, 66, then 100. With an empty list the loop never runs, so nothing divides by
