@@ -295,7 +295,8 @@ namespace WinCommon.Util
                 {
                     // Takes the model of the first drive whose signature is neither empty nor "0"
                     // and whose model lacks "USB". The result is empty if no drive matches.
-                    if (mo["signature"].ToString() != String.Empty &&
+                    if (mo["signature"] != null &&
+                        mo["signature"].ToString() != String.Empty &&
                         mo["signature"].ToString() != "0" &&
                         mo.Properties["Model"].Value.ToString().IndexOf("USB") <= -1)
                     {
