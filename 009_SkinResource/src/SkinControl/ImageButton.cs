@@ -46,6 +46,7 @@ namespace SkinResource.SkinControl
                     ButtonImage = (Bitmap)ResourceManager.GetObject(_Image.ToString().ToLower());
                     // The drag cursor is a 75x60 copy of the icon, the Tiny button size, stretched
                     // over the whole bitmap.
+                    if (DragingCursor != null) { DragingCursor.Dispose(); }
                     Bitmap bmp = new Bitmap(75, 60);
                     using (Graphics g = Graphics.FromImage(bmp))
                     {
@@ -54,6 +55,7 @@ namespace SkinResource.SkinControl
                         g.DrawImage(ButtonImage, zoomRect, 0, 0, ButtonImage.Width, ButtonImage.Height, unit);
                     }
                     DragingCursor = new Cursor(bmp.GetHicon());
+                    bmp.Dispose();
                 }
                 Invalidate(false);                
             }
@@ -292,6 +294,7 @@ namespace SkinResource.SkinControl
         public ImageButton()          
         {
             InitializeComponent();
+            Size = Size.Empty;
 
             // Double buffering keeps the repaint on every fade tick from flickering.
             SetStyle(ControlStyles.UserPaint | 
@@ -404,12 +407,13 @@ namespace SkinResource.SkinControl
             if (qcdevent.Action != DragAction.Continue)
             {
                 Cursor = Cursors.Default;
+                Point ClientMouse = PointToClient(Control.MousePosition);
                 OnMouseUp(new MouseEventArgs(MouseButtons.Left, 0,
-                    Control.MousePosition.X, Control.MousePosition.Y, 0));
+                    ClientMouse.X, ClientMouse.Y, 0));
             }
             if (qcdevent.Action == DragAction.Drop)
             {
-                Rectangle ParentScreenRectangle = Parent.RectangleToScreen(Parent.Bounds);                
+                Rectangle ParentScreenRectangle = Parent.RectangleToScreen(Parent.ClientRectangle);                
                 // DragCancel fires only on a drop outside the parent's rectangle and only with a
                 // subscriber. It is raised with null event args.
                 if (DragCancel != null && !ParentScreenRectangle.Contains(Control.MousePosition))
@@ -502,6 +506,9 @@ namespace SkinResource.SkinControl
                 if (components != null) { components.Dispose(); }                
                 if (ButtonImage != null) { ButtonImage.Dispose(); }
                 if (RunningImg != null) { RunningImg.Dispose(); }
+                if (FavorImg != null) { FavorImg.Dispose(); }
+                if (NewImg != null) { NewImg.Dispose(); }
+                if (DragingCursor != null) { DragingCursor.Dispose(); }
                 if (ImageAttr != null) { ImageAttr.Dispose(); }
                 if (ResourceManager != null) { ResourceManager.ReleaseAllResources(); }
             }
