@@ -134,6 +134,8 @@ namespace SkinResource.SkinControl
             g.DrawPath(pen, gp);
             gp.Reset();
 
+            pen.Dispose();
+            tbrush.Dispose();
             tbrush = new SolidBrush(BackColor);
             pen = new Pen(tbrush, 5);
             pen.LineJoin = LineJoin.Round;
@@ -163,6 +165,7 @@ namespace SkinResource.SkinControl
 
             Brush tshadow = new SolidBrush(Color.FromArgb(246, 246, 246));
             g.DrawString(msg, textFont, tshadow, new Rectangle(9, 9, displaycontrol.Width - 21, displaycontrol.Height - 21), textFormat);
+            tshadow.Dispose();
 
             // The icon sits one icon width in from the left, centred vertically.
             g.DrawImageUnscaled(Skin.toast_icon, Skin.toast_icon.Width, (displaycontrol.Height - Skin.toast_icon.Height) / 2);
@@ -229,6 +232,7 @@ namespace SkinResource.SkinControl
                         tmrAnimation.Dispose();
                         tmrDelay.Dispose();
                         displaycontrol.Dispose();
+                        textFont.Dispose();
                         incr = 0.1F;
                         isVisible = false;
                         if (ClosedMethod != null)
