@@ -25,7 +25,10 @@ namespace App.Collections
         {
             get
             {
-                return this.RESDATA.Count;
+                lock (_syncRoot)
+                {
+                    return this.RESDATA.Count;
+                }
             }
         }
 
