@@ -32,7 +32,7 @@ namespace Layout
 				Rectangle result = Bounds;
 				result.Y = result.Bottom - 12 + 1;
 				result.Height = 12;
-				result.X = result.Width - 12 + 1;
+				result.X = result.Right - 12 + 1;
 				result.Width = 12;
 				return result;
 			}
@@ -55,7 +55,7 @@ namespace Layout
 			{
 				Rectangle result = Bounds;
 				result.Height = 12;
-				result.X = result.Width - 12 + 1;
+				result.X = result.Right - 12 + 1;
 				result.Width = 12;
 				return result;
 			}
@@ -77,7 +77,7 @@ namespace Layout
 			{
 				Rectangle result = Bounds;
 				result.Width = 12;
-				result.Y = result.Height - 12 + 1;
+				result.Y = result.Bottom - 12 + 1;
 				result.Height = 12;
 				return result;
 			}
