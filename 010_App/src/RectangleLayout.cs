@@ -51,12 +51,12 @@ internal struct RectangleLayout
 	{
 		get
 		{
-			// Reads Bottom and Width before overwriting Height and Width. X comes from Width, not
-			// Right, so it meets the right edge only when Bounds.X is 0.
+			// Reads Bottom and Right before overwriting Height and Width. X comes from Right, so it
+			// meets the right edge for any Bounds.X.
 			System.Drawing.Rectangle result = this.Bounds;
 			result.Y = result.Bottom - 12 + 1;
 			result.Height = 12;
-			result.X = result.Width - 12 + 1;
+			result.X = result.Right - 12 + 1;
 			result.Width = 12;
 			return result;
 		}
@@ -84,7 +84,7 @@ internal struct RectangleLayout
 		{
 			System.Drawing.Rectangle result = this.Bounds;
 			result.Height = 12;
-			result.X = result.Width - 12 + 1;
+			result.X = result.Right - 12 + 1;
 			result.Width = 12;
 			return result;
 		}
@@ -112,9 +112,9 @@ internal struct RectangleLayout
 		{
 			System.Drawing.Rectangle result = this.Bounds;
 			result.Width = 12;
-			// Y comes from Height before Height is set to 12, and meets the bottom only when
-			// Bounds.Y is 0.
-			result.Y = result.Height - 12 + 1;
+			// Y comes from Bottom before Height is set to 12, and meets the bottom for any
+			// Bounds.Y.
+			result.Y = result.Bottom - 12 + 1;
 			result.Height = 12;
 			return result;
 		}
