@@ -160,10 +160,12 @@ namespace Lorvarix.LinkExchange.Controls
             get { return !cbxSiteType.Visible; }
             set
             {
+                classListHidden = value;
                 cbxSiteType.Visible = !value;
                 // The label is shared by both lists, so it stays visible while either one shows
-                // and hides only when both are hidden.
-                lblSearch.Visible = cbxSite.Visible || cbxSiteType.Visible;
+                // and hides only when both are hidden. The flags are read rather than Visible,
+                // which is false for both lists while the parent form is not yet shown.
+                lblSearch.Visible = !siteListHidden || !classListHidden;
             }
         }
 
@@ -177,10 +179,11 @@ namespace Lorvarix.LinkExchange.Controls
             get { return !cbxSite.Visible; }
             set
             {
+                siteListHidden = value;
                 cbxSite.Visible = !value;
                 // Recomputed the same way as in HideClassList, so the two flags can be set in
                 // either order.
-                lblSearch.Visible = cbxSite.Visible || cbxSiteType.Visible;
+                lblSearch.Visible = !siteListHidden || !classListHidden;
             }
         }
 
@@ -496,5 +499,7 @@ namespace Lorvarix.LinkExchange.Controls
         private Label lblKeyword;
         private Label label2;
         private Label label4;
+        private bool classListHidden;
+        private bool siteListHidden;
     }
 }
