@@ -202,10 +202,9 @@ namespace Lorvarix.LinkExchange.Forms
                             if (exchangeResponse == null)
                                 errMsg = "没有符合条件的数据可以导出";
                             LinkSiteExport.ExportExchangeSiteList(exchangeSiteList, exportFilePath, isXlsx);
-                            // After the file is written, a tenth of the total is reported; e.g. a
-                            // total of 1000 gives 100, which ShowProgress turns into a bar value
-                            // of 11.
-                            ShowProgress(Convert.ToInt32(exportTotalNum*0.1));
+                            // After the file is written, the whole total is reported, which
+                            // ShowProgress turns into a full bar.
+                            ShowProgress(exportTotalNum);
                         }
                         catch (Exception exception)
                         {
@@ -257,7 +256,7 @@ namespace Lorvarix.LinkExchange.Forms
                             if (exchangeResponse == null)
                                 errMsg = "没有符合条件的数据可以导出";
                             LinkSiteExport.ExportMySiteList(mySiteList, _exportParam.IsSitePage, exportFilePath, isXlsx);
-                            ShowProgress(Convert.ToInt32(exportTotalNum*0.1));
+                            ShowProgress(exportTotalNum);
                         }
                         catch (Exception exception)
                         {
@@ -302,7 +301,7 @@ namespace Lorvarix.LinkExchange.Forms
                                 }
                             }
                             LinkSiteExport.ExportMonitorList(monitorSiteList, exportFilePath, isXlsx);
-                            ShowProgress(Convert.ToInt32(exportTotalNum*0.1));
+                            ShowProgress(exportTotalNum);
                         }
                         catch (Exception exception)
                         {
