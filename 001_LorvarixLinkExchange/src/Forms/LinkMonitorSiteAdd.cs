@@ -157,6 +157,7 @@ namespace Lorvarix.LinkExchange.Forms
 
                 SetDataBind();
             }
+            form.Dispose();
         }
 
         private void button_Save_Click(object sender, EventArgs e)
@@ -220,7 +221,7 @@ namespace Lorvarix.LinkExchange.Forms
             }
 
             // A new group gets a GUID code and is saved together with all existing groups. On
-            // failure the error is only logged and the save ends without a message.
+            // failure the error is logged and shown, and the save ends.
             if (string.IsNullOrEmpty(GroupCode))
             {
                 LinkMonitorGroupInfo groupInfo = new LinkMonitorGroupInfo();
@@ -239,6 +240,7 @@ namespace Lorvarix.LinkExchange.Forms
                     {
                         infoList.Remove(groupInfo);
                         LogHelper.Info("新建分组失败");
+                        MessageExUtil.ShowError("新建分组失败");
                         return;
                     }
 
@@ -248,6 +250,7 @@ namespace Lorvarix.LinkExchange.Forms
                 {
                     infoList.Remove(groupInfo);
                     LogHelper.Error("新建分组出错：" + ex);
+                    MessageExUtil.ShowError("新建分组出错：" + ex.Message);
                     return;
                 }
             }
