@@ -251,13 +251,16 @@ namespace Lorvarix.LinkExchange.Forms
                 modelList.Add(model);
             }
 
-            // On a false result nothing is shown and the form stays open with the text intact.
+            // On a false result nothing is shown and the form stays open with the text intact. The
+            // add button is off while the insert runs, so the batch cannot be inserted twice.
+            btnAdd.Enabled = false;
             new AsyncMethodInvokeHelper(delegate
             {
                 result = LinkMonitorSite.BatchInsertMonitorSite(modelList);
 
             }, delegate
             {
+                btnAdd.Enabled = true;
                 if (result)
                 {
                     this.IsSuccess = true;
@@ -427,13 +430,15 @@ namespace Lorvarix.LinkExchange.Forms
                 this.IsSuccess = true;
                 LinkMonitorSiteBatAdd_LoadEx();
             }
+            groupForm.Dispose();
         }
 
         #region 快捷操作
         private void txtLinkUrl_KeyDown(object sender, KeyEventArgs e)
         {
-            // Enter in the URL box runs the same path as the smart-add button.
-            if (e.KeyCode == Keys.Return)
+            // Enter in the URL box runs the same path as the smart-add button, and like the
+            // button it does nothing while a fetch is running.
+            if (e.KeyCode == Keys.Return && linkUrlAdd.Enabled)
             {
                 IntelligenceAdd();
             }
