@@ -165,8 +165,14 @@ namespace Lorvarix.SEO.UserForm.Common
 				// FunctionName is left unset here, unlike the view button.
 				this.TipsClicked(this, new TipsClickedEventArgs());
 			}
-			// ShowDialog blocks until the message centre closes, and the popup is its owner.
-			new frmMsgCenter().ShowDialog(this);
+			// ShowDialog blocks until the message centre closes, and the popup is its owner. The
+			// close timer is paused meanwhile, so the popup does not close the dialog it owns.
+			this.timerClose.Stop();
+			using (frmMsgCenter msgCenter = new frmMsgCenter())
+			{
+				msgCenter.ShowDialog(this);
+			}
+			this.timerClose.Start();
 		}
 
 		protected override void Dispose(bool disposing)
