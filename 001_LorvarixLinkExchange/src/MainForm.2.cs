@@ -293,7 +293,10 @@ namespace Lorvarix.LinkExchange
             string name = e.ClickedItem.Name;
             if (name == mnuMain1.Name)
             {
-                new frmMsgCenter().ShowDialog(this);
+                using (frmMsgCenter msgCenter = new frmMsgCenter())
+                {
+                    msgCenter.ShowDialog(this);
+                }
                 return;
             }
             if (name == mnuMain2.Name)
@@ -305,10 +308,16 @@ namespace Lorvarix.LinkExchange
                 form.Tag = "setting";
                 form.Text = "设置";
                 form.ShowDialog(this);
+                form.Dispose();
                 return;
             }
             if (name == mnuMain3.Name)
-                new AboutUs().ShowDialog(this);
+            {
+                using (AboutUs about = new AboutUs())
+                {
+                    about.ShowDialog(this);
+                }
+            }
         }
 
         private void notifyIcon_MouseClick(object sender, MouseEventArgs e)

@@ -184,6 +184,7 @@ namespace Lorvarix.LinkExchange
                 min.ShowDialog();
                 all = min.IsOpenAL;
                 alwaysUseDef = min.use_Def;
+                min.Dispose();
             }
             else
             {
