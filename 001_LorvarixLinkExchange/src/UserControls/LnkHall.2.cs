@@ -61,13 +61,19 @@ namespace Lorvarix.LinkExchange.UserControls
 				RecordEnum record = this._arrDateType[this.comboBox1.SelectedIndex].Value;
 				// Only the engine chosen in the selector gets the typed weight, and the other two
 				// are set to zero. When the text box is empty, none of the three fields is
-				// touched.
+				// touched. Text that is not a whole number shows the error dialog instead.
+				int weight = 0;
+				if (this.textBoxEx1.TextLength > 0 && !int.TryParse(this.textBoxEx1.Text, out weight))
+				{
+					MessageBox.Show(this, Resource.网站参数异常, Resource.异常, MessageBoxButtons.OK);
+					return false;
+				}
 				switch (record)
 				{
 				case RecordEnum.Baidu:
 					if (this.textBoxEx1.TextLength > 0)
 					{
-						request.baiduweight = Convert.ToInt32(this.textBoxEx1.Text);
+						request.baiduweight = weight;
 						request.googlepr = 0;
 						request.so360weight = 0;
 					}
@@ -75,7 +81,7 @@ namespace Lorvarix.LinkExchange.UserControls
 				case RecordEnum.So360:
 					if (this.textBoxEx1.TextLength > 0)
 					{
-						request.so360weight = Convert.ToInt32(this.textBoxEx1.Text);
+						request.so360weight = weight;
 						request.googlepr = 0;
 						request.baiduweight = 0;
 					}
@@ -83,7 +89,7 @@ namespace Lorvarix.LinkExchange.UserControls
 				case RecordEnum.Google:
 					if (this.textBoxEx1.TextLength > 0)
 					{
-						request.googlepr = Convert.ToInt32(this.textBoxEx1.Text);
+						request.googlepr = weight;
 						request.so360weight = 0;
 						request.baiduweight = 0;
 					}
