@@ -15,7 +15,7 @@ namespace Lorvarix.LinkExchange.UserControls
 {
 	public partial class LnkList : UserControl, IMainFunction
 	{
-		private sealed partial class l
+		private sealed partial class LinkUpState
 		{
 			internal static object GetStatusName(LinkSiteCheckStatusEnum status, LinkSiteCheckStatusSubjectEnum subject)
 			{

@@ -1,12 +1,12 @@
 /*
  * Handles a cell click in the grid by choosing, from the string returned by GetCurrentTabType and from
  * the clicked column, which action runs on the clicked row's item. It also fills a
- * LinkExchangeActionRequestInfo for the actions that post to the service. IUq2lZ29pp uses the row
+ * LinkExchangeActionRequestInfo for the actions that post to the service. dataGridView_CellContentClick uses the row
  * index from e.RowIndex to index one of four lists (applyingSiteResponse, agreeApplyResponse, agreeApplyResponse2
- * or myExchangeResponse), so the grid rows must stay in step with the list that branch reads. ift2EuiUAc,
- * MWy29mphou, Tle2o9FKc8 and kl52THB1GY each fill a new request on their own state object, reset
+ * or myExchangeResponse), so the grid rows must stay in step with the list that branch reads. ReportLinkUp,
+ * AgreeApply, AgreeApplyWithKeyword and CancelApply each fill a new request on their own state object, reset
  * errMsg and apiPostSuc, and call SetPageTurnerFilterState(false). Each then hands two delegates of that state
- * object, with this control, to an AsyncMethodInvokeHelper given to uPd9obRKke586oYQeIe.
+ * object, with this control, to an AsyncMethodInvokeHelper and starts it.
  */
 using System;
 using System.Windows.Forms;
@@ -25,7 +25,7 @@ namespace Lorvarix.LinkExchange.UserControls
     // ReSharper disable once InconsistentNaming
     public partial class LnkList : UserControl, IMainFunction
     {
-        private void IUq2lZ29pp(object sender, DataGridViewCellEventArgs e)
+        private void dataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // ctrMsg is read once and compared against each keyed string in turn; the first match
             // decides both the list the row index reads from and the item type.
@@ -51,8 +51,7 @@ namespace Lorvarix.LinkExchange.UserControls
                     return;
                 }
 
-                // A true result from kU1LLORWMhulbhpuRcZ stops the click before the user is asked
-                // anything.
+                // A null item stops the click before the user is asked anything.
                 if ((curItem == null))
                 {
                     return;
@@ -65,23 +64,22 @@ namespace Lorvarix.LinkExchange.UserControls
                     return;
                 }
 
-                // kl52THB1GY receives the row index as well as two values of curItem, and reads
+                // CancelApply receives the row index as well as two values of curItem, and reads
                 // the same row of applyingSiteResponse.LinkList again for the remaining fields.
-                kl52THB1GY(e.RowIndex, curItem.ID, (string)curItem.ExchangeID);
+                CancelApply(e.RowIndex, curItem.ID, (string)curItem.ExchangeID);
             }
             else if ((ctrMsg == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6298)))
             {
-                // url starts as a keyed string and is used only in the first column case, where
-                // exdv9GBgNhniVLLZLFA combines it with a value of the item.
+                // url starts as a keyed string and is used only in the first column case, where it
+                // is joined with a value of the item.
                 string url = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6728);
                 LinkAgreeApplySiteItem curItem = agreeApplyResponse.LinkList[e.RowIndex];
                 string colName = (string)dataGridView.Columns[e.ColumnIndex].Name;
 
                 if ((colName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6138)))
                 {
-                    // The same chrZCJBhU65xt8eL1gB test on curItem.OtherQQ guards
-                    // every use of that value in this handler; a true result means nothing is
-                    // opened.
+                    // The same IsNullOrEmpty test on curItem.OtherQQ guards every use of that
+                    // value in this handler; an empty value means nothing is opened.
                     if (string.IsNullOrEmpty(curItem.OtherQQ))
                     {
                         return;
@@ -92,14 +90,14 @@ namespace Lorvarix.LinkExchange.UserControls
                 }
                 else if ((colName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(5914)))
                 {
-                    // A true result from vP586LRs1tFbO8QlAow leaves the item untouched; otherwise
-                    // ift2EuiUAc builds the request and starts the post.
+                    // An item already being processed is left untouched; otherwise ReportLinkUp
+                    // builds the request and starts the post.
                     if (curItem.Processing)
                     {
                         return;
                     }
 
-                    ift2EuiUAc(curItem);
+                    ReportLinkUp(curItem);
                 }
             }
             else if ((ctrMsg == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6304)))
@@ -148,17 +146,15 @@ namespace Lorvarix.LinkExchange.UserControls
                 }
                 else if ((colName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(2744)))
                 {
-                    // This acts only when NAp8UyBGlgQJNOCObjT returns exactly -2 and the value
-                    // passes the chrZCJBhU65xt8eL1gB test; for example, a result of 0 does
-                    // nothing.
+                    // This acts only when the status is exactly -2 and the reason is not empty; for
+                    // example, a status of 0 does nothing.
                     if (-2 == curItem.Status && !string.IsNullOrEmpty(curItem.Reason))
                     {
                         MessageBox.Show(string.Concat(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6642), curItem.Reason), R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6628));
                     }
                 }
 
-                // Only a positive result of url.Length opens the url through
-                // BlFIIBBSFjXRedk1fsS.
+                // Only a non-empty url is opened.
                 if (url.Length > 0)
                 {
                     CommonMenuItemMethod.OpenSite(url);
@@ -166,13 +162,13 @@ namespace Lorvarix.LinkExchange.UserControls
             }
         }
 
-        private void ift2EuiUAc(LinkAgreeApplySiteItem e)
+        private void ReportLinkUp(LinkAgreeApplySiteItem item)
         {
             // The state object carries the request, the item, errMsg, apiPostSuc and a status; its
-            // dq and dr are the two delegates given to the helper.
-            LnkList.l state = new LnkList.l();
-            state.dp = this;
-            state.linkAgreeApplySiteItem = e;
+            // PostAction and ShowResult are the two delegates given to the helper.
+            LnkList.LinkUpState state = new LnkList.LinkUpState();
+            state.owner = this;
+            state.linkAgreeApplySiteItem = item;
 
             state.exchangeActionRequestInfo = new LinkExchangeActionRequestInfo();
             // Request fields are copied from the item one at a time, using the same setters the
@@ -181,8 +177,8 @@ namespace Lorvarix.LinkExchange.UserControls
             state.exchangeActionRequestInfo.ExchangeID = state.linkAgreeApplySiteItem.ExchangeID;
             state.exchangeActionRequestInfo.UserID = state.linkAgreeApplySiteItem.UserID;
             state.exchangeActionRequestInfo.OtherSiteUrl = state.linkAgreeApplySiteItem.OtherSiteUrl;
-            // The value written through qD7YYOBQaSkuuJ9vke6 is 2 here, 0 in MWy29mphou, 1 in
-            // Tle2o9FKc8 and -1 in kl52THB1GY.
+            // ActionType is 2 here, 0 in AgreeApply, 1 in AgreeApplyWithKeyword and -1 in
+            // CancelApply.
             state.exchangeActionRequestInfo.ActionType = 2;
             state.exchangeActionRequestInfo.MyKeyWord = state.linkAgreeApplySiteItem.MyKeyWord;
             state.exchangeActionRequestInfo.OtherKeyWord = state.linkAgreeApplySiteItem.OtherKeyWord;
@@ -197,73 +193,72 @@ namespace Lorvarix.LinkExchange.UserControls
             SetPageTurnerFilterState(false);
 
             // Only this builder changes the item before the helper starts, through
-            // l.SetProcessing(item, true), and only it sets linkSiteCheckStatusEnum on its
+            // LinkUpState.SetProcessing(item, true), and only it sets linkSiteCheckStatusEnum on its
             // state.
-            l.SetProcessing(state.linkAgreeApplySiteItem, true);
+            LinkUpState.SetProcessing(state.linkAgreeApplySiteItem, true);
             state.linkSiteCheckStatusEnum = LinkSiteCheckStatusEnum.SUCCESS;
 
-            AsyncMethodInvokeHelper invokeHelper = new AsyncMethodInvokeHelper(new MethodInvoker(state.dq), new MethodInvoker(state.dr), this);
+            AsyncMethodInvokeHelper invokeHelper = new AsyncMethodInvokeHelper(new MethodInvoker(state.PostAction), new MethodInvoker(state.ShowResult), this);
             invokeHelper.Start();
         }
 
-        private void MWy29mphou(LinkApplyingSiteItem e, bool g)
+        private void AgreeApply(LinkApplyingSiteItem item, bool isAuto)
         {
-            // g is written through gjpuW9BXZg1t39r1n7W, the setter to which Tle2o9FKc8 always
-            // passes false.
+            // isAuto goes into IsAuto, which AgreeApplyWithKeyword always sets to false.
             SubmitRequestState state = new SubmitRequestState();
             state.owner = this;
             state.exchangeActionRequestInfo = new LinkExchangeActionRequestInfo();
 
-            state.exchangeActionRequestInfo.ID = e.ID;
-            state.exchangeActionRequestInfo.ExchangeID = e.ExchangeID;
-            state.exchangeActionRequestInfo.IsAuto = g;
+            state.exchangeActionRequestInfo.ID = item.ID;
+            state.exchangeActionRequestInfo.ExchangeID = item.ExchangeID;
+            state.exchangeActionRequestInfo.IsAuto = isAuto;
             // This value comes from LoginInfo.CurrentUser.UserID rather than from
-            // the item, unlike ift2EuiUAc, which takes it from the item.
+            // the item, unlike ReportLinkUp, which takes it from the item.
             state.exchangeActionRequestInfo.UserID = LoginInfo.CurrentUser.UserID;
-            state.exchangeActionRequestInfo.OtherSiteUrl = e.OtherSiteUrl;
-            state.exchangeActionRequestInfo.SiteUrl = e.SiteUrl;
-            state.exchangeActionRequestInfo.OtherUserID = e.OtherUserID;
-            state.exchangeActionRequestInfo.KeyWord = e.OtherKeyWord;
+            state.exchangeActionRequestInfo.OtherSiteUrl = item.OtherSiteUrl;
+            state.exchangeActionRequestInfo.SiteUrl = item.SiteUrl;
+            state.exchangeActionRequestInfo.OtherUserID = item.OtherUserID;
+            state.exchangeActionRequestInfo.KeyWord = item.OtherKeyWord;
             state.exchangeActionRequestInfo.ActionType = 0;
 
             state.errMsg = string.Empty;
             state.apiPostSuc = false;
             SetPageTurnerFilterState(false);
 
-            // The helper receives state.dw, state.dx and this control.
+            // The helper receives state.PostAction, state.ShowResult and this control.
             AsyncMethodInvokeHelper invokeHelper = new AsyncMethodInvokeHelper(new MethodInvoker(state.PostAction), new MethodInvoker(state.ShowResult), this);
             invokeHelper.Start();
         }
 
-        private void Tle2o9FKc8(LinkApplyingSiteItem f)
+        private void AgreeApplyWithKeyword(LinkApplyingSiteItem item)
         {
             ModifyUrlState state = new ModifyUrlState();
             state.owner = this;
             state.exchangeActionRequestInfo = new LinkExchangeActionRequestInfo();
 
-            state.exchangeActionRequestInfo.ID = f.ID;
-            // Fixed to false here, while MWy29mphou passes its caller's flag.
+            state.exchangeActionRequestInfo.ID = item.ID;
+            // Fixed to false here, while AgreeApply passes its caller's flag.
             state.exchangeActionRequestInfo.IsAuto = false;
             state.exchangeActionRequestInfo.UserID = LoginInfo.CurrentUser.UserID;
-            state.exchangeActionRequestInfo.ExchangeID = f.ExchangeID;
+            state.exchangeActionRequestInfo.ExchangeID = item.ExchangeID;
             state.exchangeActionRequestInfo.ActionType = 1;
-            state.exchangeActionRequestInfo.MyKeyWord = f.MyKeyWord;
-            state.exchangeActionRequestInfo.OtherKeyWord = f.OtherKeyWord;
-            state.exchangeActionRequestInfo.KeyWord = f.KeyWord;
-            state.exchangeActionRequestInfo.OtherUserID = f.OtherUserID;
-            state.exchangeActionRequestInfo.OtherSiteUrl = f.OtherSiteUrl;
-            state.exchangeActionRequestInfo.SiteUrl = f.SiteUrl;
+            state.exchangeActionRequestInfo.MyKeyWord = item.MyKeyWord;
+            state.exchangeActionRequestInfo.OtherKeyWord = item.OtherKeyWord;
+            state.exchangeActionRequestInfo.KeyWord = item.KeyWord;
+            state.exchangeActionRequestInfo.OtherUserID = item.OtherUserID;
+            state.exchangeActionRequestInfo.OtherSiteUrl = item.OtherSiteUrl;
+            state.exchangeActionRequestInfo.SiteUrl = item.SiteUrl;
 
             state.errMsg = string.Empty;
             state.apiPostSuc = false;
             SetPageTurnerFilterState(false);
 
-            // The helper receives state.dz, state.ea and this control.
+            // The helper receives state.PostAction, state.ShowResult and this control.
             AsyncMethodInvokeHelper invokeHelper = new AsyncMethodInvokeHelper(new MethodInvoker(state.PostAction), new MethodInvoker(state.ShowResult), this);
             invokeHelper.Start();
         }
 
-        private void kl52THB1GY(int rowIndex, int catId, string siteUrl)
+        private void CancelApply(int rowIndex, int catId, string siteUrl)
         {
             try
             {
@@ -282,7 +277,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 state.exchangeActionRequestInfo.UserID = LoginInfo.CurrentUser.UserID;
 
                 // state.siteUrl comes from the item and is separate from the siteUrl parameter,
-                // which was written through DoWXdJBtThcvWZcQm9o.
+                // which goes into ExchangeID.
                 state.siteUrl = (string)applyingSiteResponse.LinkList[rowIndex].SiteUrl;
                 state.exchangeActionRequestInfo.SiteUrl = state.siteUrl;
                 state.exchangeActionRequestInfo.ActionType = -1;
@@ -296,8 +291,7 @@ namespace Lorvarix.LinkExchange.UserControls
             }
             catch (Exception ex)
             {
-                // The message is formed by A9d34OfsAr4TSc3p644 from a keyed string and
-                // ex.Message, then passed to pg4ZllfC6t7tvDMFJFq.
+                // The message is a keyed string followed by ex.Message.
                 MessageExUtil.ShowError(string.Concat(R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6836), ex.Message));
             }
         }

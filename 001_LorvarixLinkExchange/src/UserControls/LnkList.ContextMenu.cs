@@ -141,14 +141,14 @@ namespace Lorvarix.LinkExchange.UserControls
                 if (String.IsNullOrWhiteSpace(ff.SelectKeyWord))
                     return;
                 httpModel2.KeyWord = ff.SelectKeyWord;
-                Tle2o9FKc8(httpModel2);
+                AgreeApplyWithKeyword(httpModel2);
             }
             else
             {
                 // If the message box returns No, the agree call is skipped.
                 if (MessageExUtil.ShowYesNoAndTips(AgreeConfirmMessage) == DialogResult.No)
                     return;
-                MWy29mphou(httpModel2, false);
+                AgreeApply(httpModel2, false);
             }
         }
         #endregion

@@ -121,7 +121,7 @@ namespace Lorvarix.LinkExchange.UserControls
             this.dataGridView.Size = new Size(971, 472);
             this.dataGridView.TabIndex = 0;
             this.dataGridView.VirtualMode = true;
-            this.dataGridView.CellContentClick += new DataGridViewCellEventHandler(this.IUq2lZ29pp);
+            this.dataGridView.CellContentClick += new DataGridViewCellEventHandler(this.dataGridView_CellContentClick);
             this.dataGridView.CellFormatting += new DataGridViewCellFormattingEventHandler(this.ftLinkDataGridView_CellFormatting);
             this.dataGridView.CellMouseDown += new DataGridViewCellMouseEventHandler(this.LinkExchangeActionClick);
             this.dataGridView.CellValueNeeded += new DataGridViewCellValueEventHandler(this.dataGridView_CellValueNeeded);

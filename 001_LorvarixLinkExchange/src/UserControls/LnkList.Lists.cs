@@ -300,7 +300,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 }
                 else if (name == "returnMenuItem" && key == Key(6292))
                 {
-                    kl52THB1GY(row, item.ID, item.ExchangeID);
+                    CancelApply(row, item.ID, item.ExchangeID);
                 }
                 else if (name == "returnMenuItem")
                 {
@@ -424,16 +424,16 @@ namespace Lorvarix.LinkExchange.UserControls
         /// "My link is up" on a row of the tab that waits for it: the partner's page is checked
         /// for the link first, and the service is told only when it is there.
         /// </summary>
-        private sealed partial class l
+        private sealed partial class LinkUpState
         {
-            internal LnkList dp;
+            internal LnkList owner;
             internal LinkAgreeApplySiteItem linkAgreeApplySiteItem;
             internal LinkExchangeActionRequestInfo exchangeActionRequestInfo;
             internal string errMsg;
             internal bool apiPostSuc;
             internal LinkSiteCheckStatusEnum linkSiteCheckStatusEnum;
 
-            internal void dq()
+            internal void PostAction()
             {
                 linkSiteCheckStatusEnum = SiteFriendLinkChecker.CheckLink(linkAgreeApplySiteItem.OtherSiteUrl, linkAgreeApplySiteItem.SiteUrl, linkAgreeApplySiteItem.MyKeyWord);
                 if (linkSiteCheckStatusEnum == LinkSiteCheckStatusEnum.SUCCESS)
@@ -442,22 +442,22 @@ namespace Lorvarix.LinkExchange.UserControls
                 }
             }
 
-            internal void dr()
+            internal void ShowResult()
             {
                 SetProcessing(linkAgreeApplySiteItem, false);
-                if (!dp.IsHandleCreated)
+                if (!owner.IsHandleCreated)
                 {
                     return;
                 }
                 if (apiPostSuc)
                 {
-                    dp.LoadCurrentTab(false);
+                    owner.LoadCurrentTab(false);
                 }
                 else
                 {
                     WinCommon.MessageExUtil.ShowTips((string)Concat(GetStatusName(linkSiteCheckStatusEnum, LinkSiteCheckStatusSubjectEnum.Other), errMsg));
                 }
-                dp.SetPageTurnerFilterState(true);
+                owner.SetPageTurnerFilterState(true);
             }
         }
     }
