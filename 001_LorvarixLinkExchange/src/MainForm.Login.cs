@@ -304,7 +304,7 @@ namespace Lorvarix.LinkExchange
                 // The settings window reuses Min_Close, with its Tag set to "setting" and a
                 // settings title.
                 Min_Close form = new Min_Close();
-                form.jp2AiInMsI.Visible = true;
+                form.lblCloseAction.Visible = true;
                 form.Tag = "setting";
                 form.Text = "设置";
                 form.ShowDialog(this);

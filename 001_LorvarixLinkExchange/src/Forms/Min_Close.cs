@@ -13,7 +13,7 @@ namespace Lorvarix.LinkExchange.Forms
     public class Min_Close : CCWin.CCSkinMain
     {
         /// <summary>The heading shown in the settings form.</summary>
-        public Label jp2AiInMsI;
+        public Label lblCloseAction;
 
         /// <summary>Closing hides the window in the tray; unticked, it exits.</summary>
         public CheckBox CheckBox1;
@@ -31,14 +31,14 @@ namespace Lorvarix.LinkExchange.Forms
 
         public Min_Close()
         {
-            jp2AiInMsI = new Label { Text = "关闭主面板时：", Location = new Point(20, 40), AutoSize = true, Visible = false };
+            lblCloseAction = new Label { Text = "关闭主面板时：", Location = new Point(20, 40), AutoSize = true, Visible = false };
             CheckBox1 = new CheckBox { Text = "最小化到系统托盘，不退出程序", Location = new Point(30, 70), AutoSize = true, Checked = true };
             chkRemember = new CheckBox { Text = "记住选择，不再提示", Location = new Point(30, 110), AutoSize = true };
             btnOk = new Button { Text = "确定", Location = new Point(110, 155), Size = new Size(70, 26) };
             btnCancel = new Button { Text = "取消", Location = new Point(190, 155), Size = new Size(70, 26) };
             btnOk.Click += btnOk_Click;
             btnCancel.Click += (s, e) => Close();
-            Controls.AddRange(new Control[] { jp2AiInMsI, CheckBox1, chkRemember, btnOk, btnCancel });
+            Controls.AddRange(new Control[] { lblCloseAction, CheckBox1, chkRemember, btnOk, btnCancel });
             ClientSize = new Size(280, 195);
             Text = "关闭提示";
             AcceptButton = btnOk;

@@ -266,8 +266,7 @@ namespace Lorvarix.LinkExchange.UserControls
 
             url = string.Empty;
             siteUrl = mySiteList.SiteList[e.RowIndex].SiteUrl;
-            // Every branch uses either the full siteUrl or this domain taken from it. The
-            // YYBGPBow0r branches choose between the two.
+            // Every branch uses either the full siteUrl or this domain taken from it.
             domain = WinCommon.Util.DomainHelper.GetUrlHost(siteUrl);
             columnName = dataGridView1.Columns[e.ColumnIndex].Name;
 

@@ -115,8 +115,8 @@ namespace Lorvarix.LinkExchange.UserControls
             bool result;
             if (string.IsNullOrEmpty(siteUrl))
             {
-                // A negative account value always gives false. Otherwise, if poQwk2Pm9eSJPjsiwZ8
-                // returns 5 and O1ROySP991UDlP59uo7 returns 3, then 5 >= 3 and the result is true.
+                // A negative account value always gives false. Otherwise, if today's update count
+                // is 5 and the daily maximum is 3, then 5 >= 3 and the result is true.
                 if (VIPLimit.MaxUpdateExchangeTimesPerDay < 0)
                 {
                     result = false;
