@@ -157,7 +157,7 @@ namespace Lorvarix.LinkExchange
                 messageTips.HasNew = true;
                 // The popup is modeless and owned by this form, so polling and the main window
                 // keep working while it is open.
-                FrmInformation form = new FrmInformation(linkMsgResponseInfo.MsgContent, linkMsgResponseInfo.MsgTitle, (int)linkMsgResponseInfo.MsgType);
+                FrmInformation form = new FrmInformation(linkMsgResponseInfo.MsgContent, linkMsgResponseInfo.MsgTitle, linkMsgResponseInfo.MsgType);
                 form.TipsClicked += new TipsClickedHandler(form_TipsClicked);
                 form.Owner = this;
                 form.Show();
@@ -180,7 +180,7 @@ namespace Lorvarix.LinkExchange
         {
             // No completion callback is passed, so the refresh runs in the background and nothing
             // waits on it.
-            new AsyncMethodInvokeHelper(new MethodInvoker(this.RefreshServiceLineThread), (MethodInvoker)null, (Control)this).Start();
+            new AsyncMethodInvokeHelper(new MethodInvoker(this.RefreshServiceLineThread), null, this).Start();
         }
 
         private void RefreshServiceLineThread()

@@ -147,7 +147,7 @@ namespace Lorvarix.LinkExchange
         {
             // The cast assumes every system button raised here is a CmSysButton; any other type
             // would throw InvalidCastException.
-            var sysButton = (CmSysButton)e.SysButton;
+            var sysButton = e.SysButton;
 
             if (sysButton.Name == ConstKey.SYS_BUTTON_MENU)
             {

@@ -32,7 +32,7 @@ namespace Lorvarix.Plugin
                 return Convert.ToString(0);
             }
 
-            currentSeo_regruleInfo = (Seo_regruleInfo)PluginRuleHelper.GetPluginRule(searchengineCode, Convert.ToString(Rcode));
+            currentSeo_regruleInfo = PluginRuleHelper.GetPluginRule(searchengineCode, Convert.ToString(Rcode));
 
 
             if (currentSeo_regruleInfo == null)

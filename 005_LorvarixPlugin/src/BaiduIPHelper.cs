@@ -24,7 +24,7 @@ namespace Lorvarix.Plugin
 
                 // Rule code 28 is always read from the "baidu" rules, whatever engine the caller
                 // uses.
-                currentSeo_regruleInfo = (Seo_regruleInfo)PluginRuleHelper.GetPluginRule("baidu", Convert.ToString(Rcode));
+                currentSeo_regruleInfo = PluginRuleHelper.GetPluginRule("baidu", Convert.ToString(Rcode));
 
                 if (currentSeo_regruleInfo != null && currentSeo_regruleInfo.RowRegPatternList.Length > 0)
                 {

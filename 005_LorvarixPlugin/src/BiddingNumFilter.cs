@@ -23,7 +23,7 @@ namespace Lorvarix.Plugin
             // Rule code 9 selects the paid-ad counting rule for this engine.
             int Rcode = 9;
 
-            currentSeo_regruleInfo = (Seo_regruleInfo)PluginRuleHelper.GetPluginRule(searchengineCode, Convert.ToString(Rcode));
+            currentSeo_regruleInfo = PluginRuleHelper.GetPluginRule(searchengineCode, Convert.ToString(Rcode));
 
 
             if (currentSeo_regruleInfo == null)

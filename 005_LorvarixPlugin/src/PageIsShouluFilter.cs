@@ -27,7 +27,7 @@ namespace Lorvarix.Plugin
             int siteRank = -1; //默认网站排名
             //1.判断返回码中是否有"暂无结果"文字
             if (SearchResult.IsEmptyResult(searchengineCode, htmlCode)) { return "0"; }
-            Seo_regruleInfo pluginRuleInfo = (Seo_regruleInfo)PluginRuleHelper.GetPluginRule(searchengineCode, ((int)SearchConfigType.DIYPAGE_SEO).ToString());
+            Seo_regruleInfo pluginRuleInfo = PluginRuleHelper.GetPluginRule(searchengineCode, ((int)SearchConfigType.DIYPAGE_SEO).ToString());
             if (pluginRuleInfo == null) { siteRank = -3; return siteRank.ToString(); }
 
             //2.判断网站排名

@@ -16,9 +16,9 @@ namespace Lorvarix.Plugin
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ParseHtml(bool showPos, string searchengineCode, string url, string extensionInfo, string oldHtmlCode)
         {
-            Seo_regruleInfo rule = (Seo_regruleInfo)Lorvarix.BLL.PluginRuleHelper.GetPluginRule(searchengineCode, "4");
+            Seo_regruleInfo rule = Lorvarix.BLL.PluginRuleHelper.GetPluginRule(searchengineCode, "4");
             int position = 0;
-            Seo_regruleInfo emptyRule = (Seo_regruleInfo)Lorvarix.BLL.PluginRuleHelper.GetPluginRule(searchengineCode, "6");
+            Seo_regruleInfo emptyRule = Lorvarix.BLL.PluginRuleHelper.GetPluginRule(searchengineCode, "6");
             if (emptyRule == null)
             {
                 return "-3";
@@ -47,7 +47,7 @@ namespace Lorvarix.Plugin
                 return "-3";
             }
 
-            Seo_regruleInfo relatedRule = (Seo_regruleInfo)Lorvarix.BLL.PluginRuleHelper.GetPluginRule(rule.RelatedRuleID);
+            Seo_regruleInfo relatedRule = Lorvarix.BLL.PluginRuleHelper.GetPluginRule(rule.RelatedRuleID);
             if (relatedRule == null || relatedRule.MainRegPattern.Length == 0)
             {
                 return "-4";

@@ -36,7 +36,7 @@ namespace Lorvarix.LinkExchange.Common
             {
                 if (nameValues != null && nameValues.Count > 0)
                 {
-                    reqParam = (string)nameValues[keyWord];
+                    reqParam = nameValues[keyWord];
                 }
             }
             if (string.IsNullOrEmpty(reqParam))

@@ -166,7 +166,7 @@ namespace Lorvarix.LinkExchange.Forms
 
             LinkBlackSiteItem linkBlackSiteItem = this.blackSiteListResponseInfo.SiteList[e.RowIndex];
 
-            string columnName = (string)this.blackSiteBsGridView.Columns[e.ColumnIndex].Name;
+            string columnName = this.blackSiteBsGridView.Columns[e.ColumnIndex].Name;
             if (columnName == BlackSiteListColumnName.colSiteName)
             {
                 e.Value = linkBlackSiteItem.SiteName;
@@ -222,7 +222,7 @@ namespace Lorvarix.LinkExchange.Forms
 
             LinkBlackSiteItem linkBlackSiteItem = this.blackSiteListResponseInfo.SiteList[e.RowIndex];
 
-            string columnName = (string)this.blackSiteBsGridView.Columns[e.ColumnIndex].Name;
+            string columnName = this.blackSiteBsGridView.Columns[e.ColumnIndex].Name;
 
             if (columnName == BlackSiteListColumnName.colOperation)
             {

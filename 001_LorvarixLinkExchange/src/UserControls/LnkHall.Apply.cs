@@ -90,7 +90,7 @@ namespace Lorvarix.LinkExchange.UserControls
 
             // The own site selected in comboBox6 becomes the URL the batch dialog uses; if that
             // URL is empty, a message is shown and the method stops.
-            string url = (string)_mySiteUrlList[comboBox6.SelectedIndex].SiteUrl;
+            string url = _mySiteUrlList[comboBox6.SelectedIndex].SiteUrl;
             if (url.Length == 0)
             {
                 MessageExUtil.ShowTips("");
@@ -202,7 +202,7 @@ namespace Lorvarix.LinkExchange.UserControls
                             // The selection is checked against _mySiteUrlList's bounds; outside them,
                             // the dialog gets String.Empty as its URL.
                             if (_mySiteUrlList != null && _mySiteUrlList.Count > 0 && comboBox6.SelectedIndex >= 0 && comboBox6.SelectedIndex < _mySiteUrlList.Count)
-                                form.SelectedUrl = (string)_mySiteUrlList[comboBox6.SelectedIndex].SiteUrl;
+                                form.SelectedUrl = _mySiteUrlList[comboBox6.SelectedIndex].SiteUrl;
                             else
                                 form.SelectedUrl = String.Empty;
 

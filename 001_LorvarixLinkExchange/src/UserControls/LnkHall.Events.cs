@@ -107,7 +107,7 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 return;
             }
-            colName = (string)dgvSearchResult.Columns[e.ColumnIndex].Name;
+            colName = dgvSearchResult.Columns[e.ColumnIndex].Name;
             // These four names are ignore columns, so clicking one clears the sort instead of
             // choosing a direction.
             isClickIgnoreColumn = colName == "ColumnNo" ||

@@ -32,11 +32,11 @@ namespace Lorvarix.LinkExchange.UserControls
 			request.uid = Lorvarix.Data.Model.LoginInfo.CurrentUser.UserID;
 			request.ismy = false;
 
-			if (((List<object>)this.ccbSiteType.CheckedItems).Count > 0)
+			if ((this.ccbSiteType.CheckedItems).Count > 0)
 			{
 				List<int> selectedsitetype = new List<int>();
-				((List<object>)this.ccbSiteType.CheckedItems).ForEach(x => selectedsitetype.Add(((ComboBoxData<int>)x).Value));
-				request.sitetype = Extension.Join<int>((IList<int>)selectedsitetype, ",");
+				(this.ccbSiteType.CheckedItems).ForEach(x => selectedsitetype.Add(((ComboBoxData<int>)x).Value));
+				request.sitetype = Extension.Join<int>(selectedsitetype, ",");
 				// A joined list of exactly "0" is sent as empty, while any other list, such as
 				// "0,2", is kept as it is.
 				if (string.Equals(request.sitetype, "0"))

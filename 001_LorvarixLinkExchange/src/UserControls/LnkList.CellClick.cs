@@ -45,7 +45,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 // colName is read from dataGridView at the column index given by
                 // e.ColumnIndex; in this branch only one keyed column carries on, and
                 // every other column returns.
-                string colName = (string)dataGridView.Columns[e.ColumnIndex].Name;
+                string colName = dataGridView.Columns[e.ColumnIndex].Name;
                 if (!(colName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(5914)))
                 {
                     return;
@@ -66,7 +66,7 @@ namespace Lorvarix.LinkExchange.UserControls
 
                 // CancelApply receives the row index as well as two values of curItem, and reads
                 // the same row of applyingSiteResponse.LinkList again for the remaining fields.
-                CancelApply(e.RowIndex, curItem.ID, (string)curItem.ExchangeID);
+                CancelApply(e.RowIndex, curItem.ID, curItem.ExchangeID);
             }
             else if ((ctrMsg == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6298)))
             {
@@ -74,7 +74,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 // is joined with a value of the item.
                 string url = R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6728);
                 LinkAgreeApplySiteItem curItem = agreeApplyResponse.LinkList[e.RowIndex];
-                string colName = (string)dataGridView.Columns[e.ColumnIndex].Name;
+                string colName = dataGridView.Columns[e.ColumnIndex].Name;
 
                 if ((colName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6138)))
                 {
@@ -85,7 +85,7 @@ namespace Lorvarix.LinkExchange.UserControls
                         return;
                     }
 
-                    url = (string)string.Concat(url, curItem.OtherQQ);
+                    url = string.Concat(url, curItem.OtherQQ);
                     CommonMenuItemMethod.OpenSite(url);
                 }
                 else if ((colName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(5914)))
@@ -105,7 +105,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 // This branch uses the same item type as the one above but reads agreeApplyResponse2, and
                 // only one keyed column acts.
                 LinkAgreeApplySiteItem curItem = agreeApplyResponse2.LinkList[e.RowIndex];
-                string colName = (string)dataGridView.Columns[e.ColumnIndex].Name;
+                string colName = dataGridView.Columns[e.ColumnIndex].Name;
 
                 if (!(colName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6138)))
                 {
@@ -125,17 +125,17 @@ namespace Lorvarix.LinkExchange.UserControls
                 // fourth and any unmatched column reach the final test with it unchanged.
                 string url = string.Empty;
                 LinkMyExchangeItem curItem = myExchangeResponse.SiteList[e.RowIndex];
-                string colName = (string)dataGridView.Columns[e.ColumnIndex].Name;
+                string colName = dataGridView.Columns[e.ColumnIndex].Name;
 
                 // The first two columns take url from the item without any check; the test at the
                 // end is the only guard on it.
                 if ((colName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(5942)))
                 {
-                    url = (string)curItem.MyUrl;
+                    url = curItem.MyUrl;
                 }
                 else if ((colName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(5964)))
                 {
-                    url = (string)curItem.OtherSiteUrl;
+                    url = curItem.OtherSiteUrl;
                 }
                 else if ((colName == R4e7qNdGerUJ71XUs8Q.u3RA4Ud46jaYU2j4quQ.Kk5xzO8JqJ(6138)))
                 {
@@ -278,7 +278,7 @@ namespace Lorvarix.LinkExchange.UserControls
 
                 // state.siteUrl comes from the item and is separate from the siteUrl parameter,
                 // which goes into ExchangeID.
-                state.siteUrl = (string)applyingSiteResponse.LinkList[rowIndex].SiteUrl;
+                state.siteUrl = applyingSiteResponse.LinkList[rowIndex].SiteUrl;
                 state.exchangeActionRequestInfo.SiteUrl = state.siteUrl;
                 state.exchangeActionRequestInfo.ActionType = -1;
 

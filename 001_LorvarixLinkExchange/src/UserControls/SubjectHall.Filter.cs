@@ -180,7 +180,7 @@ namespace Lorvarix.LinkExchange.UserControls
         /// </summary>
         private void SiteMenu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            string itemName = (string)e.ClickedItem.Name;
+            string itemName = e.ClickedItem.Name;
             if (itemName == IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2382))
             {
                 CommonMenuItemMethod.BlacklistManage();
@@ -196,7 +196,7 @@ namespace Lorvarix.LinkExchange.UserControls
             // stay in the same order as that list.
             int rowIndex = this.dgvListLinks.CurrentRow.Index;
             LinkExchangeCenterItem item = this.linkExchangeCenter.SiteList[rowIndex];
-            string itemText = (string)DomainHelper.GetUrlHost(item.Url);
+            string itemText = DomainHelper.GetUrlHost(item.Url);
 
             if (itemName == IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2422))
             {
@@ -267,7 +267,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 return;
             }
 
-            string columnName = (string)column.Name;
+            string columnName = column.Name;
             // These four columns are never sent as a sort key; clicking them clears the stored
             // sort instead.
             bool notSortable = columnName == IuBHMy0pknNPnI0yS2c.zWgOXV0HPgob8FsiotN.VRxvzAj4of(2228)
@@ -285,7 +285,7 @@ namespace Lorvarix.LinkExchange.UserControls
                 this.gridSortColumn = new GridSortColumn();
             }
             this.gridSortColumn.SortOrder = notSortable ? SortOrder.None : (ascending ? SortOrder.Ascending : SortOrder.Descending);
-            this.gridSortColumn.ColumnName = notSortable ? "" : (string)column.Name;
+            this.gridSortColumn.ColumnName = notSortable ? "" : column.Name;
             ReloadList();
         }
     }

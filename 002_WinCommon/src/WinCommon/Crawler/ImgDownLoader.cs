@@ -84,9 +84,9 @@ namespace WinCommon.Crawler
 				httpWebRequest.Method = CryptoHelper.GetString(1128);
 				httpWebRequest.UserAgent = SpiderAgent.Normal;
 				httpWebRequest.AutomaticDecompression = (DecompressionMethods.GZip | DecompressionMethods.Deflate);
-				webResponse = (WebResponse)httpWebRequest.GetResponse();
+				webResponse = httpWebRequest.GetResponse();
 				byte[] result2 = null;
-				using (Stream stream = (Stream)webResponse.GetResponseStream())
+				using (Stream stream = webResponse.GetResponseStream())
 				{
 					using (MemoryStream memoryStream = new MemoryStream())
 					{
@@ -149,8 +149,8 @@ namespace WinCommon.Crawler
 				httpWebRequest.UserAgent = SpiderAgent.Normal;
 				httpWebRequest.AutomaticDecompression = (DecompressionMethods.GZip | DecompressionMethods.Deflate);
 				httpWebRequest.Timeout = RequestHeader.PageRequestTime;
-				webResponse = (WebResponse)httpWebRequest.GetResponse();
-				Stream stream = (Stream)webResponse.GetResponseStream();
+				webResponse = httpWebRequest.GetResponse();
+				Stream stream = webResponse.GetResponseStream();
 				try
 				{
 					// A response that is not an image returns false without setting errMsg, and no
