@@ -187,15 +187,15 @@ namespace Lorvarix.LinkExchange.UserControls
                     SiteUrl = item.Url,
                     SysUrl = item.SysUrl,
                     UserType = ((int)SingletonUser.UserInfo.UserType).ToString(),
-                    ApplyInfo = string.Concat(new object[]
+                    // Every value goes out as a JSON string, escaped by the serializer.
+                    ApplyInfo = WinCommon.Util.JsonHelper.JsonSerializer(new
                     {
-                        "{\"SiteId\":\"", item.SiteId,
-                        "\",\"SiteName\":\"", JsonEscape(item.SiteName),
-                        "\",\"ExchangeName\":\"", item.ExchangeId,
-                        "\",\"ExchangeType\":\"", item.TypeId,
-                        "\",\"Description\":\"", JsonEscape(item.Description),
-                        "\",\"SiteConsumePoint\":\"", item.Point,
-                        "\"}"
+                        SiteId = Convert.ToString(item.SiteId),
+                        SiteName = Convert.ToString(item.SiteName),
+                        ExchangeName = Convert.ToString(item.ExchangeId),
+                        ExchangeType = Convert.ToString(item.TypeId),
+                        Description = Convert.ToString(item.Description),
+                        SiteConsumePoint = Convert.ToString(item.Point)
                     })
                 };
 
@@ -214,25 +214,6 @@ namespace Lorvarix.LinkExchange.UserControls
             }
 
             batchApply.Dispose();
-        }
-
-        private static string JsonEscape(object value)
-        {
-            var text = value == null ? string.Empty : value.ToString();
-            var sb = new System.Text.StringBuilder(text.Length);
-            foreach (var c in text)
-            {
-                switch (c)
-                {
-                    case '"': sb.Append("\\\""); break;
-                    case '\\': sb.Append("\\\\"); break;
-                    default:
-                        if (c < ' ') sb.Append("\\u").Append(((int)c).ToString("x4"));
-                        else sb.Append(c);
-                        break;
-                }
-            }
-            return sb.ToString();
         }
 
         protected override void Dispose(bool disposing)
