@@ -28,7 +28,7 @@ namespace Lorvarix.Plugin
 (
 <li\s+class=""result\s+layout""\s>\n
 .+?\n
-<h3\s+class=""c-title\s+t""><a data-click=""\{&quot;p1&quot;:\d+}""\s+(?<url>.+?)\s+target=""_blank\.+?>
+<h3\s+class=""c-title\s+t""><a data-click=""\{&quot;p1&quot;:\d+}""\s+(?<url>.+?)\s+target=""_blank"".*?>
 (?<title>.+?)\n
 (<em>(?<key>.+?)</em>)
 (?<title2>.+?)</a>&nbsp;&nbsp;

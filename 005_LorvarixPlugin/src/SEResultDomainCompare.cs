@@ -216,9 +216,9 @@ namespace Lorvarix.Plugin
             {
                 return UrlRankEum.YES;
             }
-            // A searched path that begins with the link's path is a parent page, not the searched
-            // URL, so it is ruled out.
-            if (searhUrlPath.StartsWith(urlPath, StringComparison.OrdinalIgnoreCase))
+            // The link was cut short: it may be the searched URL only when the searched path
+            // begins with the part of the path that is shown; otherwise it is another page.
+            if (!searhUrlPath.StartsWith(urlPath, StringComparison.OrdinalIgnoreCase))
             {
                 return UrlRankEum.NOT;
             }

@@ -72,9 +72,11 @@ namespace Lorvarix.Tests
                 TestData.AddSite(2402, without, "无链接的页", "乙方");
                 TestData.AddSite(2402, "www.lnk-b.example", "乙站", "乙方");
                 TestData.AddSite(2402, "www.lnk-c.example", "丙站", "丙方");
+                TestData.AddSite(2402, "www.lnk-d.example", "丁站", "丁方");
                 Apply(2402, with, "www.lnk-a.example", "乙方");
                 Apply(2402, without, "www.lnk-a.example", "乙方");
                 Apply(2402, "www.lnk-b.example", "www.lnk-a.example", "乙方");
+                Apply(2402, "www.lnk-d.example", "www.lnk-a.example", "丁方");
                 Apply(2401, "www.lnk-a.example", "www.lnk-c.example", "甲词");
 
                 var list = new LnkList();
@@ -92,7 +94,19 @@ namespace Lorvarix.Tests
                     Ui.WaitUntil(() => grid.RowCount == 1 && grid.Enabled && TestEnv.Field<Control>(list, "filterBar").Enabled);
                     Assert.Equal("www.lnk-c.example", grid.Rows[0].Cells[TestEnv.Field<DataGridViewColumn>(list, "textColumn3").Index].Value);
                     tabs.SelectedTab = TestEnv.Field<TabPage>(list, "tabPage2");
-                    Ui.WaitUntil(() => grid.RowCount == 3 && TestEnv.Field<Control>(list, "filterBar").Enabled);
+                    Ui.WaitUntil(() => grid.RowCount == 4 && TestEnv.Field<Control>(list, "filterBar").Enabled);
+
+                    // a reject the service refuses (the application was withdrawn meanwhile) is told as failed
+                    string withdrawn = "";
+                    var shownApplications = TestEnv.Field<Lorvarix.Data.Model.LinkExchange.ApiResponse.LinkApplyingSiteReponseInfo>(list, "applyingSiteResponse2").LinkList;
+                    int dRow = shownApplications.FindIndex(x => x.OtherSiteUrl == "www.lnk-d.example");
+                    Assert.True(LinkExchangeApi.LinkExchangeAction(new LinkExchangeActionRequestInfo { ExchangeID = shownApplications[dRow].ExchangeID, ActionType = -1, UserID = "2402" }, ref withdrawn), withdrawn);
+                    Click(grid, TestEnv.Field<DataGridViewColumn>(list, "textColumn3"), dRow);
+                    Ui.AnswerNextDialog(DialogResult.Yes);
+                    Menu(list, "returnMenuItem");
+                    Ui.AnswerNextDialog(DialogResult.OK);
+                    Ui.WaitUntil(() => TestEnv.Field<Control>(list, "filterBar").Enabled && Ui.Pending.Count == 0);
+                    Assert.Contains("操作失败", Ui.LastDialogText);
 
                     // agree on the left half of the operation cell, with a chosen keyword on the right
 
@@ -101,7 +115,9 @@ namespace Lorvarix.Tests
                     int withRow = applications.FindIndex(x => x.OtherSiteUrl == with);
                     Ui.AnswerNextDialog(DialogResult.Yes);
                     MouseDown(grid, operation, withRow, false);
+                    Ui.AnswerNextDialog(DialogResult.OK);
                     Ui.WaitUntil(() => grid.RowCount == 2 && TestEnv.Field<Control>(list, "filterBar").Enabled);
+                    Assert.Contains("请求操作已提交网站后台", Ui.LastDialogText);
 
                     applications = TestEnv.Field<Lorvarix.Data.Model.LinkExchange.ApiResponse.LinkApplyingSiteReponseInfo>(list, "applyingSiteResponse2").LinkList;
                     Ui.OnNextDialog<AgreeLinkExchange_SelectKeyWord>(dialog =>
@@ -122,14 +138,22 @@ namespace Lorvarix.Tests
                     Click(grid, TestEnv.Field<DataGridViewColumn>(list, "textColumn3"), 0);
                     Ui.AnswerNextDialog(DialogResult.Yes);
                     Menu(list, "returnMenuItem");
+                    Ui.AnswerNextDialog(DialogResult.OK);
                     Ui.WaitUntil(() => grid.RowCount == 0 && TestEnv.Field<Control>(list, "filterBar").Enabled);
                     Assert.Equal(0, Count("2402", 6292));
 
                     // waiting for my link: the page that has it is found, the other is not
 
 
+                    // ahead of the list, a linked side that the service refuses to take stays waiting
+                    var refused = new Lorvarix.Data.Model.LinkExchange.ApiResponse.LinkAgreeApplySiteItem { ExchangeID = "no-such-exchange", SiteUrl = "www.lnk-a.example", OtherSiteUrl = with, MyKeyWord = "甲词", UpLinkStatus = 3, ApplyTime = System.DateTime.Now };
+                    lock (typeof(LnkList).GetField("syncRoot", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null))
+                    {
+                        TestEnv.Field<System.Collections.Generic.Queue<Lorvarix.Data.Model.LinkExchange.ApiResponse.LinkAgreeApplySiteItem>>(list, "agreeApplyQueue").Enqueue(refused);
+                    }
                     tabs.SelectedTab = TestEnv.Field<TabPage>(list, "tabPage3");
                     Ui.WaitUntil(() => Count("2401", 6298) == 1, 30000);
+                    Assert.Equal(3, refused.UpLinkStatus);
                     var waiting = LinkExchangeApi.GetAgreeApplySiteList(new LinkSiteRequestInfo { UserID = "2401", RequestType = Key(6298) }).LinkList;
                     Assert.Equal(without, waiting.Single().OtherSiteUrl);
                     Assert.Equal("乙词", waiting.Single().MyKeyWord);

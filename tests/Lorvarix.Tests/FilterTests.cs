@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Crypto.Support;
+using Lorvarix.Data.Model.KeyWord;
 using Lorvarix.Data.Model.KeyWordDetection;
 using Lorvarix.Plugin;
 using WinCommon.Util;
@@ -86,13 +87,23 @@ namespace Lorvarix.Tests
         }
 
         [Fact]
+        public void ATruncatedResultLinkMayBeTheSearchedPageOnlyWhenItsVisiblePathLeadsThere()
+        {
+            // the string table's placeholders stand in for the host's dot (726) and the cut mark (662)
+            string domain = "a" + CryptoHelper.DecodeResourceString(726) + "example", cut = CryptoHelper.DecodeResourceString(662), link = "";
+            Func<string, UrlRankEum> rank = value => SEResultDomainCompare.MaybeCurUrl("baidu", domain, domain + "/news/2020/page.html", "/news/2020/page.html", value, false, ref link);
+            Assert.Equal(UrlRankEum.MAYBE, rank(domain + "/news/" + cut));
+            Assert.Equal(UrlRankEum.NOT, rank(domain + "/blog/" + cut));
+        }
+
+        [Fact]
         public void KeywordDetectionFollowsTheFirstHopOfTheHighlightedResult()
         {
-            // a row as the filter's pattern reads it: the address bare, a dot after "_blank"
+            // a row as the filter's pattern reads it: the address bare, the target quoted
             using (var site = new TinyProxy(path => "HTTP/1.1 302 Found\r\nLocation: http://www.target.example" + path + "\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"))
             {
                 string page = "<ul><li class=\"result layout\" >\n<span>1</span>\n<h3 class=\"c-title t\"><a data-click=\"{&quot;p1&quot;:1}\" http://127.0.0.1:"
-                    + site.Port + "/page target=\"_blank.>标题\n<em>甲词</em>尾</a>&nbsp;&nbsp;<span>x</span></li>\n</ul>";
+                    + site.Port + "/page target=\"_blank\">标题\n<em>甲词</em>尾</a>&nbsp;&nbsp;<span>x</span></li>\n</ul>";
                 Func<string, string, string> detect = (word, url) => new KeyWordDetectionFilter().ParseHtml("baidu", "", JsonHelper.JsonSerializer(new KeywordDetectionRequestInfo("baidu", word, url)), page);
                 Assert.Equal("Success", detect("甲词", "http://www.target.example/page"));
                 Assert.Equal("Fail", detect("甲词", "www.other.example/page"));

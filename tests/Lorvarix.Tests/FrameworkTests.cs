@@ -102,6 +102,7 @@ namespace Lorvarix.Tests
             var root = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
             root.Open(OpenFlags.ReadWrite);
             TlsSpider.urls.Add("localhost");
+            TlsSpider.urls.Add("127.0.0.1");
             try
             {
                 Assert.Equal(-2, new CustomSpider().Crawl(new SpiderRequest(url)).HttpStatusCode);
@@ -109,9 +110,12 @@ namespace Lorvarix.Tests
                 var response = new CustomSpider().Crawl(new SpiderRequest(url));
                 Assert.Equal(200, response.HttpStatusCode);
                 Assert.Equal("secure", response.HtmlCode);
+                // the same trusted certificate from a host it was not issued for
+                Assert.Equal(-2, new CustomSpider().Crawl(new SpiderRequest(url.Replace("localhost", "127.0.0.1"))).HttpStatusCode);
             }
             finally
             {
+                TlsSpider.urls.Remove("127.0.0.1");
                 TlsSpider.urls.Remove("localhost");
                 root.Remove(new X509Certificate2(cert.RawData));
                 root.Close();

@@ -48,6 +48,8 @@ namespace Lorvarix.Tests
             }
 
             var hall = new LnkHall();
+            // a click on a header before the first reply has come is ignored
+            Ui.Raise(TestEnv.Field<DataGridView>(hall, "dgMain"), "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(0, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
             using (Form form = Host(hall))
             {
                 var grid = TestEnv.Field<DataGridView>(hall, "dgMain");
@@ -168,6 +170,8 @@ namespace Lorvarix.Tests
             TestData.AddSite(2202, "www.sub-c.example/play", "玩页", "游戏", 3);
 
             var hall = new SubjectHall();
+            // a click on a header before the first list has come is ignored
+            Ui.Raise(TestEnv.Field<DataGridView>(hall, "dgvListLinks"), "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(0, -1, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
             using (Form form = Host(hall))
             {
                 var grid = TestEnv.Field<DataGridView>(hall, "dgvListLinks");

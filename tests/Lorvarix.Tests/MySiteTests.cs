@@ -146,6 +146,12 @@ namespace Lorvarix.Tests
             Assert.False(mySite.GetUpdateLimited(""));
             linkSiteUpdateLimit.InsertInfo("");
             Assert.True(mySite.GetUpdateLimited(""));
+            // one site updated today waits out the free user's 24 hours; updated two days ago, it does not
+            linkSiteUpdateLimit.InsertInfo("www.upd.example");
+            Assert.True(mySite.GetUpdateLimited("www.upd.example"));
+            WinCommon.SQLiteDataAccess.DBHelper.ExecuteNonQuery("LinkExchange", "update LinkSiteUpdateLimit set LastUpdateTime=@Day where UserID=@UserID",
+                new WinCommon.SQLiteDataAccess.Parameters().Add("@UserID", "2504").Add("@Day", DateTime.Now.AddDays(-2).ToString("yyyy-MM-dd")));
+            Assert.False(mySite.GetUpdateLimited("www.upd.example"));
             TestData.SignIn("2503", 4);
             Assert.False(mySite.GetUpdateLimited(""));
         }

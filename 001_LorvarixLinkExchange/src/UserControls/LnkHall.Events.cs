@@ -98,8 +98,8 @@ namespace Lorvarix.LinkExchange.UserControls
             // Only left clicks can sort, and other buttons return without a reload.
             if (e.Button != MouseButtons.Left)
                 return;
-            // Clicks that IsLegalGridCellRange rejects for SiteList are ignored.
-            if (WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(_linkExchangeCenter.SiteList, dgvSearchResult, e, true) == false)
+            // Clicks that IsLegalGridCellRange rejects for SiteList, or that come before the first reply, are ignored.
+            if (WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(_linkExchangeCenter?.SiteList, dgvSearchResult, e, true) == false)
                 return;
             // Only columns set to Programmatic sorting go further, and they are sorted here by
             // recording the column and reloading.

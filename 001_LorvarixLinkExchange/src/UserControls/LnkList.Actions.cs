@@ -149,13 +149,13 @@ namespace Lorvarix.LinkExchange.UserControls
 			{
 				if (this.apiPostSuc)
 				{
+					// A taken request is reported as submitted and still pending, then the list is refreshed.
+					MessageExUtil.ShowTips("请求操作已提交网站后台，请在电脑3分钟后或手机1小时后返回黄页查看处理进度！");
 					this.owner.LoadCurrentTab(false);
 				}
 				else
 				{
-					// A failed post is reported as submitted and still pending, not as an error;
-					// on success the list is refreshed silently.
-					MessageExUtil.ShowTips("请求操作已提交网站后台，请在电脑3分钟后或手机1小时后返回黄页查看处理进度！");
+					MessageExUtil.ShowTips("操作失败！");
 				}
 				this.owner.SetPageTurnerFilterState(true);
 			}

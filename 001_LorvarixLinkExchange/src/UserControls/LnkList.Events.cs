@@ -148,8 +148,8 @@ namespace Lorvarix.LinkExchange.UserControls
                         }
 
                         // Handles the user's own side. The action goes out only when
-                        // CheckLink reports SUCCESS. The local status then moves from 3 to 4
-                        // and the item counts as one acceptance.
+                        // CheckLink reports SUCCESS. When the service takes it, the local status
+                        // moves from 3 to 4 and the item counts as one acceptance.
                         if (item.UpLinkStatus == 3)
                         {
                             LinkExchangeActionRequestInfo myRequest = new LinkExchangeActionRequestInfo();
@@ -160,9 +160,8 @@ namespace Lorvarix.LinkExchange.UserControls
                             myRequest.ActionType = 2;
                             myRequest.OtherKeyWord = item.OtherKeyWord;
                             myRequest.MyKeyWord = item.MyKeyWord;
-                            if (SiteFriendLinkChecker.CheckLink(myRequest.OtherSiteUrl, myRequest.SiteUrl, myRequest.MyKeyWord) == LinkSiteCheckStatusEnum.SUCCESS)
+                            if (SiteFriendLinkChecker.CheckLink(myRequest.OtherSiteUrl, myRequest.SiteUrl, myRequest.MyKeyWord) == LinkSiteCheckStatusEnum.SUCCESS && LinkExchangeApi.LinkExchangeAction(myRequest, ref actionText))
                             {
-                                LinkExchangeApi.LinkExchangeAction(myRequest, ref actionText);
                                 item.UpLinkStatus = 4;
                                 agreeCount++;
                             }
@@ -181,9 +180,8 @@ namespace Lorvarix.LinkExchange.UserControls
                             exchangeRequest.ActionType = 2;
                             exchangeRequest.OtherKeyWord = item.MyKeyWord;
                             exchangeRequest.MyKeyWord = item.OtherKeyWord;
-                            if (SiteFriendLinkChecker.CheckLink(exchangeRequest.OtherSiteUrl, exchangeRequest.SiteUrl, exchangeRequest.MyKeyWord) == LinkSiteCheckStatusEnum.SUCCESS)
+                            if (SiteFriendLinkChecker.CheckLink(exchangeRequest.OtherSiteUrl, exchangeRequest.SiteUrl, exchangeRequest.MyKeyWord) == LinkSiteCheckStatusEnum.SUCCESS && LinkExchangeApi.LinkExchangeAction(exchangeRequest, ref actionText))
                             {
-                                LinkExchangeApi.LinkExchangeAction(exchangeRequest, ref actionText);
                                 item.OtherUpLinkStatus = 4;
                                 agreeCount++;
                             }

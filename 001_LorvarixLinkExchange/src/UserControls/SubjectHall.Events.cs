@@ -30,9 +30,9 @@ namespace Lorvarix.LinkExchange.UserControls
         private void OnSiteListCellMouseClick(object e, DataGridViewCellMouseEventArgs g)
         {
             DataGridViewEx ex = e as DataGridViewEx;
-            // Header rows, out-of-range cells and rows outside the site list are rejected before
+            // Header rows, out-of-range cells, rows outside the site list and clicks before the first list are rejected before
             // indexing.
-            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(this.linkExchangeCenter.SiteList, ex, g, false))
+            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(this.linkExchangeCenter?.SiteList, ex, g, false))
             {
                 return;
             }

@@ -255,7 +255,7 @@ namespace Lorvarix.LinkExchange.UserControls
             {
                 return;
             }
-            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(this.linkExchangeCenter.SiteList, grid, e, true))
+            if (!WinCommon.CommonControl.DataGridView.Common.IsLegalGridCellRange<LinkExchangeCenterItem>(this.linkExchangeCenter?.SiteList, grid, e, true))
             {
                 return;
             }

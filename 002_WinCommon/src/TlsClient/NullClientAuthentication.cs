@@ -4,6 +4,8 @@ namespace TlsClient
 {
 	internal partial class NullClientAuthentication : Org.BouncyCastle.Crypto.Tls.TlsAuthentication
 	{
+		private readonly string host;
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Org.BouncyCastle.Crypto.Tls.TlsCredentials GetClientCredentials(Org.BouncyCastle.Crypto.Tls.CertificateRequest o)
 		{
@@ -13,11 +15,13 @@ namespace TlsClient
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void NotifyServerCertificate(Org.BouncyCastle.Crypto.Tls.Certificate o)
 		{
+			new TlsClientAuth.NullTlsAuthentication(host).NotifyServerCertificate(o);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public NullClientAuthentication()
+		public NullClientAuthentication(string host)
 		{
+			this.host = host;
 			InitializeDependencies();
 		}
 

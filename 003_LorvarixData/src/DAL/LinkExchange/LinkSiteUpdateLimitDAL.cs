@@ -116,7 +116,8 @@ PRIMARY KEY (UserID)
 
         public string GetUpdateInterval(string userID, string siteUrl)
         {
-            string cmdText = string.Format("select UpdateInterval from {0} where UserID='{1}' and SiteUrl='{3}'",
+            // The hours since the site's last update; the table keeps the date, not an interval.
+            string cmdText = string.Format("select (julianday('now','localtime')-julianday(LastUpdateTime))*24 from {0} where UserID='{1}' and SiteUrl='{3}'",
                                         "LinkSiteUpdateLimit", SqlValueHelper.GetLegalValue(userID), LoginInfo.CurrentUser.UserID, SqlValueHelper.GetLegalValue(siteUrl));
 
             object interval = DBHelper.ExecuteScalar("LinkExchange", cmdText);

@@ -33,7 +33,7 @@ namespace Lorvarix.Core.Crawler
             {
                 tcp.ReceiveTimeout = WinCommon.Crawler.RequestHeader.PageRequestTime;
                 var protocol = new TlsClientProtocol(tcp.GetStream(), new SecureRandom());
-                protocol.Connect(new AppTlsClient.AppTlsClient2());
+                protocol.Connect(new AppTlsClient.AppTlsClient2(uri.Host));
                 Stream stream = protocol.Stream;
                 string request = "GET " + uri.PathAndQuery + " HTTP/1.1\r\nHost: " + uri.Host +
                                  "\r\nUser-Agent: " + WinCommon.Crawler.SpiderAgent.Normal +

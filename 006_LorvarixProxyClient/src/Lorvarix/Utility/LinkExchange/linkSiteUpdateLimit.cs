@@ -29,7 +29,7 @@ namespace Lorvarix.Utility.LinkExchange
             return Dal().GetCurDateUpdateTimes(LoginInfo.CurrentUser.UserID);
         }
 
-        /// <summary>The stored interval of the site, or -1 when none can be read.</summary>
+        /// <summary>The hours since the site's last update, or -1 when none can be read.</summary>
         public static double GetUpdateInterval(string siteUrl)
         {
             try
